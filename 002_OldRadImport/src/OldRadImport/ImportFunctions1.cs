@@ -1,0 +1,370 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace OldRadImport
+{
+	public partial class ImportFunctions1
+	{
+		
+		public string FilePath;
+		
+		public object ImportProject(string filePath)
+		{
+			OpenProject(ref filePath);
+			
+			// ImportZones, ImportRooms and ImportMaterials ignore their path and return what the
+			// last OpenProject loaded, so call this first.
+			return module4.Proj;
+		}
+		
+		  public OldStructures.ZoneOld_Type[] ImportZones(string filePath)
+		{
+			return module4.Zone;
+		}
+		
+		  public OldStructures.RoomOld_Type[] ImportRooms(string filePath)
+		{
+			return module4.Room;
+		}
+		
+		  public OldStructures.Material_ListOld_Type ImportMaterials(string filePath)
+		{
+			return module4.Material;
+		}
+		
+		public void Main()
+		{
+			short i;
+			
+			Cmd_Line_Switches();
+			Application.DoEvents();
+			OpenProject(ref FilePath);
+			Module3.ConvertToNETProject();
+			
+			Module3.ConvertToNETMaterial();
+			
+			short tempForEndVar = module4.Rooms;
+			// Loops start at 1 because slot 0 holds the defaults record.
+			for (i = 1; i <= tempForEndVar; i++)
+			{
+				Module3.ConvertToNETRoom(ref i);
+			}
+			
+			short tempForEndVar2 = module4.Zones;
+			for (i = 1; i <= tempForEndVar2; i++)
+			{
+				Module3.ConvertToNETZone(ref i);
+			}
+			
+			object tempRefParam3 = FilePath;
+			SaveProject(ref tempRefParam3);
+		}
+		
+		  public void Cmd_Line_Switches()
+		{
+			string line = Interaction.Command();
+			// Trailing spaces are stripped and the rest of the command line is taken as the file
+			// path.
+			while (Operators.CompareString(Strings.Right(line, 1), " ", false) == 0)
+			{
+				line = Strings.Left(line, Strings.Len(line) - 1);
+			}
+			FilePath = line;
+		}
+		
+		private static void FileGetRecord<T>(short fileNumber, ref T record) where T : struct
+		{
+			// FileGet fills a boxed ValueType, so the struct is boxed, read, then unboxed. A null
+			// result gives the default value.
+			ValueType boxed = record;
+			FileSystem.FileGet(fileNumber, ref boxed, -1);
+			record = boxed == null ? default(T) : (T) boxed;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]
+		public short OpenProject(ref string FilePath)
+		{
+			short returnValue = 0;
+			object Old_Doc = null;
+			object Confirm = null;
+			short OpenProject_Err = 0;
+			short TempProject = 0;
+			short TempIndex;
+			short DBItemLen = 0;
+			string Def_Project;
+			short i;
+			OldStructures.FileHeader_Type Header_Info = default(OldStructures.FileHeader_Type);
+			
+			module4.Proj.FailedToOpen = "false";
+			ProjectData.ClearProjectError();
+			try
+			{
+				Application.DoEvents();
+				returnValue = 0;
+				Information.Err().Clear();
+				TempProject = (short) (FileSystem.FreeFile());
+				// Opening and at once closing in Input mode only proves the file can be opened.
+				// Any failure jumps to the catch block before the binary reads.
+				FileSystem.FileOpen(TempProject, FilePath, OpenMode.Input, OpenAccess.Read, OpenShare.Default, -1);
+				FileSystem.FileClose(TempProject);
+				Information.Err().Clear();
+				
+				TempProject = (short) (FileSystem.FreeFile());
+				FileSystem.FileOpen(TempProject, FilePath, OpenMode.Binary, OpenAccess.Read, OpenShare.Default, -1);
+				// VB file positions start at 1, so this seeks to the first byte, where the header
+				// record begins.
+				FileSystem.Seek(TempProject, (long) (1));
+				FileGetRecord(TempProject, ref Header_Info);
+				FileSystem.FileClose(TempProject);
+				
+				if (Operators.CompareString(Header_Info.Sig, "Radiant Works", false) != 0)
+				{
+					//not BETA2_1 file check to see if old format
+					TempProject = (short) (FileSystem.FreeFile());
+					FileSystem.FileOpen(TempProject, FilePath, OpenMode.Input, OpenAccess.Read, OpenShare.Default, -1);
+					Def_Project = FileSystem.LineInput(TempProject);
+					FileSystem.FileClose(TempProject);
+					if (Operators.CompareString(Def_Project, "[PROJECT]", false) == 0)
+					{
+						if (!module4.FromSearch)
+						{
+							// Confirm is null here, and converting it gives 0, which is OkOnly.
+							Interaction.MsgBox("This is a Radiant Works 1.5 file.  Radiant Works 1.5 file cannot be converted.", (MsgBoxStyle) (Conversions.ToInteger(Confirm)), "Radiant Works File Conversion");
+							module4.Proj.FailedToOpen = "true";
+							return returnValue;
+						}
+					}
+					else
+					{
+						Interaction.MsgBox(FilePath + " is not a valid Radiant Works 2.1 file", MsgBoxStyle.OkOnly);
+						module4.Proj.FailedToOpen = "true";
+						return returnValue;
+					}
+				}
+				
+				// The version is compared as a binary string, so only versions ordering from "4.1"
+				// through "4.5" get past this point. Every later version branch depends on that
+				// range.
+				if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.1), false) < 0 | Operators.CompareString(Header_Info.FileVer, "4.5", false) > 0)
+				{
+					Interaction.MsgBox("Unable to open " + FilePath + "\r" + "BETA 2.1 file version : " + Header_Info.FileVer, MsgBoxStyle.OkOnly);
+					module4.Proj.FailedToOpen = "true";
+					return returnValue;
+				}
+				
+				// The file is reopened and the header is read again so that the following reads
+				// start right after it. The reads must follow the file's order: header, zone
+				// count, room count, project, materials, database items, zones, rooms.
+				TempProject = (short) (FileSystem.FreeFile());
+				FileSystem.FileOpen(TempProject, FilePath, OpenMode.Binary, OpenAccess.Read, OpenShare.Default, -1);
+				FileSystem.Seek(TempProject, (long) (1));
+				FileGetRecord(TempProject, ref Header_Info);
+				
+				FileSystem.FileGet(TempProject, ref module4.Zones, -1);
+				FileSystem.FileGet(TempProject, ref module4.Rooms, -1);
+				
+				// From 4.3 on, the project record is already in the current layout. Older files
+				// are read into the pre-2.5 layout and upgraded.
+				if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+				{
+					FileGetRecord(TempProject, ref module4.Proj);
+				}
+				else
+				{
+					FileGetRecord(TempProject, ref module4.ProjPre25);
+					Module3.ProjPre25_to_25();
+				}
+				
+				string FilePath20Ver = Header_Info.FileVer;
+				// The material record layout depends on the exact version. Each older layout is
+				// read into its own structure and then upgraded.
+				if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.5), false) == 0)
+				{
+					FileGetRecord(TempProject, ref module4.Material);
+				}
+				else if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.4), false) == 0)
+				{
+					FileGetRecord(TempProject, ref module4.MaterialPreSubray802);
+					Module3.MaterialSubray_to_Subray802();
+				}
+				else if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.3), false) == 0)
+				{
+					FileGetRecord(TempProject, ref module4.MaterialPreSubray);
+					Module3.MaterialPreSubray_to_Subray();
+				}
+				else
+				{
+					if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.2), false) == 0)
+					{
+						FileGetRecord(TempProject, ref module4.MaterialPre25);
+						Module3.MaterialPre25_to_25();
+					}
+					else
+					{
+						if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.1), false) == 0)
+						{
+							FileGetRecord(TempProject, ref module4.Material20);
+							Module3.MatOptions20to25();
+						}
+					}
+				}
+				
+				FileSystem.FileGet(TempProject, ref module4.DBItems, -1);
+				// Each array gets count + 1 slots: slot 0 holds the defaults record and items use
+				// 1..count. CopyArray keeps any existing contents while resizing.
+				module4.Zone = (OldStructures.ZoneOld_Type[]) Utils.CopyArray(module4.Zone, new OldStructures.ZoneOld_Type[module4.Zones + 1]);
+				module4.ZoneNew = (OldStructures.Zone_Type[]) Utils.CopyArray(module4.ZoneNew, new OldStructures.Zone_Type[module4.Zones + 1]);
+				module4.ZoneNewInfo = (OldStructures.NewZoneInfo_Type[]) Utils.CopyArray(module4.ZoneNewInfo, new OldStructures.NewZoneInfo_Type[module4.Zones + 1]);
+				module4.ZonePre25 = (OldStructures.Pre25_Zone_Type[]) Utils.CopyArray(module4.ZonePre25, new OldStructures.Pre25_Zone_Type[module4.Zones + 1]);
+				module4.Room = (OldStructures.RoomOld_Type[]) Utils.CopyArray(module4.Room, new OldStructures.RoomOld_Type[module4.Rooms + 1]);
+				module4.RoomNew = (OldStructures.Room_Type[]) Utils.CopyArray(module4.RoomNew, new OldStructures.Room_Type[module4.Rooms + 1]);
+				module4.RoomNewInfo = (OldStructures.NewRoom_Type[]) Utils.CopyArray(module4.RoomNewInfo, new OldStructures.NewRoom_Type[module4.Rooms + 1]);
+				module4.RoomPre25 = (OldStructures.Pre25_Room_Type[]) Utils.CopyArray(module4.RoomPre25, new OldStructures.Pre25_Room_Type[module4.Rooms + 1]);
+				// Database items are stored at i - 1, so only slots 0..DBItems-1 are filled out of
+				// DBItems + 2.
+				module4.DBItem = (string[]) Utils.CopyArray(module4.DBItem, new string[module4.DBItems + 1 + 1]);
+				module4.DBQty = (short[]) Utils.CopyArray(module4.DBQty, new short[module4.DBItems + 1 + 1]);
+				
+				if (Operators.ConditionalCompareObjectEqual(Old_Doc, "Project.def", false))
+				{
+					if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+					{
+						FileGetRecord(TempProject, ref module4.Zone[0]);
+						FileGetRecord(TempProject, ref module4.Room[0]);
+						module4.Room[0].ExposedCeilingAreaFlag = 0;
+					}
+					else
+					{
+						FileGetRecord(TempProject, ref module4.ZonePre25[0]);
+						i = 0;
+						Module3.ZonePre25_to_25(ref i);
+						FileGetRecord(TempProject, ref module4.RoomPre25[0]);
+						module4.RoomPre25[0].ExposedCeilingAreaFlag = 0;
+						i = 0;
+						Module3.RoomPre25_to_25(ref i);
+					}
+				}
+				else
+				{
+					short tempForEndVar = module4.DBItems;
+					for (i = 1; i <= tempForEndVar; i++)
+					{
+						// Calls DoEvents 100 times per item (TempDisp runs 2..101) to keep the
+						// window responsive.
+						short TempDisp = 1;
+						do
+						{
+							Application.DoEvents();
+							TempDisp = (short) (TempDisp + 1);
+						} while (!(TempDisp > 100));
+						
+						// Each database item is a 16-bit length, then that many characters, then a
+						// 16-bit quantity.
+						FileSystem.FileGet(TempProject, ref DBItemLen, -1);
+						module4.DBItem[i - 1] = FileSystem.InputString(TempProject, DBItemLen);
+						FileSystem.FileGet(TempProject, ref module4.DBQty[i - 1], -1);
+					}
+					
+					short tempForEndVar2 = module4.Zones;
+					for (i = 1; i <= tempForEndVar2; i++)
+					{
+						Application.DoEvents();
+						if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+						{
+							FileGetRecord(TempProject, ref module4.Zone[i]);
+						}
+						else
+						{
+							FileGetRecord(TempProject, ref module4.ZonePre25[i]);
+							// A copy of the loop counter is passed, because the converter takes
+							// its index by ref.
+							TempIndex = i;
+							Module3.ZonePre25_to_25(ref TempIndex);
+						}
+						
+						// Hose types of 14 and above move down by five, e.g. 14 becomes 9. This
+						// runs before the 4.1 remapping below.
+						if (module4.Zone[i].HoseType >= 14)
+						{
+							module4.Zone[i].HoseType = (short) (module4.Zone[i].HoseType - 5);
+						}
+						
+						// Version 4.1 files pair two codes per type: 1/6→0, 2/7→1, 3/8→2, 4/9→3,
+						// 5/10→4. Any other value is left unchanged.
+						if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.1), false) == 0)
+						{
+							switch(module4.Zone[i].HoseType)
+							{
+								case 1: 
+								case 6: 
+									module4.Zone[i].HoseType = 0; 
+									break;
+								case 2: 
+								case 7: 
+									module4.Zone[i].HoseType = 1; 
+									break;
+								case 3: 
+								case 8: 
+									module4.Zone[i].HoseType = 2; 
+									break;
+								case 4: 
+								case 9: 
+									module4.Zone[i].HoseType = 3; 
+									break;
+								case 5: 
+								case 10: 
+									module4.Zone[i].HoseType = 4; 
+									break;
+							}
+						}
+						
+						
+					}
+					
+					short tempForEndVar3 = module4.Rooms;
+					for (i = 1; i <= tempForEndVar3; i++)
+					{
+						Application.DoEvents();
+						if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+						{
+							FileGetRecord(TempProject, ref module4.Room[i]);
+						}
+						else
+						{
+							FileGetRecord(TempProject, ref module4.RoomPre25[i]);
+							TempIndex = i;
+							Module3.RoomPre25_to_25(ref TempIndex);
+						}
+					}
+				}
+				
+				FileSystem.FileClose(TempProject);
+				// -1 is the VB True value; every failure path returns 0.
+				returnValue = -1;
+			}
+			catch (Exception exc)
+			{
+				
+				ProjectData.SetProjectError(exc);
+				FileSystem.FileClose(TempProject);
+				if (!module4.FromSearch)
+				{
+					// ~0 is -1, so while OpenProject_Err stays 0 the message is shown.
+					if (~OpenProject_Err != 0)
+					{
+						Interaction.MsgBox("Open Project Error\r" + Conversion.Str(Information.Err().Number) + " " + Conversion.ErrorToString(), (MsgBoxStyle) (Conversions.ToInteger(Confirm)), "Open Project");
+						module4.Proj.FailedToOpen = "true";
+					}
+				}
+				ProjectData.ClearProjectError();
+			}
+			
+			return returnValue;
+			
+		}
+	}
+	
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using System.IO;
+using System.Text;
+using GraphicsObjects;
+
+namespace LayoutWorks
+{
+	/// <summary>
+	/// abstract class for static methods that can be shared
+	/// </summary>
+	public abstract class Functions
+	{
+		/// <summary>
+		/// Writes the text as ASCII, turning each '\n' into the platform line ending. Returns 0 on
+		/// success and -1 after showing a message on any failure.
+		/// </summary>
+		public static int ExportLinesAsDxf(string fileName, string fileInfo)
+		{
+			try
+			{
+				char[] data = fileInfo.ToCharArray();
+				StreamWriter file = new StreamWriter(fileName, false, Encoding.ASCII);
+				foreach (char c in data)
+				{
+					if (c.Equals('\n'))
+						file.WriteLine("");
+					else
+						file.Write(c);
+				}
+				file.Flush(); file.Close();
+				return 0;
+			}
+			catch
+			{
+				MessageBox.Show("Unable to save file. Make sure the file is not write protected and is not being used by another program.");
+				return -1;
+			}
+		}
+
+		/// <summary>
+		/// Reads the DXF as pairs of lines, a group code and then its value. Returns null if no
+		/// ENTITIES section is found or the file cannot be read.
+		/// </summary>
+		public static BackgroundPlan ImportDXF(string fileName)
+		{
+			try
+			{
+				string s = "";
+				string t = "";
+				bool inHeader = false;
+				FileStream file = System.IO.File.OpenRead(fileName);
+				StreamReader reader = new StreamReader(file);
+				while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+				{
+					s = s.Trim();
+					t = t.Trim();
+					// Ends the scan at EOF; inHeader is never set, so the ENDSEC check below never
+					// fires.
+					if (s.Equals("0") && t.Equals("EOF"))
+						break;
+					if (s.Equals("0") && t.Equals("ENDSEC") && inHeader)
+						break;
+					if (s.Equals("2") && t.Equals("ENTITIES"))
+					{
+						// Parsing goes on from the current reader position, so the stream must
+						// stay open until the entities are read.
+						BackgroundPlan bg = ParseDXFEntities(reader);
+						file.Close();
+						return bg;
+					}
+				}
+				file.Close();
+				return null;
+			}
+			catch
+			{
+				MessageBox.Show("Unable to open file.");
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Collects LINE and POLYLINE entities until the section's ENDSEC. Other entity types are
+		/// skipped pair by pair.
+		/// </summary>
+		private static BackgroundPlan ParseDXFEntities(StreamReader reader)
+		{
+			string s = "";
+			string t = "";
+			float[] p = new float[2];
+			ArrayList pts = new ArrayList();
+			BackgroundPlan bg = new BackgroundPlan();
+			while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+			{
+				s = s.Trim();
+				t = t.Trim();
+				if (s == "0" && t == "ENDSEC")
+					break;
+				if (s == "0")
+				{
+					switch (t)
+					{
+						case "LINE":
+							pts.Clear();
+							while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+							{
+								s = s.Trim(); t = t.Trim();
+								switch (s)
+								{
+									// Start and end X share one slot; each point is added only
+									// once its Y arrives.
+									case "10":
+									case "11":
+										p[0] = (float) Convert.ToDouble(t);
+										break;
+									case "20":
+									case "21":
+										// Y is negated to flip the CAD Y-up axis to screen Y-down,
+										// so (2, 3) becomes (2, -3).
+										p[1] = -1 * (float) Convert.ToDouble(t);
+										// Cloned because p is reused for every point; adding p
+										// itself would make all entries one array.
+										pts.Add(p.Clone());
+										break;
+								}
+								// Code 21 is the end point's Y, the last coordinate needed, so the
+								// line is complete here.
+								if (s.Equals("21")) //Dirty break :)
+									break;
+							}
+							bg.AddLine(pts);
+							break;
+						case "POLYLINE":
+							pts.Clear();
+							bool foundVertex = false;
+							while((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+							{
+								s = s.Trim(); t = t.Trim();
+								// Group codes before the first VERTEX belong to the polyline
+								// header and are ignored.
+								if(t.Equals("VERTEX"))
+									foundVertex = true;
+								if(foundVertex)
+								{
+									switch (s)
+									{
+										case "10":
+											p[0] = (float)Convert.ToDouble(t);
+											break;
+										case "20":
+											p[1] = -1 * (float) Convert.ToDouble(t);
+											pts.Add(p.Clone());
+											break;
+									}
+								}
+								if(t.Equals("SEQEND")) //End of polyline
+									break;
+							}
+							bg.AddPolyLine(pts);
+							break;
+					}
+				}
+			} // End of all data
+			return bg;
+		}
+	}
+}
