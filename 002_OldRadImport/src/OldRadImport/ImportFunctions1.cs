@@ -41,7 +41,11 @@ namespace OldRadImport
 			
 			Cmd_Line_Switches();
 			Application.DoEvents();
-			OpenProject(ref FilePath);
+			// A file that was refused is not converted, so it is not saved over either.
+			if (OpenProject(ref FilePath) == 0)
+			{
+				return;
+			}
 			Module3.ConvertToNETProject();
 			
 			Module3.ConvertToNETMaterial();
@@ -148,7 +152,7 @@ namespace OldRadImport
 				// The version is compared as a binary string, so only versions ordering from "4.1"
 				// through "4.5" get past this point. Every later version branch depends on that
 				// range.
-				if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.1), false) < 0 | Operators.CompareString(Header_Info.FileVer, "4.5", false) > 0)
+				if (Operators.CompareString(Header_Info.FileVer, "4.1", false) < 0 | Operators.CompareString(Header_Info.FileVer, "4.5", false) > 0)
 				{
 					Interaction.MsgBox("Unable to open " + FilePath + "\r" + "BETA 2.1 file version : " + Header_Info.FileVer, MsgBoxStyle.OkOnly);
 					module4.Proj.FailedToOpen = "true";
@@ -168,7 +172,7 @@ namespace OldRadImport
 				
 				// From 4.3 on, the project record is already in the current layout. Older files
 				// are read into the pre-2.5 layout and upgraded.
-				if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+				if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 				{
 					FileGetRecord(TempProject, ref module4.Proj);
 				}
@@ -181,30 +185,30 @@ namespace OldRadImport
 				string FilePath20Ver = Header_Info.FileVer;
 				// The material record layout depends on the exact version. Each older layout is
 				// read into its own structure and then upgraded.
-				if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.5), false) == 0)
+				if (Operators.CompareString(FilePath20Ver, "4.5", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.Material);
 				}
-				else if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.4), false) == 0)
+				else if (Operators.CompareString(FilePath20Ver, "4.4", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.MaterialPreSubray802);
 					Module3.MaterialSubray_to_Subray802();
 				}
-				else if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.3), false) == 0)
+				else if (Operators.CompareString(FilePath20Ver, "4.3", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.MaterialPreSubray);
 					Module3.MaterialPreSubray_to_Subray();
 				}
 				else
 				{
-					if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.2), false) == 0)
+					if (Operators.CompareString(FilePath20Ver, "4.2", false) == 0)
 					{
 						FileGetRecord(TempProject, ref module4.MaterialPre25);
 						Module3.MaterialPre25_to_25();
 					}
 					else
 					{
-						if (Operators.CompareString(FilePath20Ver, Conversions.ToString(4.1), false) == 0)
+						if (Operators.CompareString(FilePath20Ver, "4.1", false) == 0)
 						{
 							FileGetRecord(TempProject, ref module4.Material20);
 							Module3.MatOptions20to25();
@@ -230,7 +234,7 @@ namespace OldRadImport
 				
 				if (Operators.ConditionalCompareObjectEqual(Old_Doc, "Project.def", false))
 				{
-					if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+					if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 					{
 						FileGetRecord(TempProject, ref module4.Zone[0]);
 						FileGetRecord(TempProject, ref module4.Room[0]);
@@ -272,7 +276,7 @@ namespace OldRadImport
 					for (i = 1; i <= tempForEndVar2; i++)
 					{
 						Application.DoEvents();
-						if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+						if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 						{
 							FileGetRecord(TempProject, ref module4.Zone[i]);
 						}
@@ -294,7 +298,7 @@ namespace OldRadImport
 						
 						// Version 4.1 files pair two codes per type: 1/6→0, 2/7→1, 3/8→2, 4/9→3,
 						// 5/10→4. Any other value is left unchanged.
-						if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.1), false) == 0)
+						if (Operators.CompareString(Header_Info.FileVer, "4.1", false) == 0)
 						{
 							switch(module4.Zone[i].HoseType)
 							{
@@ -328,7 +332,7 @@ namespace OldRadImport
 					for (i = 1; i <= tempForEndVar3; i++)
 					{
 						Application.DoEvents();
-						if (Operators.CompareString(Header_Info.FileVer, Conversions.ToString(4.3), false) >= 0)
+						if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 						{
 							FileGetRecord(TempProject, ref module4.Room[i]);
 						}

@@ -62,6 +62,8 @@ namespace OldRadImport
         /// </summary>
         public static void ConvertToNETMaterial()
         {
+            // Each conversion starts from an empty record, so nothing is left from an earlier one.
+            module4.MaterialNew = new OldStructures.Material_List_Type();
             // The value goes through double and rounding before the cast, so a fraction such as
             // 2.5 becomes 2, because halves round to even. A value outside the range of short
             // throws OverflowException.
@@ -80,7 +82,7 @@ namespace OldRadImport
             module4.MaterialNew.CazzBrassTransition = module4.Material.CazzBrassTransition;
             module4.MaterialNew.CChannelCovers15 = module4.Material.CChannelCovers15;
             module4.MaterialNew.CChannelCovers18 = module4.Material.CChannelCovers18;
-            // Only codes 0 and 1 are mapped. Any other code leaves ClampTypes as it was.
+            // Only codes 0 and 1 are mapped. Any other code leaves ClampTypes unset.
             if (module4.Material.ClampTypes == 0) module4.MaterialNew.ClampTypes = "SelfTite";
             if (module4.Material.ClampTypes == 1) module4.MaterialNew.ClampTypes = "TorqueTite";
             module4.MaterialNew.ClipTieClipper = !(module4.Material.ClipTieClipper == 0);
@@ -138,7 +140,7 @@ namespace OldRadImport
             // the pair is split here into two named fields. Codes 0 to 14 step through five
             // manifolds with three clamps each, so 7 gives the third manifold with the second
             // clamp. Codes 15 to 24 do not follow that order and are listed one by one. Any other
-            // code leaves both fields as they were.
+            // code leaves both fields unset.
             if (module4.Material.PexManifoldType == 0)
             {
                 module4.MaterialNew.PexManifoldType = "Standard IxmeNia Manifolds";
@@ -508,6 +510,8 @@ namespace OldRadImport
         /// </summary>
         public static void ConvertToNETZone(ref short i)
         {
+            // The zone starts from an empty record, so nothing is left from an earlier conversion.
+            module4.ZoneNew[i] = new OldStructures.Zone_Type();
             // Every zone starts as a heating zone. Only FloorType 3 below changes this to
             // snowmelt.
             module4.ZoneNew[i].ApplicationType = "Heating";
@@ -718,7 +722,7 @@ namespace OldRadImport
                             }
                             break;
                         // HoseType 7 and 8 on an under-floor zone map to no fastener. TubeFastener
-                        // is left as it was rather than cleared.
+                        // is left unset.
                         case 7:
                         case 8:
                             break;
@@ -1257,6 +1261,11 @@ namespace OldRadImport
             module4.Material.CChannelCovers18 = 0;
             module4.Material.QuoteCCovers = 0;
             module4.Material.ManifoldBox = 0;
+            module4.Material.QuoteACovers = 0;
+            module4.Material.HeaderSticks15 = 0;
+            module4.Material.HeaderSticks18 = 0;
+            module4.Material.Sleepers15 = 0;
+            module4.Material.Sleepers18 = 0;
         }
         /// <summary>
         /// This lifts an old project header into the current old layout. Name and location data are

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace OldRadImport
+{
+	public partial class ImportFunctions1
+	{
+		
+		// The converter is started with the old file's path on its command line; Main reads it.
+		[STAThread]
+		static void Main(string[] args)
+		{
+			new ImportFunctions1().Main();
+		}
+		
+		public short SaveProject(ref object FilePath)
+		{
+			short returnValue = 0;
+			short TempProject = 0;
+			short i;
+			OldStructures.FileHeader_Type Header_Info = default(OldStructures.FileHeader_Type);
+			
+			ProjectData.ClearProjectError();
+			try
+			{
+				// The header carries the program's signature, file version and program version.
+				Header_Info.Sig = module4.WINRADSIG;
+				Header_Info.FileVer = module4.RADFILEVER;
+				Header_Info.WINRADVER = module4.WINRADVER;
+				
+				// Binary mode writes over a file without shortening it, so the old file goes first.
+				File.Delete(Conversions.ToString(FilePath));
+				TempProject = (short) (FileSystem.FreeFile());
+				FileSystem.FileOpen(TempProject, Conversions.ToString(FilePath), OpenMode.Binary, OpenAccess.Write, OpenShare.Default, -1);
+				
+				// The records go in the order OpenProject reads them: header, zone count, room
+				// count, project, materials, database items, zones, rooms.
+				FileSystem.FilePut(TempProject, Header_Info, -1);
+				FileSystem.FilePut(TempProject, module4.Zones, -1);
+				FileSystem.FilePut(TempProject, module4.Rooms, -1);
+				FileSystem.FilePut(TempProject, module4.ProjNew, -1);
+				FileSystem.FilePut(TempProject, module4.ProjNewInfo, -1);
+				FileSystem.FilePut(TempProject, module4.MaterialNew, -1);
+				
+				FileSystem.FilePut(TempProject, module4.DBItems, -1);
+				short tempForEndVar = module4.DBItems;
+				for (i = 1; i <= tempForEndVar; i++)
+				{
+					FileSystem.FilePut(TempProject, (short) (Strings.Len(module4.DBItem[i - 1])), -1);
+					FileSystem.FilePut(TempProject, module4.DBItem[i - 1], -1, false);
+					FileSystem.FilePut(TempProject, module4.DBQty[i - 1], -1);
+				}
+				
+				short tempForEndVar2 = module4.Zones;
+				for (i = 1; i <= tempForEndVar2; i++)
+				{
+					FileSystem.FilePut(TempProject, module4.ZoneNew[i], -1);
+					FileSystem.FilePut(TempProject, module4.ZoneNewInfo[i], -1);
+				}
+				
+				short tempForEndVar3 = module4.Rooms;
+				for (i = 1; i <= tempForEndVar3; i++)
+				{
+					FileSystem.FilePut(TempProject, module4.RoomNew[i], -1);
+					FileSystem.FilePut(TempProject, module4.RoomNewInfo[i], -1);
+				}
+				
+				FileSystem.FileClose(TempProject);
+				returnValue = -1;
+			}
+			catch (Exception exc)
+			{
+				ProjectData.SetProjectError(exc);
+				FileSystem.FileClose(TempProject);
+				Interaction.MsgBox("Save Project Error\r" + Conversion.Str(Information.Err().Number) + " " + Conversion.ErrorToString(), MsgBoxStyle.OkOnly, "Save Project");
+				ProjectData.ClearProjectError();
+			}
+			
+			return returnValue;
+		}
+	}
+	
+}
