@@ -148,6 +148,13 @@ namespace RadiantWorksObjects
                 this.fileName = "";
             }
 
+            // The parts the stream does not carry start empty, as in a new project.
+            this.reportHeatedArea = "";
+            this.ZoneList = new List<Zone>();
+            this.VolatileMaterials = new SortedList();
+            this.HydronexQuoter = new Hydronex();
+            this.GlobalProjectMaterials = new ProjectMaterials();
+
             // Entries are matched by name in any order. A value of the wrong type is replaced by a
             // new empty instance, and an unreadable units value falls back to English.
             SerializationInfoEnumerator enumerator = info.GetEnumerator();
@@ -155,6 +162,17 @@ namespace RadiantWorksObjects
             while (enumerator.MoveNext())
             {
                 SerializationEntry entry = enumerator.Current;
+                if (entry.Name.Equals("ZoneList"))
+                {
+                    try
+                    {
+                        this.ZoneList = (List<Zone>)entry.Value;
+                    }
+                    catch
+                    {
+                        this.ZoneList = new List<Zone>();
+                    }
+                }
                 if (entry.Name.Equals("Materials"))
                 {
                     try
@@ -321,7 +339,7 @@ namespace RadiantWorksObjects
             }
             // This line is reached only when the reader runs out of text. Both the </PROJECT> case
             // and a mismatched closing tag return before it.
-            Globals.NormalizeKeys(this.Materials);
+            this.Materials = Globals.NormalizeKeys(this.Materials);
         }
 
         public string CreateHVACSaveString()
