@@ -231,14 +231,8 @@ namespace AlveVan.Tests
 		}
 
 		[Fact]
-		public void HeatLossTablesKeysAndCarpet()
+		public void KeysNormalizedAndCarpetLayersFound()
 		{
-			// HeatLossForm.AddWindow reads columns 1 to 5 of the rows past the two pseudo-entries.
-			for (int i = 2; i <= Globals.AvailableWindows.GetUpperBound(0); i++)
-				for (int c = 1; c <= 5; c++)
-					Convert.ToDouble(Globals.AvailableWindows[i, c]);
-			Assert.True(Globals.AvailableWalls.GetLength(0) > 0 && Globals.AvailableDoors.GetLength(0) > 0 && Globals.AvailableCeilings.GetLength(0) > 0);
-
 			SortedList list = new SortedList { { 3, "c" }, { 0, "a" }, { 7, "d" } };
 			SortedList keyed = Globals.NormalizeKeys(list);
 			Assert.Equal(new object[] { 0, 1, 2 }, keyed.Keys.Cast<object>().ToArray());

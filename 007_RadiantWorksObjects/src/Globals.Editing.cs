@@ -26,38 +26,23 @@ namespace RadiantWorksProcessing
 
         /// <summary>
         /// Windows (and skylights): name, R-value, infiltration, frame infiltration, width and
-        /// length (ft). Row 0 repeats the last window added, row 1 is the default window of the
-        /// program defaults; the heat-loss dialog reads neither row's values.
+        /// length. Row 0 repeats the last window added, row 1 is the default window of the
+        /// program defaults; the heat-loss dialog reads neither row's values. The program names
+        /// no other window.
         /// </summary>
         public static string[,] AvailableWindows = {
             { "Last Window Used", "", "", "", "", "" },
-            { "Default Window", "", "", "", "", "" },
-            { "Single Pane 3 x 5", "0.9", "0", "0", "3", "5" },
-            { "Double Pane 3 x 5", "2", "0", "0", "3", "5" },
-            { "Double Pane Low-E 3 x 5", "3", "0", "0", "3", "5" },
-            { "Triple Pane 3 x 5", "4", "0", "0", "3", "5" } };
+            { "Default Window", "", "", "", "", "" } };
 
         /// <summary>
-        /// Walls, doors and ceilings: name and R-value of the whole assembly.
+        /// The names the heat-loss dialog offers for walls, doors and ceilings; their values are
+        /// typed in the dialog.
         /// </summary>
-        public static string[,] AvailableWalls = {
-            { "Wood Frame, Uninsulated", "4" },
-            { "2x4 Wood Frame, R-13 Insulation", "12" },
-            { "2x6 Wood Frame, R-19 Insulation", "17" },
-            { "8\" Concrete Block, Uninsulated", "2" },
-            { "8\" Concrete Block, R-10 Insulation", "12" } };
+        public static string[,] AvailableWalls = { { "Exterior Wall" } };
 
-        public static string[,] AvailableDoors = {
-            { "Hollow Core Wood Door", "2" },
-            { "Solid Wood Door", "3" },
-            { "Insulated Steel Door", "5" },
-            { "Glass Patio Door", "2" } };
+        public static string[,] AvailableDoors = { { "Exterior Door" } };
 
-        public static string[,] AvailableCeilings = {
-            { "Uninsulated Ceiling", "2" },
-            { "R-19 Insulation", "20" },
-            { "R-30 Insulation", "31" },
-            { "R-38 Insulation", "39" } };
+        public static string[,] AvailableCeilings = { { "Ceiling" } };
 
         // What CopySelected took: copies of rooms, or a copy of one zone.
         private static ArrayList copiedRooms = new ArrayList();
