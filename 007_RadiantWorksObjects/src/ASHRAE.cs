@@ -122,19 +122,31 @@ namespace RadiantWorksEquations
         }
 
         /// <summary>
-        /// SKELETON (issue 6).
+        /// Reynolds number ρ·V·D/μ of a fluid in a tube: density in lb/ft³, flow in GPM,
+        /// dynamic viscosity in lbm/(ft·h) and inside diameter in inches. (The pressure drop
+        /// calculator's default viscosity of 2.4 lbm/(ft·h), about 1 cP, is water near 70 °F, with
+        /// its default density of water.)
         /// </summary>
         public static double ReynoldsNumber_E(double density, double gpm, double viscosity, double insideDiameter)
         {
-            throw new NotImplementedException();
+            double diameter = insideDiameter / 12.0;
+            double velocity = gpm / 448.831 / (Math.PI / 4.0 * diameter * diameter);
+            return density * velocity * diameter * 3600.0 / viscosity;
         }
 
         /// <summary>
-        /// SKELETON (issue 6).
+        /// Head loss in feet of the fluid by Darcy-Weisbach, f·(L/D)·V²/2g, with the Churchill
+        /// friction factor (laminar through turbulent flow): flow in GPM, density in lb/ft³,
+        /// viscosity in lbm/(ft·h), length, inside diameter and roughness in feet.
         /// </summary>
         public static double TubingHeadLoss_E(double gpm, double density, double viscosity, double length, double insideDiameter, double roughness)
         {
-            throw new NotImplementedException();
+            double velocity = gpm / 448.831 / (Math.PI / 4.0 * insideDiameter * insideDiameter);
+            double reynolds = ReynoldsNumber_E(density, gpm, viscosity, insideDiameter * 12.0);
+            double a = Math.Pow(2.457 * Math.Log(1.0 / (Math.Pow(7.0 / reynolds, 0.9) + 0.27 * roughness / insideDiameter)), 16);
+            double b = Math.Pow(37530.0 / reynolds, 16);
+            double frictionFactor = 8.0 * Math.Pow(Math.Pow(8.0 / reynolds, 12) + 1.0 / Math.Pow(a + b, 1.5), 1.0 / 12.0);
+            return frictionFactor * length / insideDiameter * velocity * velocity / (2.0 * 32.174);
         }
     }
 }
