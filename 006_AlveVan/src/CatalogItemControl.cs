@@ -81,20 +81,32 @@ namespace AlveVan
         }
 
         /// <summary>
-        /// Copies the quantity of the project material whose QADNumber matches this item's type. If
-        /// several match, the last one in the loop wins. If none match, the box keeps its current
-        /// text.
+        /// Names the tile from its key. This is its plain form; the catalogue screens issue fills
+        /// in the item's description, numbers, units and picture.
         /// </summary>
-        public void GetQuantity()
+        private void SetType()
         {
+            lblItemName.Text = itemType;
+        }
+
+        /// <summary>
+        /// Copies the quantity of the project material whose QADNumber matches this item's type
+        /// into the box and returns it. If several match, the last one in the loop wins. If none
+        /// match, the box keeps its current text and 0 is returned.
+        /// </summary>
+        public int GetQuantity()
+        {
+            int quantity = 0;
             foreach (Material material in Globals.CurrentProject.Materials.Values)
             {
                 // A material with a null QADNumber throws here.
                 if (material.QADNumber.Equals(itemType))
                 {
                     txtQuantity.Text = material.Quantity.ToString();
+                    quantity = material.Quantity;
                 }
             }
+            return quantity;
         }
 
         /// <summary>

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BelreRexEquations;
+using RadiantWorksEquations;
 using AlveVan;
-using BelreRexObjects;
-using BelreRexProcessing;
+using RadiantWorksObjects;
+using RadiantWorksProcessing;
 using StringParser;
 
 
@@ -21,11 +21,11 @@ namespace AlveVan
 		private System.Windows.Forms.Panel panel1;
 		private System.ComponentModel.IContainer components;
 		private System.Drawing.Point dragPoint;
-		BelreRexObjects.Project targetProject;
+		RadiantWorksObjects.Project targetProject;
 		private System.Windows.Forms.ImageList imageList1;
-		private BelreRexObjects.Zone targetZone;
+		private RadiantWorksObjects.Zone targetZone;
 		private System.Collections.ArrayList targetRooms;
-		private BelreRexObjects.HeatLossEntity targetEntity;
+		private RadiantWorksObjects.HeatLossEntity targetEntity;
 		private MorePopupControl morePopupControl;
 		private ZoneInterfaceControl zoneControl;
 		private RoomInterfaceControl roomControl;
@@ -50,7 +50,7 @@ namespace AlveVan
         #endregion
 
         #region Constructor, Destructor, InitializeComponent, Delegate Functions	
-        public FloorCoveringPopup(BelreRexObjects.Project p, BelreRexObjects.Zone z, BelreRexObjects.Room r)
+        public FloorCoveringPopup(RadiantWorksObjects.Project p, RadiantWorksObjects.Zone z, RadiantWorksObjects.Room r)
 		{
 			targetProject = p;
 			targetZone = z;
@@ -364,12 +364,12 @@ namespace AlveVan
 			// when there are none, the covering's Name when its Description is "Sample", and
 			// "Custom" otherwise. Setting Text to a listed item can select it and raise
 			// SelectedIndexChanged, which runs SetFloorCovering.
-			if (((BelreRexObjects.Room)targetRooms[0]).FloorCoverings.Count <= 0)
+			if (((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Count <= 0)
 			{
 				cmbSampleCoverings.Text = "No Floor Covering";
 			}
 			
-			foreach (HeatLossEntity fc in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings.Values)
+			foreach (HeatLossEntity fc in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Values)
 			{
 				if (fc.Description.Equals("Sample"))
 				{
@@ -429,7 +429,7 @@ namespace AlveVan
 		{
 
 			floorCoveringListBox.Items.Clear();
-			foreach (System.Collections.DictionaryEntry de in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings)
+			foreach (System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 			{
 				floorCoveringListBox.Items.Add(((HeatLossEntity)de.Value).Name.ToString());
 				
@@ -447,13 +447,13 @@ namespace AlveVan
 				grpCoveringInformation.Enabled = false;
 			}
 
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 			{
 				// SortedList.Clone is shallow, so every selected room gets its own list holding
 				// the same HeatLossEntity objects as the first room. An edit made through
 				// targetEntity therefore reaches all rooms, and any covering that only another
 				// room had is dropped here.
-				r.FloorCoverings = (System.Collections.SortedList)((BelreRexObjects.Room)targetRooms[0]).FloorCoverings.Clone();
+				r.FloorCoverings = (System.Collections.SortedList)((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Clone();
 			}
 
 			if (floorCoveringListBox.Items.Count > 0)
@@ -565,7 +565,7 @@ namespace AlveVan
 
 		void SetTargetEntity(string name)
 		{
-			foreach(System.Collections.DictionaryEntry de in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings)
+			foreach(System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 			{
 				if(((HeatLossEntity)de.Value).Name.ToString().Equals(name))
 				{
@@ -576,9 +576,9 @@ namespace AlveVan
 			}
 		}
 
-		BelreRexObjects.HeatLossEntity GetEntity(string name)
+		RadiantWorksObjects.HeatLossEntity GetEntity(string name)
 		{
-			foreach(System.Collections.DictionaryEntry de in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings)
+			foreach(System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 			{
 				if(((HeatLossEntity)de.Value).Name.ToString().Equals(name))
 				{
@@ -590,8 +590,8 @@ namespace AlveVan
 
 		void SetValues()
 		{
-		    if(((BelreRexObjects.Room)targetRooms[0]).FloorCoverings.Count > 0)
-				txtEmittance.Text = ((HeatLossEntity)((BelreRexObjects.Room)targetRooms[0]).FloorCoverings[0]).Emittance.ToString();
+		    if(((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Count > 0)
+				txtEmittance.Text = ((HeatLossEntity)((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings[0]).Emittance.ToString();
 
 		}
 
@@ -608,9 +608,9 @@ namespace AlveVan
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 			{
-				foreach (BelreRexObjects.HeatLossEntity fc in r.FloorCoverings.Values)
+				foreach (RadiantWorksObjects.HeatLossEntity fc in r.FloorCoverings.Values)
 					fc.Description = "Custom";
 			}
 
@@ -631,13 +631,13 @@ namespace AlveVan
 			// Emittance comes from the shared emittance box, rounded to 3 places.
 			entity.Emittance = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtEmittance.Text)),3);
 
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings.Add(r.FloorCoverings.Count, entity);
 
 			SetupListView();
 
 			// Select the new layer, which is the last one.
-			if (((BelreRexObjects.Room)targetRooms[0]).FloorCoverings.Count > 0)
+			if (((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Count > 0)
 				floorCoveringListBox.SelectedIndex = floorCoveringListBox.Items.Count - 1;
 
 			Globals.SetNominalWaterTemp(false);
@@ -654,7 +654,7 @@ namespace AlveVan
 			while(keepGoing)
 			{
 				keepGoing = false;
-				foreach (HeatLossEntity fc in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings.Values)
+				foreach (HeatLossEntity fc in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Values)
 				{
 					if (fc.Name.Equals(name))
 					{
@@ -675,7 +675,7 @@ namespace AlveVan
 			rvControl.SetEntity(entity);
 			rvControl.SetVariables();
 
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings.Add(r.FloorCoverings.Count, entity.Clone());
 
 			SetupListView();
@@ -724,11 +724,11 @@ namespace AlveVan
 			int group = 1;
 			sorted.Add(0,entity);
 
-			foreach(System.Collections.DictionaryEntry de in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings)
+			foreach(System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 				if(!((HeatLossEntity)de.Value).Name.Equals(entity.Name))
 					sorted.Add(group++,de.Value);
 
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings = (System.Collections.SortedList)sorted.Clone();
 			SetupListView();
 		}
@@ -758,11 +758,11 @@ namespace AlveVan
 			if (floorCoveringListBox.SelectedItems.Count < 1)
 				return;
 
-			foreach (System.Collections.DictionaryEntry de in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings)
+			foreach (System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 			{
 				if (((HeatLossEntity)de.Value).Name.Equals(floorCoveringListBox.SelectedItem.ToString()))
 				{
-					foreach (BelreRexObjects.Room r in targetRooms)
+					foreach (RadiantWorksObjects.Room r in targetRooms)
 						r.FloorCoverings.Remove(de.Key);
 					// Room 0 is among targetRooms, so the list being enumerated has just changed.
 					// Leaving the loop here keeps the enumerator from throwing on its next step.
@@ -775,10 +775,10 @@ namespace AlveVan
 			// list holds 0, 2 and then becomes 0, 1. Without this the next Add would use key 2 and
 			// throw.
 			System.Collections.SortedList sorted = new System.Collections.SortedList();
-			foreach(System.Collections.DictionaryEntry de in ((BelreRexObjects.Room)targetRooms[0]).FloorCoverings)
+			foreach(System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 				sorted.Add(x++, de.Value);
 
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings = (System.Collections.SortedList)sorted.Clone();
 			SetupListView();
 		}
@@ -806,7 +806,7 @@ namespace AlveVan
 		{
 			// Emittance is one value shared by all layers in all rooms. The box is rewritten with
 			// the stored value rounded to 3 places, so 0.91234 shows as 0.912.
-			foreach (BelreRexObjects.Room r in targetRooms)
+			foreach (RadiantWorksObjects.Room r in targetRooms)
 			{
 				foreach (HeatLossEntity fc in r.FloorCoverings.Values)
 				{
@@ -851,7 +851,7 @@ namespace AlveVan
 
 			if (name == "No Floor Covering")
 			{
-				foreach (BelreRexObjects.Room r in targetRooms)
+				foreach (RadiantWorksObjects.Room r in targetRooms)
 					r.FloorCoverings.Clear();
 			}
 			else
@@ -866,7 +866,7 @@ namespace AlveVan
 				entity.Emittance = Globals.GetFloorEmittance(entity.Name);
 				entity.CarpetLayer = Globals.IsCarpetLayer(entity.Name);
 
-				foreach (BelreRexObjects.Room r in targetRooms)
+				foreach (RadiantWorksObjects.Room r in targetRooms)
 				{
 					r.FloorCoverings.Clear();
 					r.FloorCoverings.Add(r.FloorCoverings.Count, entity);
@@ -935,10 +935,10 @@ namespace AlveVan
 			private System.Windows.Forms.Button btnConductivity;
 			private System.Windows.Forms.Label lblConductivityUnits;
 			private System.Windows.Forms.Panel btnExpand;
-			private BelreRexObjects.Project targetProject;
-			private BelreRexObjects.Zone targetZone;
-			private BelreRexObjects.Room targetRoom;
-			private BelreRexObjects.HeatLossEntity targetEntity;
+			private RadiantWorksObjects.Project targetProject;
+			private RadiantWorksObjects.Zone targetZone;
+			private RadiantWorksObjects.Room targetRoom;
+			private RadiantWorksObjects.HeatLossEntity targetEntity;
 			private string oldValue;
 			private bool isExpanded;
 			private Image i1;
@@ -947,7 +947,7 @@ namespace AlveVan
 			#endregion
 
 			#region Constructor
-			public RValueControl(Font f, BelreRexObjects.Project p, HeatLossEntity entity)
+			public RValueControl(Font f, RadiantWorksObjects.Project p, HeatLossEntity entity)
 			{
 				targetProject = p;
 				targetEntity = entity;

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BelreRexObjects;
-using BelreRexProcessing;
+using RadiantWorksObjects;
+using RadiantWorksProcessing;
 
 namespace AlveVan
 {

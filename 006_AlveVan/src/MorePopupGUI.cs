@@ -3,8 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using BelreRexObjects;
-using BelreRexProcessing;
+using RadiantWorksObjects;
+using RadiantWorksProcessing;
 
 namespace AlveVan
 {

@@ -6,8 +6,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.ComponentModel;
 using RadiantWorksObjects;
-using RadiantWorksEquations.ASHRAE;
-using AlveVan.CustomFloorCoverings;
+using static RadiantWorksEquations.ASHRAE;
 using System.Windows.Markup;
 using RadiantWorksProcessing;
 using StringParser;
@@ -118,12 +117,11 @@ namespace AlveVan
 
         private void EditCustomFloorCovering_Click(object sender, RoutedEventArgs e)
         {
-            CustomFloorCoveringsForm fc = new CustomFloorCoveringsForm(((Room)this.DataContext).CustomFloorCovering);
+            // The popup edits the floor covering layers of the selected rooms, which this control
+            // has set to its room, and refreshes the main window after each change.
+            FloorCoveringPopup fc = new FloorCoveringPopup(Globals.CurrentProject, ((Room)this.DataContext).ParentZone, (Room)this.DataContext);
             fc.Text = ((Room)this.DataContext).RoomName + " - Custom Floor Covering";
-            // The form edits the room's custom covering while it is open; the room is notified
-            // only once the dialog closes.
             fc.ShowDialog();
-            ((Room)this.DataContext).CustomFloorCoveringChanged();
         }
         #region Property management
 

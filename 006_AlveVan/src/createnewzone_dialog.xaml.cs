@@ -4,9 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using RadiantWorksProcessing;
 using RadiantWorksObjects;
-using RadiantWorksProcessing.PersistFile;
 using System.Windows.Data;
-using RadiantWorksEquations.ASHRAE;
+using static RadiantWorksEquations.ASHRAE;
 
 
 namespace AlveVan
@@ -169,6 +168,21 @@ namespace AlveVan
             if (value == null) return null;
             
             return Globals.GetProductType(value.ToString());
+        }
+    }
+
+    public class ConvertSpaceBelowDescriptionToSpaceBelow : System.Windows.Data.IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Globals.GetSpaceBelowDescription((SpaceBelowType)value);
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            if (value == null) return null;
+
+            return Globals.GetSpaceBelowType_WPF(value.ToString());
         }
     }
 }

@@ -7,10 +7,8 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using RadiantWorksProcessing;
-using RadiantWorksProcessing.PersistFile;
 using RadiantWorksObjects;
-using DataStructs;
-using RadiantWorksEquations.ASHRAE;
+using static RadiantWorksEquations.ASHRAE;
 
 namespace AlveVan
 {
