@@ -68,11 +68,17 @@ namespace AlveVan
 		}
 
 		protected override void OnDragDrop(DragEventArgs e) {
+			DragDropObject ddo = (DragDropObject)e.Data.GetData(typeof(DragDropObject));
+			// A template zone dropped here is no room: the zone list adds it to the project.
+			if (ddo.dataType == DragDropObject.DataType.Zone) {
+				ParentList.AddTemplateZones(ddo.dataList);
+				base.OnDragDrop(e);
+				return;
+			}
 			// UPDATE stays false for the whole drop so selection-change events raised while rooms
 			// are added and the list rebuilt do not overwrite the global room selection.
 			UPDATE = false;
 			RadiantWorksProcessing.Globals.AddCurrentStackToUndoList();
-			DragDropObject ddo = (DragDropObject)e.Data.GetData(typeof(DragDropObject));
 			// Dropping rooms back onto the zone they came from does nothing but re-highlight that
 			// zone; no undo-worthy change follows, though the undo snapshot above was already
 			// taken.
