@@ -239,7 +239,7 @@ namespace AlveVan
 				case System.Windows.Forms.MouseButtons.Right:
 					// The zone context menu appears only when at least one room is selected.
 					if (RadiantWorksProcessing.Globals.CurrentSelectedRooms.Count > 0) {
-						((MainProgramForm)(this.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent)).contextMenuZoneList.Show(this.Parent, new Point(Cursor.Position.X + 20, this.Location.Y + 20));
+						((MainProgramForm)(this.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent)).contextMenuZoneList.Show(this.Parent, new Point(this.Parent.PointToClient(Cursor.Position).X + 20, this.Location.Y + 20));
 					}
 					break;
 				default:
@@ -252,6 +252,7 @@ namespace AlveVan
 			// Ctrl+Shift+C, for example, does not copy.
 			switch (e.KeyData.ToString()) {
 				case "V, Control":
+					RadiantWorksProcessing.Globals.PasteSelected();
 					((ZoneListPanel)(Parent.Parent.Parent)).UPDATE = true;
 					((ZoneListPanel)(Parent.Parent.Parent)).RefreshZoneList();
 					break;
@@ -259,6 +260,9 @@ namespace AlveVan
 					RadiantWorksProcessing.Globals.CopySelected();
 					break;
 				case "X, Control":
+					// Cut copies first, as the menu and the toolbar do, so Paste brings it back.
+					RadiantWorksProcessing.Globals.CopySelected();
+					goto case "Delete";
 				case "Delete":
 					// With no rooms selected, Delete and Ctrl+X remove the whole current zone
 					// instead of rooms; failures are shown to the user rather than thrown.

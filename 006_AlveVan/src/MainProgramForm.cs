@@ -288,6 +288,7 @@ namespace AlveVan
 			InitializeComponent();
             WireUpNavBar();
 			SetupCustomControls();
+			SetupAutoSave();
 			
 			ProjectPanel.BringToFront();
 			ProjectLayoutInFront = true;
@@ -321,6 +322,7 @@ namespace AlveVan
 			Activated += new EventHandler(MainProgramForm_Activated);
 			this.SizeChanged += new EventHandler(MainProgramForm_SizeChanged);
 			this.Paint += new System.Windows.Forms.PaintEventHandler(MainProgramForm_Paint);
+			this.FormClosing += new FormClosingEventHandler(MainProgramForm_FormClosing);
 
 			// args[0] is the file passed on the command line, for example when a project file is
 			// opened from Explorer.
@@ -531,8 +533,10 @@ namespace AlveVan
 
             // The new project is saved under a name at once, since autosave skips projects whose
             // FileName is empty.
-            StartNewProject();
-            SaveProjectAs();
+            if (StartNewProject())
+            {
+                SaveProjectAs();
+            }
 
             elementHostStartScreen.Visible = false;
         }
@@ -569,6 +573,7 @@ namespace AlveVan
         /// </summary>
         private void SetCurrentDisplay(DisplayType type)
         {
+            ProjectLayoutInFront = type == DisplayType.ProjectLayout;
             switch (type)
             {
                 case DisplayType.ProjectInformation:
@@ -712,15 +717,10 @@ namespace AlveVan
 		}
 		
 		/// <summary>
-		/// Clean up any resources being used.
+		/// Asked while the window can still stay open: Cancel keeps the program running.
 		/// </summary>
-		protected override void Dispose( bool disposing )
+		private void MainProgramForm_FormClosing( object sender, FormClosingEventArgs e )
 		{
-			
-			// Defaults are written before the save prompt, so they are kept whatever the user
-			// answers.
-			Globals.SaveDefaults();
-
 			// With autosave on and an existing file, the project is saved without asking.
 			// Otherwise the user chooses Yes, No or Cancel.
 			if ( Globals.ProjectDefaults.autoSave && File.Exists( Globals.CurrentProject.FileName ) )
@@ -734,6 +734,7 @@ namespace AlveVan
 				result = MessageBox.Show( "Save Current Project?", "Save Project", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question );
 				if ( result == DialogResult.Cancel )
 				{
+					e.Cancel = true;
 					return;
 				}
 				if( result == DialogResult.Yes )
@@ -741,6 +742,17 @@ namespace AlveVan
 					Globals.SaveCurrentProject();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			
+			// Defaults are written whatever the user answered at the save question, which
+			// MainProgramForm_FormClosing asked while the window could still stay open.
+			Globals.SaveDefaults();
 			if( Globals.ProjectDefaults.autoSave )
             {
                 TimeStamp = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss.fff");
@@ -1042,7 +1054,7 @@ namespace AlveVan
             // menuItem25
             // 
             this.menuItem25.Index = 9;
-            this.menuItem25.Shortcut = System.Windows.Forms.Shortcut.Alt4;
+            this.menuItem25.Shortcut = System.Windows.Forms.Shortcut.AltF4;
             this.menuItem25.Text = "E&xit";
             this.menuItem25.Click += new System.EventHandler(this.menuItem25_Click_2);
             // 
@@ -2591,8 +2603,8 @@ namespace AlveVan
         private void projectEditTabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            if (projectEditTabControl.SelectedIndex == 2) { ((RoomInterfaceControl)roomInterfaceTab.Controls[0]).RefreshForms(); };
-            if (projectEditTabControl.SelectedIndex == 1) { ((ZoneInterfaceControl)zoneInterfaceTab.Controls[0]).RefreshForms(); };
+            if (projectEditTabControl.SelectedIndex == 1) { ((RoomInterfaceControl)roomInterfaceTab.Controls[0]).RefreshForms(); };
+            if (projectEditTabControl.SelectedIndex == 0) { ((ZoneInterfaceControl)zoneInterfaceTab.Controls[0]).RefreshForms(); };
 
           
         }		
@@ -3061,7 +3073,10 @@ namespace AlveVan
 			StartNewProject();
 		}
 		
-		private void StartNewProject()
+		/// <summary>
+		/// False when the user cancelled at the save question and the project stays.
+		/// </summary>
+		private bool StartNewProject()
 		{
 			
 			// Uses the same save-before-replace rule as OpenProject: autosave to the existing
@@ -3079,7 +3094,7 @@ namespace AlveVan
 					result = MessageBox.Show( "Save Current Project?", "Save Project", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question );
 					if ( result == DialogResult.Cancel )
 					{
-						return;
+						return false;
 					}
 					if( result == DialogResult.Yes )
 					{
@@ -3124,7 +3139,7 @@ namespace AlveVan
 			Startup.RefreshMainForm( 0 | RadiantWorksProcessing.Globals.PROJECTINFORMATION_MASK | RadiantWorksProcessing.Globals.ENTIREROOM_MASK | RadiantWorksProcessing.Globals.ENTIREZONE_MASK);
 		
 			Globals.ClearQuantitiesFromCustomDealerDataSet();
-		
+			return true;
 		}
 		
 		private void menuItem25_Click_2(object sender, System.EventArgs e)
@@ -3404,6 +3419,12 @@ namespace AlveVan
 		private void menuItem56_Click(object sender, System.EventArgs e)
 		{
 			// Answering No leaves both the project and the templates in their current units.
+			// A project already in these units is left alone, so the templates are never
+			// converted twice.
+			if ( Globals.CurrentProject.ProjectUnits == ASHRAE.Units.Metric )
+			{
+				return;
+			}
 			if ( MessageBox.Show( "Converting the project units requires rounding on calculations which can lead to a loss of precision for some values.\n\nWould you like to convert the current project to Metric units?", "Alert!!", MessageBoxButtons.YesNo ) == DialogResult.No )
 			{
 				return;
@@ -3421,6 +3442,14 @@ namespace AlveVan
 			{
 				z.TargetZone.ConvertToMetric();
 			}
+			foreach( ZoneIcon z in pertZLV.Items )
+			{
+				z.TargetZone.ConvertToMetric();
+			}
+			foreach( ZoneIcon z in pexalZLV.Items )
+			{
+				z.TargetZone.ConvertToMetric();
+			}
 			foreach( ZoneIcon z in electricZLV.Items )
 			{
 				z.TargetZone.ConvertToMetric();
@@ -3434,6 +3463,12 @@ namespace AlveVan
 		
 		private void menuItem55_Click(object sender, System.EventArgs e)
 		{
+			// A project already in these units is left alone, so the templates are never
+			// converted twice.
+			if ( Globals.CurrentProject.ProjectUnits == ASHRAE.Units.English )
+			{
+				return;
+			}
 			if ( MessageBox.Show( "Converting the project units requires rounding on calculations which can lead to a loss of precision for some values.\n\nWould you like to convert the current project to English units?", "Alert!!", MessageBoxButtons.YesNo ) == DialogResult.No )
 			{
 				return;
@@ -3446,6 +3481,14 @@ namespace AlveVan
 				z.TargetZone.ConvertToEnglish();
 			}
 			foreach( ZoneIcon z in pexZLV.Items )
+			{
+				z.TargetZone.ConvertToEnglish();
+			}
+			foreach( ZoneIcon z in pertZLV.Items )
+			{
+				z.TargetZone.ConvertToEnglish();
+			}
+			foreach( ZoneIcon z in pexalZLV.Items )
 			{
 				z.TargetZone.ConvertToEnglish();
 			}
