@@ -1,0 +1,186 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using RadiantWorksObjects;
+using RadiantWorksProcessing;
+using Xunit;
+
+namespace AlveVan.Tests
+{
+	/// <summary>
+	/// The main window's parts, built as MainProgramForm builds them. MainProgramForm itself
+	/// cannot be made under Mono (its WPF nav bar and start page in ElementHosts), so its menu and
+	/// template handlers run on an uninitialized MainProgramForm holding only the fields those
+	/// handlers touch; it is never finalized (its Dispose saves the defaults).
+	/// </summary>
+	public class MainWindowTests
+	{
+		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		static Zone NewZone(string name, params string[] roomNames)
+		{
+			Zone zone = new Zone();
+			zone.ZoneName = name;
+			foreach (string roomName in roomNames)
+			{
+				Room room = new Room();
+				room.RoomName = roomName;
+				room.ParentZone = zone;
+				zone.RoomList.Add(room);
+			}
+			return zone;
+		}
+
+		/// <summary>
+		/// A shown form holding the zone list of a project of two zones, as SetupCustomControls
+		/// makes it.
+		/// </summary>
+		static ZoneListPanel ShowZoneList(Form form)
+		{
+			Globals.CreateNewProject();
+			Globals.CurrentProject.ZoneList.Add(NewZone("Zone 1", "Kitchen", "Bath"));
+			Globals.CurrentProject.ZoneList.Add(NewZone("Zone 2", "Office"));
+			ZoneListPanel zlPanel = new ZoneListPanel(Globals.CurrentProject.ZoneList, new ImageList());
+			zlPanel.Location = new System.Drawing.Point(0, 52);
+			zlPanel.Size = new System.Drawing.Size(260, 300);
+			zlPanel.Name = "ZonePanel";
+			zlPanel.BorderStyle = BorderStyle.Fixed3D;
+			form.Controls.Add(zlPanel);
+			form.Show();
+			zlPanel.RefreshZoneList();
+			return zlPanel;
+		}
+
+		static ZoneListPanelNode Node(ZoneListPanel zlPanel, int zone)
+		{
+			return zlPanel.Controls[0].Controls.OfType<ZoneListPanelNode>().Single(n => n.TargetZone == Globals.CurrentProject.ZoneList[zone]);
+		}
+
+		static string[] Shown(ZoneListPanel zlPanel, int zone)
+		{
+			return Node(zlPanel, zone).RoomList.Items.Cast<RoomIcon>().Select(r => r.Text).ToArray();
+		}
+
+		static void Call(object target, string method, params object[] args)
+		{
+			target.GetType().GetMethod(method, Any).Invoke(target, args);
+		}
+
+		static MainProgramForm UninitializedForm()
+		{
+			MainProgramForm form = (MainProgramForm)FormatterServices.GetUninitializedObject(typeof(MainProgramForm));
+			GC.SuppressFinalize(form);
+			return form;
+		}
+
+		static void Set(object target, string field, object value)
+		{
+			target.GetType().GetField(field, Any).SetValue(target, value);
+		}
+
+		[Fact]
+		public void ZoneListSelectsMovesAndCutsAndPastesRooms()
+		{
+			using (Form form = new Form())
+			{
+				ZoneListPanel zlPanel = ShowZoneList(form);
+				Zone zone1 = Globals.CurrentProject.ZoneList[0], zone2 = Globals.CurrentProject.ZoneList[1];
+				Assert.Equal(new[] { "Kitchen", "Bath" }, Shown(zlPanel, 0));
+
+				// A click on a zone's title makes it current with no room selected.
+				Call(Node(zlPanel, 1).Controls.OfType<Label>().Single(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+				Assert.Same(zone2, Globals.CurrentSelectedZone);
+				Assert.Empty(Globals.CurrentSelectedRooms);
+
+				// A click in a room list makes its zone current; its selected rooms become the
+				// selected rooms.
+				DragDropListView rooms1 = Node(zlPanel, 0).RoomList;
+				rooms1.DragDropListView_MouseDown(rooms1, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+				rooms1.Items[1].Selected = true;
+				Assert.Same(zone1, Globals.CurrentSelectedZone);
+				Assert.Equal(new[] { zone1.RoomList[1] }, Globals.CurrentSelectedRooms.Cast<Room>());
+
+				// Kitchen dragged to Zone 2 moves there.
+				DragDropObject ddo = new DragDropObject(zone1, DragDropObject.DataType.Room, DragDropObject.Action.Move);
+				ddo.AddSelection(zone1.RoomList[0]);
+				Call(Node(zlPanel, 1).RoomList, "OnDragDrop", new DragEventArgs(new DataObject(ddo), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+				Assert.Equal(new[] { "Bath" }, Shown(zlPanel, 0));
+				Assert.Equal(new[] { "Office", "Kitchen" }, Shown(zlPanel, 1));
+				Assert.Same(zone2, zone2.RoomList[1].ParentZone);
+				Assert.Same(zone2, Globals.CurrentSelectedZone);
+
+				// Cut Room and Paste Room of the room context menu move Bath to Zone 2.
+				MainProgramForm main = UninitializedForm();
+				Set(main, "zlPanel", zlPanel);
+				Globals.CurrentSelectedZone = zone1;
+				Globals.CurrentSelectedRooms.Clear();
+				Globals.CurrentSelectedRooms.Add(zone1.RoomList[0]);
+				Call(main, "menuItem48_Click", main, EventArgs.Empty);
+				Assert.Empty(Shown(zlPanel, 0));
+				Globals.CurrentSelectedZone = zone2;
+				Call(main, "menuItem50_Click", main, EventArgs.Empty);
+				Assert.Equal(new[] { "Office", "Kitchen", "Bath" }, Shown(zlPanel, 1));
+			}
+		}
+
+		[Fact]
+		public void TemplateDoubleClickAddsACopyOfTheTemplateZone()
+		{
+			using (Form form = new Form())
+			{
+				Globals.CreateNewProject();
+				MainProgramForm main = UninitializedForm();
+				ZoneListPanel zlPanel = new ZoneListPanel(Globals.CurrentProject.ZoneList, new ImageList());
+				ZoneTemplateListView onixZLV = new ZoneTemplateListView(ZoneTemplateListView.TemplateType.Onix, null);
+				onixZLV.View = View.Details;
+				form.Controls.Add(zlPanel);
+				form.Controls.Add(onixZLV);
+				form.Show();
+				Set(main, "zlPanel", zlPanel);
+				Set(main, "onixZLV", onixZLV);
+				ZoneIcon template = (ZoneIcon)onixZLV.Items[0];
+				template.Selected = true;
+
+				Call(main, "onixZLV_DoubleClick", onixZLV, EventArgs.Empty);
+				Call(main, "onixZLV_DoubleClick", onixZLV, EventArgs.Empty);
+
+				Assert.Equal(new[] { "Zone 1", "Zone 2" }, Globals.CurrentProject.ZoneList.Select(z => z.ZoneName));
+				Zone added = Globals.CurrentProject.ZoneList[1];
+				Assert.Same(added, Globals.CurrentSelectedZone);
+				Assert.NotSame(template.TargetZone, added);
+				Assert.Equal(template.TargetZone.ProductType, added.ProductType);
+				Assert.Equal(2, zlPanel.Controls[0].Controls.Count);
+			}
+		}
+
+		[Fact]
+		public void ChoosingTheRoomTabRefreshesTheRoomControl()
+		{
+			Globals.CreateNewProject();
+			Globals.CurrentSelectedRooms.Clear();
+			MainProgramForm main = UninitializedForm();
+			TabControl tabs = new TabControl();
+			TabPage zoneTab = new TabPage(), roomTab = new TabPage();
+			ZoneInterfaceControl zoneControl = new ZoneInterfaceControl();
+			RoomInterfaceControl roomControl = new RoomInterfaceControl();
+			zoneTab.Controls.Add(zoneControl);
+			roomTab.Controls.Add(roomControl);
+			tabs.Controls.Add(zoneTab);
+			tabs.Controls.Add(roomTab);
+			Set(main, "projectEditTabControl", tabs);
+			Set(main, "zoneInterfaceTab", zoneTab);
+			Set(main, "roomInterfaceTab", roomTab);
+			tabs.SelectedIndex = 1;
+
+			Call(main, "projectEditTabControl_SelectedIndexChanged", tabs, EventArgs.Empty);
+
+			// With no room selected the refreshed room control is disabled; the zone control is
+			// left as it was.
+			Assert.False(roomControl.Enabled);
+			Assert.True(zoneControl.Enabled);
+		}
+	}
+}
