@@ -182,5 +182,38 @@ namespace AlveVan.Tests
 			Assert.False(roomControl.Enabled);
 			Assert.True(zoneControl.Enabled);
 		}
+			static T Field<T>(object target, string field)
+		{
+			return (T)target.GetType().GetField(field, Any).GetValue(target);
+		}
+
+		[Fact]
+		public void ProjectInformationShowsTheProjectAndTakesEdits()
+		{
+			Globals.CreateNewProject();
+			ProjectInformation info = Globals.CurrentProject.ProjectInfo;
+			info.ProjectName = "Barn";
+			info.DesignTemp = -5;
+			Globals.CurrentProject.DesignerInfo.Name = "Ann";
+			ProjectInformationControl control = new ProjectInformationControl();
+			control.SetValues();
+			Assert.Equal("Barn", Field<TextBox>(control, "txtProjectName").Text);
+			Assert.Equal("-5", Field<TextBox>(control, "txtDesignTemp").Text);
+			Assert.Equal("Ann", Field<TextBox[]>(control, "designerBoxes")[0].Text);
+
+			// Edits go into the project as they are typed; "=expressions" are numbers too.
+			Field<TextBox>(control, "txtProjectName").Text = "Shed";
+			Field<TextBox>(control, "txtDesignTemp").Text = "=2*5";
+			Field<TextBox[]>(control, "contractorBoxes")[0].Text = "Bob";
+			Assert.Equal("Shed", info.ProjectName);
+			Assert.Equal(10, info.DesignTemp);
+			Assert.Equal("Bob", Globals.CurrentProject.ContractorInfo.Name);
+
+			// What is no number is not taken: Validate shows the project's value again.
+			Field<TextBox>(control, "txtAltitude").Text = "high";
+			Assert.False(control.Validate());
+			Assert.Equal("0", Field<TextBox>(control, "txtAltitude").Text);
+			Assert.True(control.Validate());
+		}
 	}
 }
