@@ -215,5 +215,28 @@ namespace AlveVan.Tests
 			Assert.Equal("0", Field<TextBox>(control, "txtAltitude").Text);
 			Assert.True(control.Validate());
 		}
+			[Fact]
+		public void ChoosingADesignCityTakesItsDesignValuesInTheProjectsUnits()
+		{
+			Globals.CreateNewProject();
+			Globals.PopulateLocationDataSet();
+			System.Data.DataRow row = Globals.MaterialsDataSet.Tables["Locations"].Rows[0];
+			ProjectInformationControl control = new ProjectInformationControl();
+			ComboBox state = Field<ComboBox>(control, "cmbDesignState"), city = Field<ComboBox>(control, "cmbDesignCity");
+			ProjectInformation info = Globals.CurrentProject.ProjectInfo;
+			foreach (bool metric in new[] { false, true })
+			{
+				if (metric)
+					Globals.CurrentProject.ConvertToMetric();
+				control.SetValues();
+				state.SelectedIndex = state.Items.IndexOf(row["State"]);
+				city.SelectedIndex = city.Items.IndexOf(row["City"]);
+				Assert.Equal(row["City"].ToString(), info.DesignCity);
+				double designTemp = Convert.ToDouble(row["DesignTemp"]), altitude = Convert.ToDouble(row["Altitude"]);
+				Assert.Equal(metric ? RadiantWorksEquations.Conversions.F_to_C(designTemp) : designTemp, info.DesignTemp, 6);
+				Assert.Equal(metric ? RadiantWorksEquations.Conversions.Feet_to_Meter(altitude) : altitude, info.Altitude, 6);
+				Assert.Equal(info.DesignTemp.ToString(), Field<TextBox>(control, "txtDesignTemp").Text);
+			}
+		}
 	}
 }

@@ -121,7 +121,9 @@ namespace AlveVan
 		}
 
 		/// <summary>
-		/// The locations table: one row a city with its state and design values in English units.
+		/// The locations table (Globals.PopulateLocationDataSet): one row a city, with its State,
+		/// City and design values in English units, named as in ProjectInformation (DesignTemp,
+		/// Altitude, WindSpeed, DegreeDay, MaxSnowfall).
 		/// </summary>
 		private static DataTable Locations()
 		{
@@ -281,7 +283,7 @@ namespace AlveVan
 				info.DesignTemp = Convert.ToDouble(row["DesignTemp"]);
 				info.Altitude = Convert.ToDouble(row["Altitude"]);
 				info.WindSpeed = Convert.ToDouble(row["WindSpeed"]);
-				info.DegreeDay = Convert.ToDouble(row["DegreeDays"]);
+				info.DegreeDay = Convert.ToDouble(row["DegreeDay"]);
 				info.MaxSnowfall = Convert.ToDouble(row["MaxSnowfall"]);
 				if (Globals.CurrentProject.ProjectUnits == ASHRAE.Units.Metric)
 				{
