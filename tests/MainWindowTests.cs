@@ -238,5 +238,17 @@ namespace AlveVan.Tests
 				Assert.Equal(info.DesignTemp.ToString(), Field<TextBox>(control, "txtDesignTemp").Text);
 			}
 		}
+			[Fact]
+		public void MainWindowResourcesHoldWhatItsDesignerCodeReads()
+		{
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(MainProgramForm));
+			foreach (var list in new[] { Tuple.Create("buttonImageList", 17), Tuple.Create("roomIconImageList", 3), Tuple.Create("templateImageList", 19) })
+			{
+				ImageList images = new ImageList();
+				images.ImageStream = (ImageListStreamer)resources.GetObject(list.Item1 + ".ImageStream");
+				Assert.Equal(list.Item2, images.Images.Count);
+			}
+			Assert.IsType<System.Drawing.Icon>(resources.GetObject("$this.Icon"));
+		}
 	}
 }
