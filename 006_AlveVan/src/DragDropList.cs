@@ -68,11 +68,17 @@ namespace AlveVan
 		}
 
 		protected override void OnDragDrop(DragEventArgs e) {
+			DragDropObject ddo = (DragDropObject)e.Data.GetData(typeof(DragDropObject));
+			// A template zone dropped here is no room: the zone list adds it to the project.
+			if (ddo.dataType == DragDropObject.DataType.Zone) {
+				ParentList.AddTemplateZones(ddo.dataList);
+				base.OnDragDrop(e);
+				return;
+			}
 			// UPDATE stays false for the whole drop so selection-change events raised while rooms
 			// are added and the list rebuilt do not overwrite the global room selection.
 			UPDATE = false;
 			RadiantWorksProcessing.Globals.AddCurrentStackToUndoList();
-			DragDropObject ddo = (DragDropObject)e.Data.GetData(typeof(DragDropObject));
 			// Dropping rooms back onto the zone they came from does nothing but re-highlight that
 			// zone; no undo-worthy change follows, though the undo snapshot above was already
 			// taken.
@@ -233,7 +239,7 @@ namespace AlveVan
 				case System.Windows.Forms.MouseButtons.Right:
 					// The zone context menu appears only when at least one room is selected.
 					if (RadiantWorksProcessing.Globals.CurrentSelectedRooms.Count > 0) {
-						((MainProgramForm)(this.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent)).contextMenuZoneList.Show(this.Parent, new Point(Cursor.Position.X + 20, this.Location.Y + 20));
+						((MainProgramForm)(this.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent.Parent)).contextMenuZoneList.Show(this.Parent, new Point(this.Parent.PointToClient(Cursor.Position).X + 20, this.Location.Y + 20));
 					}
 					break;
 				default:
@@ -246,6 +252,7 @@ namespace AlveVan
 			// Ctrl+Shift+C, for example, does not copy.
 			switch (e.KeyData.ToString()) {
 				case "V, Control":
+					RadiantWorksProcessing.Globals.PasteSelected();
 					((ZoneListPanel)(Parent.Parent.Parent)).UPDATE = true;
 					((ZoneListPanel)(Parent.Parent.Parent)).RefreshZoneList();
 					break;
@@ -253,6 +260,9 @@ namespace AlveVan
 					RadiantWorksProcessing.Globals.CopySelected();
 					break;
 				case "X, Control":
+					// Cut copies first, as the menu and the toolbar do, so Paste brings it back.
+					RadiantWorksProcessing.Globals.CopySelected();
+					goto case "Delete";
 				case "Delete":
 					// With no rooms selected, Delete and Ctrl+X remove the whole current zone
 					// instead of rooms; failures are shown to the user rather than thrown.
