@@ -69,7 +69,11 @@ namespace AlveVan
 			ResizePopup();
 			SetLabels();
 			SetupListView();
+			// Showing the room's covering in the sample list is no new choice of sample: a sample
+			// picked again would be rebuilt from the table, losing its emittance and carpet edits.
+			cmbSampleCoverings.SelectedIndexChanged -= new System.EventHandler(this.cmbSampleCoverings_SelectedIndexChanged);
 			SetupLists();
+			cmbSampleCoverings.SelectedIndexChanged += new System.EventHandler(this.cmbSampleCoverings_SelectedIndexChanged);
 			this.JUST_CREATED = true;
 		}
 
@@ -362,8 +366,7 @@ namespace AlveVan
 
 			// Only the first room's first covering decides the text. It is "No Floor Covering"
 			// when there are none, the covering's Name when its Description is "Sample", and
-			// "Custom" otherwise. Setting Text to a listed item can select it and raise
-			// SelectedIndexChanged, which runs SetFloorCovering.
+			// "Custom" otherwise.
 			if (((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings.Count <= 0)
 			{
 				cmbSampleCoverings.Text = "No Floor Covering";
@@ -620,14 +623,21 @@ namespace AlveVan
 
 		void AddFloorCovering()
 		{
-			// A new layer starts at R 2.0 and 0.5 thick. Its conductivity is derived from those,
-			// with the thickness taken as inches and converted to feet. The same object goes into
-			// every room.
+			// A new layer starts at R 2.0 and 0.5 in thick, in the project's units. Its
+			// conductivity is derived from those, with the thickness in feet or metres as
+			// RValueControl takes it. The same object goes into every room.
 			HeatLossEntity entity = new HeatLossEntity();
 			entity.Name = ChooseLayerName();
 			entity.RValue = 2.0;
 			entity.Thickness = .5;
-			entity.Conductivity = ASHRAE.CalculateConductivity(entity.RValue,Conversions.Inch_to_Feet(entity.Thickness));
+			if (targetProject.ProjectUnits == ASHRAE.Units.SI)
+			{
+				entity.RValue = Math.Round(Conversions.RValue_English_to_SI(entity.RValue),2);
+				entity.Thickness = Math.Round(Conversions.Inch_to_Centimeter(entity.Thickness),2);
+				entity.Conductivity = ASHRAE.CalculateConductivity(entity.RValue,Conversions.Centimeter_to_Meter(entity.Thickness));
+			}
+			else
+				entity.Conductivity = ASHRAE.CalculateConductivity(entity.RValue,Conversions.Inch_to_Feet(entity.Thickness));
 			// Emittance comes from the shared emittance box, rounded to 3 places.
 			entity.Emittance = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtEmittance.Text)),3);
 
@@ -888,7 +898,7 @@ namespace AlveVan
 		{
 			double returnValue = -1;
 
-			returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)(object)this.Parent, TypicalsForm.TypicalsType.EMITTANCE);
+			returnValue = Globals.AdditionalInformationWindow.ShowContextWindow(this, TypicalsForm.TypicalsType.EMITTANCE);
 			// A negative return means the window was cancelled.
 			if (returnValue < 0)
 				return;  // Cancelled . . .
