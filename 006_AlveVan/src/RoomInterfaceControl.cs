@@ -90,7 +90,7 @@ namespace AlveVan
 			btnSpaceBelowMore = new Button();
 			btnSpaceBelowMore.Text = "More...";
 			btnSpaceBelowMore.Location = new Point(345, 212);
-			btnSpaceBelowMore.Size = new Size(70, 21);
+			btnSpaceBelowMore.Size = new Size(70, 23);
 			btnSpaceBelowMore.Click += new EventHandler(btnSpaceBelowMore_Click);
 			Controls.Add(btnSpaceBelowMore);
 
@@ -99,7 +99,7 @@ namespace AlveVan
 			btnFloorCoverings = new Button();
 			btnFloorCoverings.Text = "Edit...";
 			btnFloorCoverings.Location = new Point(345, 240);
-			btnFloorCoverings.Size = new Size(70, 21);
+			btnFloorCoverings.Size = new Size(70, 23);
 			btnFloorCoverings.Click += new EventHandler(btnFloorCoverings_Click);
 			Controls.Add(btnFloorCoverings);
 

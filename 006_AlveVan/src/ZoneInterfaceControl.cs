@@ -80,9 +80,9 @@ namespace AlveVan
 			AddLabel("Glycol", 8, 206, 150);
 			cmbGlycolType = AddComboBox(206, 80, new EventHandler(cmbGlycolType_SelectedIndexChanged));
 			cmbGlycolType.Items.AddRange(Enum.GetNames(typeof(ASHRAE.GlycolType)));
-			cmbGlycolType.Location = new Point(245, 206);
+			cmbGlycolType.Location = new Point(265, 206);
 			txtPercentGlycol = AddNumberBox(206);
-			AddLabel("%", 330, 206, 20);
+			AddLabel("%", 245, 206, 20);
 			AddLabel("Joist Spacing", 8, 234, 150);
 			txtJoistSpacing = AddNumberBox(234);
 			lblJoistSpacingUnits = AddLabel("", 245, 234, 80);
@@ -125,7 +125,7 @@ namespace AlveVan
 			Button button = new Button();
 			button.Text = "More...";
 			button.Location = new Point(345, y);
-			button.Size = new Size(70, 21);
+			button.Size = new Size(70, 23);
 			button.Click += new EventHandler(btnMore_Click);
 			Controls.Add(button);
 			return button;
