@@ -13,7 +13,7 @@ namespace RadiantWorksObjects
         {
             Standard,
             Condensing,
-            Electric
+            Geothermal
         }
 
         public enum PumpType
@@ -23,26 +23,37 @@ namespace RadiantWorksObjects
         }
 
         /// <summary>
-        /// Primary panels by the load they serve, smallest first.
+        /// Primary panels by how the system is filled and whether the boiler runs on outdoor
+        /// reset: the index is 2 for AutoFill plus 1 for reset.
         /// </summary>
         public enum PrimaryType
         {
-            Primary_1,
-            Primary_2,
-            Primary_3,
-            Primary_4
+            Manual,
+            Manual_Reset,
+            AutoFill,
+            AutoFill_Reset
         }
 
+        /// <summary>
+        /// Secondary panels by how the radiant zones are mixed down and whether high-temperature
+        /// zones are served too: the index is 2 for injection plus 1 for high-temperature zones.
+        /// </summary>
         public enum SecondaryDistributionType
         {
+            MixingValve,
+            MixingValve_HighTemp,
             Injection,
-            MixingValve
+            Injection_HighTemp
         }
 
-        public static string[] BoilerTypeDescription = { "Standard Boiler", "Condensing Boiler", "Electric Boiler" };
+        public static string[] BoilerTypeDescription = { "Standard Boiler", "Condensing Boiler", "Geothermal Heat Pump" };
         public static string[] PumpTypeDescription = { "Standard Circulator", "Variable Speed Circulator" };
-        public static string[] SecondaryDistributionTypeDescription = { "Injection Secondary", "Mixing Valve Secondary" };
+        public static string[] SecondaryDistributionTypeDescription = { "Mixing Valve", "Mixing Valve with High Temp Zones", "Injection", "Injection with High Temp Zones" };
 
+        /// <summary>
+        /// "Include Hydronex in Quote": no panel, tank or option of this quoter is quoted without
+        /// it.
+        /// </summary>
         public bool includeHydronex;
         public bool includePrimaryPanel;
         public bool includeSecondaryPanel;

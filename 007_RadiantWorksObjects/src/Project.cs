@@ -351,8 +351,8 @@ namespace RadiantWorksObjects
             // The summary is always in English units. Each metric value below is converted, and
             // the choice follows Globals.CurrentProject.ProjectUnits, not this instance's units.
             saveString += "<PROJECTUNITS>\nENGLISH\n</PROJECTUNITS>\n";
-            saveString += "<DESIGNTEMP>\n" + Globals.CurrentProject.ProjectInfo.DesignTemp + "\n</DESIGNTEMP>\n";
-            saveString += "<DESIGNALTITUDE>\n" + Globals.CurrentProject.ProjectInfo.Altitude + "\n</DESIGNALTITUDE>\n";
+            saveString += "<DESIGNTEMP>\n" + (Globals.CurrentProject.ProjectUnits == ASHRAE.Units.English ? Globals.CurrentProject.ProjectInfo.DesignTemp : Conversions.C_to_F(Globals.CurrentProject.ProjectInfo.DesignTemp)) + "\n</DESIGNTEMP>\n";
+            saveString += "<DESIGNALTITUDE>\n" + (Globals.CurrentProject.ProjectUnits == ASHRAE.Units.English ? Globals.CurrentProject.ProjectInfo.Altitude : Conversions.Meter_to_Feet(Globals.CurrentProject.ProjectInfo.Altitude)) + "\n</DESIGNALTITUDE>\n";
             foreach (Zone zone in this.ZoneList)
             {
                 saveString += "<ZONE>\n";

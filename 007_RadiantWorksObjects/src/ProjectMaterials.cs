@@ -4,18 +4,21 @@ namespace RadiantWorksObjects
     using System.IO;
 
     /// <summary>
-    /// The project-wide material choices that Globals.SetAllGlobalProjectMaterials quotes for
-    /// the whole project rather than per zone.
+    /// The project-wide material choices: whether manifolds (with their fittings) and tube
+    /// fasteners are quoted, and the kind of manifold, one of Globals.AvailableManifolds, that
+    /// Globals.SetAllGlobalProjectMaterials quotes for each tubing zone.
     /// </summary>
     public class ProjectMaterials
     {
         public bool includeManifolds;
         public bool includeFasteners;
+        public string manifoldType;
 
         public ProjectMaterials()
         {
             includeManifolds = true;
             includeFasteners = true;
+            manifoldType = "Stainless Steel Manifold";
         }
 
         public string CreateSaveString()
@@ -23,6 +26,7 @@ namespace RadiantWorksObjects
             string saveString = "<PROJECTMATERIALS>\n";
             saveString += TaggedText.Tag("INCLUDEMANIFOLDS", includeManifolds);
             saveString += TaggedText.Tag("INCLUDEFASTENERS", includeFasteners);
+            saveString += TaggedText.Tag("MANIFOLDTYPE", manifoldType);
             saveString += "</PROJECTMATERIALS>\n";
             return saveString;
         }
@@ -37,6 +41,7 @@ namespace RadiantWorksObjects
                 {
                     case "<INCLUDEMANIFOLDS>": includeManifolds = Convert.ToBoolean(value); break;
                     case "<INCLUDEFASTENERS>": includeFasteners = Convert.ToBoolean(value); break;
+                    case "<MANIFOLDTYPE>": manifoldType = value; break;
                 }
             }
         }
