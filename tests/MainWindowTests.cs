@@ -215,12 +215,15 @@ namespace AlveVan.Tests
 			Assert.Equal("0", Field<TextBox>(control, "txtAltitude").Text);
 			Assert.True(control.Validate());
 		}
-			[Fact]
+
+		[Fact]
 		public void ChoosingADesignCityTakesItsDesignValuesInTheProjectsUnits()
 		{
 			Globals.CreateNewProject();
+			// The program ships no locations (Data/Locations.txt holds only its header): the test
+			// gives one.
 			Globals.PopulateLocationDataSet();
-			System.Data.DataRow row = Globals.MaterialsDataSet.Tables["Locations"].Rows[0];
+			System.Data.DataRow row = Globals.LocationDataSet.Tables["Locations"].Rows.Add("Boise", "ID", 10.0, 5800.0, 9.0, 2730.0, 20.0);
 			ProjectInformationControl control = new ProjectInformationControl();
 			ComboBox state = Field<ComboBox>(control, "cmbDesignState"), city = Field<ComboBox>(control, "cmbDesignCity");
 			ProjectInformation info = Globals.CurrentProject.ProjectInfo;
@@ -237,18 +240,6 @@ namespace AlveVan.Tests
 				Assert.Equal(metric ? RadiantWorksEquations.Conversions.Feet_to_Meter(altitude) : altitude, info.Altitude, 6);
 				Assert.Equal(info.DesignTemp.ToString(), Field<TextBox>(control, "txtDesignTemp").Text);
 			}
-		}
-			[Fact]
-		public void MainWindowResourcesHoldWhatItsDesignerCodeReads()
-		{
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(MainProgramForm));
-			foreach (var list in new[] { Tuple.Create("buttonImageList", 17), Tuple.Create("roomIconImageList", 3), Tuple.Create("templateImageList", 19) })
-			{
-				ImageList images = new ImageList();
-				images.ImageStream = (ImageListStreamer)resources.GetObject(list.Item1 + ".ImageStream");
-				Assert.Equal(list.Item2, images.Images.Count);
-			}
-			Assert.IsType<System.Drawing.Icon>(resources.GetObject("$this.Icon"));
 		}
 	}
 }

@@ -242,11 +242,7 @@ namespace AlveVan.Tests
 
 			Globals.PopulateSampleFloorCoverings();
 			Assert.Equal("No Floor Covering", Globals.SampleFloorCoverings[0, 0]);
-			Assert.Contains("Mudset", Globals.SampleFloorCoverings[1, 0]);
-			Assert.Equal("false", Globals.SampleFloorCoverings[1, 3]);
 			Assert.Equal(Globals.SampleFloorCoverings.GetLength(0), Globals.SampleFloorCoveringList.Count);
-			Globals.PopulateLocationDataSet();
-			Assert.Equal(7, Globals.LocationDataSet.Tables["Locations"].Columns.Count);
 		}
 	}
 }

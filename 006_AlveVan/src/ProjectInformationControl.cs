@@ -127,7 +127,7 @@ namespace AlveVan
 		/// </summary>
 		private static DataTable Locations()
 		{
-			return Globals.MaterialsDataSet.Tables["Locations"];
+			return Globals.LocationDataSet.Tables["Locations"];
 		}
 
 		/// <summary>
