@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using System.Resources;
 
@@ -22,11 +24,11 @@ namespace AlveVan
         private string itemType;
         private MaterialsControl parentControl;
 
-        private const string modelNumber = "Order #: ";
+        private const string modelNumber = "Model #: ";
         private System.Windows.Forms.Label lblModelNumber;
         private System.Windows.Forms.Label lblOrderNumber;
 
-        private const string orderNumber = "Model #: ";
+        private const string orderNumber = "Order #: ";
 
         System.Windows.Forms.ImageList controlsImageList;
         System.Windows.Forms.ImageList onixImageList;
@@ -81,22 +83,90 @@ namespace AlveVan
         }
 
         /// <summary>
-        /// Names the tile from its key. This is its plain form; the catalogue screens issue fills
-        /// in the item's description, numbers, units and picture.
+        /// Names and pictures the tile from its key. A part number (digits only) is named by its
+        /// catalogue row: the page it is listed on and its order number, with the picture at its
+        /// place on that page. A part the catalogue does not hold keeps "No Item Name", so
+        /// MaterialsControl leaves it out. Any other key opens a page (ItemPictureBox_MouseUp) and
+        /// names it; such a tile has no quantity.
         /// </summary>
         private void SetType()
         {
-            lblItemName.Text = itemType;
+            lblModelNumber.Text = "";
+            lblOrderNumber.Text = "";
+            bool partNumber = itemType.Length > 0;
+            foreach (char c in itemType)
+                partNumber &= Char.IsDigit(c);
+            if (!partNumber)
+            {
+                lblItemName.Text = itemType;
+                grpQuantity.Visible = false;
+                SetPicture(itemType, 0);
+                return;
+            }
+            // The rows of each page before this part's row give its place on that page.
+            Dictionary<string, int> place = new Dictionary<string, int>();
+            foreach (DataRow row in Globals.MaterialsDataSet.Catalog.Rows)
+            {
+                string page = (string)row["Page"];
+                int count;
+                place.TryGetValue(page, out count);
+                if (row["QADNumber"].Equals(itemType))
+                {
+                    lblItemName.Text = page;
+                    lblOrderNumber.Text = orderNumber + itemType;
+                    SetPicture(page, count);
+                    return;
+                }
+                place[page] = count + 1;
+            }
+        }
+
+        /// <summary>
+        /// The image at index from the image list of the page's product line, when the list has
+        /// one.
+        /// </summary>
+        private void SetPicture(string page, int index)
+        {
+            System.Windows.Forms.ImageList images = heatweaveImageList;
+            if (page == "WaterPEXATubing" || page == "WaterPEXAFittings")
+                images = waterpexAImageList;
+            else if (page.StartsWith("WaterPEX"))
+                images = waterpexImageList;
+            else if (page.StartsWith("PEXAL"))
+                images = pexalImageList;
+            else if (page.StartsWith("PEX"))
+                images = pexImageList;
+            else if (page.StartsWith("Onix"))
+                images = onixImageList;
+            else if (page.StartsWith("RFlex"))
+                images = rflexImageList;
+            else if (page.EndsWith("Manifolds") || page == "ManifoldItems")
+                images = manifoldImageList;
+            else if (page.StartsWith("Hydronex"))
+                images = hydronexImageList;
+            else if (page.StartsWith("ProMelt"))
+                images = proMeltImageList;
+            else if (page == "Controls")
+                images = controlsImageList;
+            else if (page == "Fasteners")
+                images = fastenersImageList;
+            else if (page == "HydronicAccessories")
+                images = hydronicAccessoriesImageList;
+            else if (page == "SmartTrac")
+                images = smarttracImageList;
+            if (index < images.Images.Count)
+                ItemPictureBox.Image = images.Images[index];
         }
 
         /// <summary>
         /// Copies the quantity of the project material whose QADNumber matches this item's type
         /// into the box and returns it. If several match, the last one in the loop wins. If none
-        /// match, the box keeps its current text and 0 is returned.
+        /// match, the box is emptied and 0 is returned.
         /// </summary>
         public int GetQuantity()
         {
             int quantity = 0;
+            bool found = false;
             foreach (Material material in Globals.CurrentProject.Materials.Values)
             {
                 // A material with a null QADNumber throws here.
@@ -104,8 +174,11 @@ namespace AlveVan
                 {
                     txtQuantity.Text = material.Quantity.ToString();
                     quantity = material.Quantity;
+                    found = true;
                 }
             }
+            if (!found)
+                txtQuantity.Text = "";
             return quantity;
         }
 

@@ -566,8 +566,7 @@ namespace AlveVan
 			// Both buttons are set from the one flag, so exactly one shows as checked.
 			rdoMixValves.Checked = !Globals.CurrentProject.HydronexQuoter.secondaryInjection;
 
-            // This box and chkIncludePrimary both map to includePrimaryPanel.
-            chkQuoteHydronex.Checked = Globals.CurrentProject.HydronexQuoter.includePrimaryPanel;
+            chkQuoteHydronex.Checked = Globals.CurrentProject.HydronexQuoter.includeHydronex;
 
             // update suggestions
             try
@@ -752,6 +751,7 @@ namespace AlveVan
         private void rdoInjection_CheckedChanged(object sender, EventArgs e)
         {
 	        Globals.CurrentProject.HydronexQuoter.secondaryInjection = rdoInjection.Checked;
+	        SetVariables();
         }
 
         private void rdoMixValves_CheckedChanged(object sender, EventArgs e)
@@ -759,11 +759,12 @@ namespace AlveVan
         	// Both radio handlers fire when the choice changes, and both write the same result, so
         	// their order does not matter.
         	Globals.CurrentProject.HydronexQuoter.secondaryInjection = ! rdoMixValves.Checked ;
+        	SetVariables();
         }
 
         private void chkQuoteHydronex_CheckedChanged(object sender, EventArgs e)
         {
-	        Globals.CurrentProject.HydronexQuoter.includePrimaryPanel = chkQuoteHydronex.Checked;
+	        Globals.CurrentProject.HydronexQuoter.includeHydronex = chkQuoteHydronex.Checked;
         }
 	}
 }
