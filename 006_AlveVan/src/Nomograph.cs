@@ -483,9 +483,11 @@ namespace AlveVan
 			// Only this clone is converted to English. Every comfort, back-loss and
 			// floor-temperature call below uses tempRoom2 for that reason.
 			tempRoom2.ConvertToEnglish();
-			// ProjectUnits is set to English without converting project values and stays so until
-			// the last line of this method. The calls below run under that setting.
+			// ProjectUnits is set to English and stays so until the last lines of this method; of
+			// the project values only the project information (the outdoor design temperature the
+			// back loss reads) is converted with it. The calls below run under that setting.
 			Globals.CurrentProject.ProjectUnits = ASHRAE.Units.English;
+			Globals.CurrentProject.ProjectInfo.ConvertToEnglish();
 			this.axShockwaveFlash1.SetVariable("userSpacingX", "5");
 			this.axShockwaveFlash1.SetVariable("userSpacingY", "20");
 			double comfortIntensity =  Globals.CalculateIntensity_GivenPanelTemp(tempRoom2, tempRoom2.MaxFloorSurfaceTemp);
@@ -528,6 +530,7 @@ namespace AlveVan
 
 			// Restores the unit setting changed above. This method runs only when the project is
 			// metric.
+			Globals.CurrentProject.ProjectInfo.ConvertToMetric();
 			Globals.CurrentProject.ProjectUnits = ASHRAE.Units.Metric;
 		}
 

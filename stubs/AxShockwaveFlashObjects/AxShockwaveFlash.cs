@@ -1,7 +1,7 @@
 // STAND-IN for AxInterop.ShockwaveFlashObjects, the interop assembly of the Flash ActiveX control,
 // which cannot be had here. It holds only what the program calls: the AxShockwaveFlash control
-// (LoadMovie, SetVariable, Play, OcxState, ISupportInitialize) and the FSCommand event. No movie
-// plays: the control keeps the variables it is given and paints them as "name = value" lines.
+// (LoadMovie, SetVariable, Play, OcxState, ISupportInitialize) and the FSCommand event's arguments.
+// No movie plays: the control keeps the variables it is given and paints them as "name = value" lines.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,8 +10,6 @@ using System.Windows.Forms;
 
 namespace AxShockwaveFlashObjects
 {
-	public delegate void _IShockwaveFlashEvents_FSCommandEventHandler(object sender, _IShockwaveFlashEvents_FSCommandEvent e);
-
 	/// <summary>
 	/// The arguments of an FSCommand call from a movie.
 	/// </summary>
@@ -19,12 +17,6 @@ namespace AxShockwaveFlashObjects
 	{
 		public string command;
 		public string args;
-
-		public _IShockwaveFlashEvents_FSCommandEvent(string command, string args)
-		{
-			this.command = command;
-			this.args = args;
-		}
 	}
 
 	public class AxShockwaveFlash : Control, ISupportInitialize
@@ -32,11 +24,6 @@ namespace AxShockwaveFlashObjects
 		private readonly List<KeyValuePair<string, string>> variables = new List<KeyValuePair<string, string>>();
 		private string movie = "";
 		private bool playing;
-
-		/// <summary>
-		/// Raised by a movie's FSCommand; no movie plays here, so it is never raised.
-		/// </summary>
-		public event _IShockwaveFlashEvents_FSCommandEventHandler FSCommand;
 
 		/// <summary>
 		/// The control's saved state from the form's resources; may be absent (null).
