@@ -90,6 +90,7 @@ namespace AlveVan.Tests
 					FieldInfo startScreen = typeof(MainProgramForm).GetField("elementHostStartScreen", BindingFlags.Instance | BindingFlags.NonPublic);
 					startScreen.SetValue(main, Activator.CreateInstance(startScreen.FieldType));
 					typeof(MainProgramForm).GetField("ReportsPanel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, reportsPanel);
+					typeof(MainProgramForm).GetField("radiantWorks2007CrystalReportsControl1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, reports);
 					MethodInfo viewReports = typeof(MainProgramForm).GetMethod("menuItem22_Click", BindingFlags.Instance | BindingFlags.NonPublic);
 
 					viewReports.Invoke(main, new object[] { null, EventArgs.Empty });

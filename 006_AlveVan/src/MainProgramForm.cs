@@ -479,6 +479,7 @@ namespace AlveVan
             }
             projectInformationControl1.Validate();
 
+            radiantWorks2007CrystalReportsControl1.RefreshReport();
             ReportsPanel.BringToFront();
             ProjectLayoutInFront = false;
         }
@@ -602,6 +603,7 @@ namespace AlveVan
                     sb3.Begin(mainToolbar_v11);
 
 
+                    radiantWorks2007CrystalReportsControl1.RefreshReport();
                     this.ReportsPanel.BringToFront();
                     break;
                 case DisplayType.LayoutWorks:
@@ -2952,6 +2954,7 @@ namespace AlveVan
 				SaveProject();
 			}
 
+			radiantWorks2007CrystalReportsControl1.RefreshReport();
 			ReportsPanel.BringToFront();
 			ProjectLayoutInFront = false;
 		}	

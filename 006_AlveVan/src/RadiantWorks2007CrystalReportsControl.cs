@@ -28,7 +28,6 @@ namespace RadiantWorks2007Reports
 		// One row a line; a row of one cell is a heading, an empty row a gap. Cells are text or
 		// (rounded) numbers.
 		private List<object[]> report = new List<object[]>();
-		private bool shownInFront;
 
 		static RadiantWorks2007CrystalReportsControl()
 		{
@@ -48,43 +47,6 @@ namespace RadiantWorks2007Reports
 			reportTextBox.Font = new Font(System.Drawing.FontFamily.GenericMonospace, 9F);
 			reportTextBox.Dock = DockStyle.Fill;
 			Controls.Add(reportTextBox);
-		}
-
-		protected override void OnLoad(EventArgs e)
-		{
-			base.OnLoad(e);
-			// The main window shows a page by bringing it to the front of its pages (or by hiding
-			// the start page over them), which lays their holder out again.
-			for (Control holder = Parent; holder != null; holder = holder.Parent)
-				holder.Layout += new LayoutEventHandler(Holder_Layout);
-			Holder_Layout(this, null);
-		}
-
-		private void Holder_Layout(object sender, LayoutEventArgs e)
-		{
-			bool inFront = IsInFront();
-			if (inFront && !shownInFront)
-				RefreshReport();
-			shownInFront = inFront;
-		}
-
-		/// <summary>
-		/// No visible control in front of the page, at any level, holds the page's whole area.
-		/// </summary>
-		private bool IsInFront()
-		{
-			for (Control page = this; page.Parent != null; page = page.Parent)
-			{
-				// A parent's controls are in z-order, the front one first.
-				foreach (Control other in page.Parent.Controls)
-				{
-					if (other == page)
-						break;
-					if (other.Visible && other.Bounds.Contains(page.Bounds))
-						return false;
-				}
-			}
-			return true;
 		}
 
 		/// <summary>
