@@ -96,14 +96,10 @@ namespace AlveVan
 			chkAutoSave.Checked = defaults.autoSave;
 			chkShowStartupScreen.Checked = defaults.ShowStartupScreen;
 			chkShowRadiantTips.Checked = defaults.showRadiantTips;
-			DataTable locations = Globals.MaterialsDataSet.Tables["Locations"];
-			if (locations != null)
+			foreach (DataRow row in Globals.LocationDataSet.Tables["Locations"].Rows)
 			{
-				foreach (DataRow row in locations.Rows)
-				{
-					if (!cmbDesignState.Items.Contains(row["State"]))
-						cmbDesignState.Items.Add(row["State"]);
-				}
+				if (!cmbDesignState.Items.Contains(row["State"]))
+					cmbDesignState.Items.Add(row["State"]);
 			}
 			ProjectInformation info = defaults.DefaultProjectInformation;
 			cmbDesignState.Text = info.DesignState;
@@ -189,10 +185,7 @@ namespace AlveVan
 		private void FillDesignCities()
 		{
 			cmbDesignCity.Items.Clear();
-			DataTable locations = Globals.MaterialsDataSet.Tables["Locations"];
-			if (locations == null)
-				return;
-			foreach (DataRow row in locations.Rows)
+			foreach (DataRow row in Globals.LocationDataSet.Tables["Locations"].Rows)
 			{
 				if (row["State"].ToString() == cmbDesignState.Text)
 					cmbDesignCity.Items.Add(row["City"]);
@@ -214,7 +207,7 @@ namespace AlveVan
 		{
 			if (loading)
 				return;
-			foreach (DataRow row in Globals.MaterialsDataSet.Tables["Locations"].Rows)
+			foreach (DataRow row in Globals.LocationDataSet.Tables["Locations"].Rows)
 			{
 				if (row["State"].ToString() != cmbDesignState.Text || row["City"].ToString() != cmbDesignCity.Text)
 					continue;
