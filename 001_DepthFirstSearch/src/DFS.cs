@@ -14,7 +14,8 @@ namespace DepthFirstSearch
         {
             RightBias,
             LeftBias,
-            Looping
+            Looping,
+            TurnRight = RightBias, TurnLeft = LeftBias
         }
 
         public enum TubingRunStyle
@@ -22,14 +23,16 @@ namespace DepthFirstSearch
             Right,
             Left,
             AlternatingStartRight,
-            AlternatingStartLeft
+            AlternatingStartLeft,
+            RunRightWayTubing = Right, RunLeftWayTubing = Left, RunRightWayAlt = AlternatingStartRight, RunLeftWayAlt = AlternatingStartLeft
         }
         public enum Direction
         {
             Up,
             Right,
             Down,
-            Left
+            Left,
+            North = Up, East = Right, South = Down, West = Left
         }
 
 
@@ -930,6 +933,7 @@ namespace DepthFirstSearch
                     }
 
                     dfsStack.Push(work);
+                    work = new DFS_Stack_Node(0, 0, Direction.Up);
 
                 }
                 // Mirror of the right-bias switch. (lower + 1) % 4 equal to the top node's heading
@@ -957,6 +961,7 @@ namespace DepthFirstSearch
                     }
 
                     dfsStack.Push(work);
+                    work = new DFS_Stack_Node(0, 0, Direction.Up);
 
                 }
 
@@ -1613,6 +1618,7 @@ namespace DepthFirstSearch
                         }
 
                         dfsStack.Push(work);
+                        work = new DFS_Stack_Node(0, 0, Direction.Up);
 
                     }
                     else if ((currentAction == Action.LeftBias) && (wallFound))
@@ -1661,6 +1667,7 @@ namespace DepthFirstSearch
                             }
                         }
                         dfsStack.Push(work);
+                        work = new DFS_Stack_Node(0, 0, Direction.Up);
 
                     }
                 }

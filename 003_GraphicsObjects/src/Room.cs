@@ -1,13 +1,15 @@
+using LinkedList;
+
 namespace GraphicsObjects
 {
 	using System;
 	using System.Collections;
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
+	using System.Globalization;
 	using System.Threading;
 	using System.Windows.Forms;
 
-	using LinkedList;
 	using DepthFirstSearch;
 	using GraphicsLib;
 
@@ -203,6 +205,8 @@ namespace GraphicsObjects
 		public void CloseRoom()
 		{
             roomClosed = true;
+            // Places the grid, and with it the manifold marker, on the finished outline
+            this.SetAreaGrid();
 		}
 
 		/// <summary>
@@ -678,11 +682,18 @@ namespace GraphicsObjects
 			runningTubeThread.Priority = ThreadPriority.BelowNormal;
 			runningTubeThread.Start();
 			this.thinkingAlert.ShowDialog();
-			// The right-turn result is shown by default when it exists; other results are reached
-			// through ShowResultNumber. If the dialog is closed before that search finishes,
-			// TubingCircuits keeps its previous list.
-			if(this.RightCircuitList != null)
-                this.TubingCircuits = this.RightCircuitList;
+			// The first layout found (right, left, alternating right, alternating left) is shown;
+			// the others are reached through ShowResultNumber.
+			this.TubingCircuits = new ArrayList();
+			foreach(ArrayList result in new ArrayList[] {this.RightCircuitList, this.LeftCircuitList,
+															this.AltRightCircuitList, this.AltLeftCircuitList})
+			{
+				if(result != null && result.Count > 0)
+				{
+					this.TubingCircuits = result;
+					break;
+				}
+			}
 		}
 
 		/// <summary>
@@ -774,6 +785,7 @@ namespace GraphicsObjects
 				// This message box is shown from the worker thread, not the UI thread.
 				MessageBox.Show("There was an error when trying to route tubing.  Make sure all parameters are correct.");
 			}
+			this.thinkingAlert.RunFinished();
         }
 
         /// <summary>
@@ -783,14 +795,8 @@ namespace GraphicsObjects
         public int GetTubingLength()
         {
             int currentLength = 0;
-            if(this.RightCircuitList != null && this.RightCircuitList.Count > 0)
-                currentLength = ((ArrayList)this.RightCircuitList[0]).Count*4;
-            else if (this.LeftCircuitList != null && this.LeftCircuitList.Count > 0)
-                currentLength = ((ArrayList)this.LeftCircuitList[0]).Count*4;
-			else if (this.AltRightCircuitList != null && this.AltRightCircuitList.Count > 0)
-                currentLength = ((ArrayList)this.AltRightCircuitList[0]).Count*4;
-			else if (this.AltLeftCircuitList != null && this.AltLeftCircuitList.Count > 0)
-                currentLength = ((ArrayList)this.AltLeftCircuitList[0]).Count*4;
+            foreach (ArrayList circuit in this.TubingCircuits)
+                currentLength += circuit.Count*4;
 			// Scaled against a 24-unit spacing; single serpentine cells are half size, so they
 			// count a quarter as much. Example: 50 cells at spacing 24 give 200 double or 50
 			// single. Integer division truncates the result.
@@ -3220,7 +3226,8 @@ namespace GraphicsObjects
 			{
 				handle++;
 				polyline += "0\nVERTEX\n5\n" + handle + "\n8\n" + this.DXFLayerName +
-					"\n10\n" + points[i].X + "\n20\n" + (-1f * points[i].Y) + "\n";
+					"\n10\n" + points[i].X.ToString(CultureInfo.InvariantCulture) +
+					"\n20\n" + (-1f * points[i].Y).ToString(CultureInfo.InvariantCulture) + "\n";
 				// A bulge is written on the vertex where its arc starts; null entries give a
 				// straight segment to the next vertex.
 				if (bulges != null && bulges[i] != null)

@@ -119,7 +119,9 @@ namespace LayoutWorks
             using (GraphicsPath p = new GraphicsPath())
             {
                 p.AddRectangle(new Rectangle(new Point(0, 0), new Size(Width, Height)));
-                clippingRegion = new Region(p);
+                // Made from the bounds, as a rectangle: Mono's GDI+ turns a path region into a
+                // bitmap at world scale when painting tests against the clip.
+                clippingRegion = new Region(p.GetBounds());
             }
 
             ProjectPlan = new Plan();
@@ -163,7 +165,7 @@ namespace LayoutWorks
             using (GraphicsPath p = new GraphicsPath())
             {
                 p.AddRectangle(new Rectangle(new Point(0, 0), new Size(Width, Height)));
-                clippingRegion = new Region(p);
+                clippingRegion = new Region(p.GetBounds());
             }
         }
         
@@ -569,13 +571,16 @@ namespace LayoutWorks
             // A new Graphics is created on every call because the control's DPI is needed for the
             // inch page unit. Since it is disposed straight away, these converters must not be
             // called from inside a paint of the same Graphics.
+            // Device pixels become page inches through the DPI, and the inverse world transform
+            // takes them to world units. Matrix is used rather than Graphics.TransformPoints,
+            // which Mono's GDI+ leaves undone.
             PointF[] transforms = { (PointF)p };
             using (Graphics g = CreateGraphics())
+            using (Matrix m = GlobalTransform.Clone())
             {
-                g.Transform = GlobalTransform;
-                g.PageUnit = GraphicsUnit.Inch;
-                g.PageScale = 1;
-                g.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, transforms);
+                transforms[0] = new PointF(p.X / g.DpiX, p.Y / g.DpiY);
+                m.Invert();
+                m.TransformPoints(transforms);
             }
 
             return transforms[0];
@@ -623,16 +628,12 @@ namespace LayoutWorks
         {
             // The world point is cut to whole integers before it is transformed, so any fractional
             // world coordinate is dropped.
-            Point[] transforms = { new Point((int)p.X, (int)p.Y) };
+            PointF[] transforms = { new PointF((int)p.X, (int)p.Y) };
+            GlobalTransform.TransformPoints(transforms);
             using (Graphics g = CreateGraphics())
             {
-                g.Transform = GlobalTransform;
-                g.PageUnit = GraphicsUnit.Inch;
-                g.PageScale = 1;
-                g.TransformPoints(CoordinateSpace.Device, CoordinateSpace.World, transforms);
+                return Point.Round(new PointF(transforms[0].X * g.DpiX, transforms[0].Y * g.DpiY));
             }
-
-            return transforms[0];
         }
    
         public void SetGlobalTransform()

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using System.Text;
 using GraphicsObjects;
 
@@ -113,13 +114,13 @@ namespace LayoutWorks
 									// once its Y arrives.
 									case "10":
 									case "11":
-										p[0] = (float) Convert.ToDouble(t);
+										p[0] = (float) Convert.ToDouble(t, CultureInfo.InvariantCulture);
 										break;
 									case "20":
 									case "21":
 										// Y is negated to flip the CAD Y-up axis to screen Y-down,
 										// so (2, 3) becomes (2, -3).
-										p[1] = -1 * (float) Convert.ToDouble(t);
+										p[1] = -1 * (float) Convert.ToDouble(t, CultureInfo.InvariantCulture);
 										// Cloned because p is reused for every point; adding p
 										// itself would make all entries one array.
 										pts.Add(p.Clone());
@@ -147,10 +148,10 @@ namespace LayoutWorks
 									switch (s)
 									{
 										case "10":
-											p[0] = (float)Convert.ToDouble(t);
+											p[0] = (float)Convert.ToDouble(t, CultureInfo.InvariantCulture);
 											break;
 										case "20":
-											p[1] = -1 * (float) Convert.ToDouble(t);
+											p[1] = -1 * (float) Convert.ToDouble(t, CultureInfo.InvariantCulture);
 											pts.Add(p.Clone());
 											break;
 									}

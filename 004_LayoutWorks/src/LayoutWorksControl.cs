@@ -116,14 +116,14 @@ namespace LayoutWorks
 			else
 			{
 				// Feet-and-inches mode treats x and y as inches. With x = 30, feet = 2.5 and
-				// inches = 6, shown as 2'-6". Negative values are floored, so they read oddly.
-				float feet = x / 12;
-				float inches = x % 12;
-				float fheet = y / 12;
-				float finches = y % 12;
-				this.coordinatesLabel.Text = "Location: "
+				// inches = 6, shown as 2'-6"; x = -30 shows as -2'-6".
+				float feet = Math.Abs(x) / 12;
+				float inches = Math.Abs(x) % 12;
+				float fheet = Math.Abs(y) / 12;
+				float finches = Math.Abs(y) % 12;
+				this.coordinatesLabel.Text = "Location: " + (x < 0 ? "-" : "")
 					+ Math.Floor(feet) + "'-" + Math.Floor(inches) + "\"" +
-					" ,"
+					" ," + (y < 0 ? "-" : "")
 					+ Math.Floor(fheet) + "'-"
 					+ Math.Floor(finches) + "\"";
 			}
