@@ -126,14 +126,8 @@ namespace RadiantWorks2007Reports
 
 			Heading("Material List");
 			report.Add(new object[] { "Part No.", "Description", "Quantity" });
-			foreach (Material material in GatherMaterials(project))
+			foreach (Material material in AlveVan.MechanicalRoomSolutionsForm.GetProjectMaterials())
 				report.Add(new object[] { material.QADNumber, material.Description, (double)material.Quantity });
-			foreach (DataRow dataRow in Globals.MaterialsDataSet.RadProCustomDealerParts.Rows)
-			{
-				int quantity;
-				if (int.TryParse(dataRow["Quantity"].ToString(), out quantity) && quantity > 0)
-					report.Add(new object[] { dataRow["ItemNumber"].ToString(), dataRow["Description"].ToString(), (double)quantity });
-			}
 
 			reportTextBox.Lines = FormatLines();
 		}
@@ -142,48 +136,6 @@ namespace RadiantWorks2007Reports
 		{
 			report.Add(new object[0]);
 			report.Add(new object[] { text });
-		}
-
-		/// <summary>
-		/// The materials of the quote, gathered as for the HVAC summary: the project's own, those
-		/// chosen again for the zones in reports (volatile), and the zones' manifold fittings.
-		/// </summary>
-		private static List<Material> GatherMaterials(Project project)
-		{
-			Globals.SetAllZoneMaterials();
-			List<Material> reportMaterials = new List<Material>();
-			foreach (Zone zone in project.ZoneList)
-			{
-				if (zone.IncludeInReport)
-				{
-					foreach (Material material in zone.Materials)
-						Globals.AddMaterialToList(reportMaterials, material);
-				}
-			}
-			ArrayList zoneMaterials = new ArrayList(reportMaterials);
-			Globals.ConsolidateManifoldFittings(zoneMaterials);
-			project.VolatileMaterials.Clear();
-			Globals.SetAllGlobalProjectMaterials();
-			Globals.ChoosePexSpools();
-			Globals.ChooseOnixSpools();
-			Globals.ChooseElectricMatAndWarmWire();
-			Globals.ChooseFastenersForZone();
-			try
-			{
-				Globals.ChooseHydronexForProject();
-			}
-			catch (Exception ex)
-			{
-				Globals.LogMessageToFile(DateTime.Now + " RWR:RCR GatherMaterials: " + ex.Message);
-			}
-			List<Material> materialList = new List<Material>();
-			foreach (Material material in project.Materials.Values)
-				Globals.AddMaterialToList(materialList, material);
-			foreach (Material material in project.VolatileMaterials.Values)
-				Globals.AddMaterialToList(materialList, material);
-			foreach (Material material in zoneMaterials)
-				Globals.AddMaterialToList(materialList, material);
-			return materialList;
 		}
 
 		private static string CellText(object cell)
