@@ -285,14 +285,9 @@ namespace AlveVan
 				info.WindSpeed = Convert.ToDouble(row["WindSpeed"]);
 				info.DegreeDay = Convert.ToDouble(row["DegreeDay"]);
 				info.MaxSnowfall = Convert.ToDouble(row["MaxSnowfall"]);
+				// The five design values are all that ConvertToMetric converts.
 				if (Globals.CurrentProject.ProjectUnits == ASHRAE.Units.Metric)
-				{
-					info.DesignTemp = Conversions.F_to_C(info.DesignTemp);
-					info.Altitude = Conversions.Feet_to_Meter(info.Altitude);
-					info.WindSpeed = Conversions.MPH_to_KPH(info.WindSpeed);
-					info.DegreeDay = Conversions.DeltaF_to_DeltaC(info.DegreeDay);
-					info.MaxSnowfall = Conversions.Inch_to_Centimeter(info.MaxSnowfall);
-				}
+					info.ConvertToMetric();
 				loading = true;
 				ShowDesignValues(info);
 				loading = false;
