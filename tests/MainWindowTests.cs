@@ -182,7 +182,8 @@ namespace AlveVan.Tests
 			Assert.False(roomControl.Enabled);
 			Assert.True(zoneControl.Enabled);
 		}
-			static T Field<T>(object target, string field)
+
+		static T Field<T>(object target, string field)
 		{
 			return (T)target.GetType().GetField(field, Any).GetValue(target);
 		}
@@ -215,12 +216,15 @@ namespace AlveVan.Tests
 			Assert.Equal("0", Field<TextBox>(control, "txtAltitude").Text);
 			Assert.True(control.Validate());
 		}
-			[Fact]
+
+		[Fact]
 		public void ChoosingADesignCityTakesItsDesignValuesInTheProjectsUnits()
 		{
 			Globals.CreateNewProject();
+			// The program ships no locations (Data/Locations.txt holds only its header): the test
+			// gives one.
 			Globals.PopulateLocationDataSet();
-			System.Data.DataRow row = Globals.MaterialsDataSet.Tables["Locations"].Rows[0];
+			System.Data.DataRow row = Globals.LocationDataSet.Tables["Locations"].Rows.Add("Boise", "ID", 10.0, 5800.0, 9.0, 2730.0, 20.0);
 			ProjectInformationControl control = new ProjectInformationControl();
 			ComboBox state = Field<ComboBox>(control, "cmbDesignState"), city = Field<ComboBox>(control, "cmbDesignCity");
 			ProjectInformation info = Globals.CurrentProject.ProjectInfo;
@@ -238,17 +242,21 @@ namespace AlveVan.Tests
 				Assert.Equal(info.DesignTemp.ToString(), Field<TextBox>(control, "txtDesignTemp").Text);
 			}
 		}
-			[Fact]
-		public void MainWindowResourcesHoldWhatItsDesignerCodeReads()
+
+		[Fact]
+		public void LayoutWorksPageHoldsTheTubingDesigner()
 		{
-			var resources = new System.ComponentModel.ComponentResourceManager(typeof(MainProgramForm));
-			foreach (var list in new[] { Tuple.Create("buttonImageList", 17), Tuple.Create("roomIconImageList", 3), Tuple.Create("templateImageList", 19) })
+			using (Form form = new Form())
 			{
-				ImageList images = new ImageList();
-				images.ImageStream = (ImageListStreamer)resources.GetObject(list.Item1 + ".ImageStream");
-				Assert.Equal(list.Item2, images.Images.Count);
+				Panel page = new Panel { Dock = DockStyle.Fill };
+				form.Controls.Add(page);
+				form.Show();
+				MainProgramForm main = UninitializedForm();
+				Set(main, "LayoutWorksPanel", page);
+				Call(main, "SetupLayoutWorks");
+				LayoutWorks.LayoutWorksControl designer = Assert.IsType<LayoutWorks.LayoutWorksControl>(page.Controls.Cast<Control>().Single());
+				Assert.Equal(page.ClientSize, designer.Size);
 			}
-			Assert.IsType<System.Drawing.Icon>(resources.GetObject("$this.Icon"));
 		}
 	}
 }

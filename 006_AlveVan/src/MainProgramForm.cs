@@ -479,6 +479,7 @@ namespace AlveVan
             }
             projectInformationControl1.Validate();
 
+            radiantWorks2007CrystalReportsControl1.RefreshReport();
             ReportsPanel.BringToFront();
             ProjectLayoutInFront = false;
         }
@@ -602,6 +603,7 @@ namespace AlveVan
                     sb3.Begin(mainToolbar_v11);
 
 
+                    radiantWorks2007CrystalReportsControl1.RefreshReport();
                     this.ReportsPanel.BringToFront();
                     break;
                 case DisplayType.LayoutWorks:
@@ -2273,6 +2275,17 @@ namespace AlveVan
         }
         #endregion
 		
+		/// <summary>
+		/// The tubing-layout designer fills the LayoutWorks page.
+		/// </summary>
+		private void SetupLayoutWorks()
+		{
+			LayoutWorks.LayoutWorksControl layoutWorksControl = new LayoutWorks.LayoutWorksControl();
+			layoutWorksControl.Dock = DockStyle.Fill;
+			LayoutWorksPanel.Controls.Add( layoutWorksControl );
+			layoutWorksControl.ResetTranslate();
+		}
+
 		private void SetupCustomControls()
 		{
 			// The zone list sits under the 20 px header panel and the 32 px toolbar, which start
@@ -2286,6 +2299,7 @@ namespace AlveVan
 			zlPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			projectLayoutZoneListPanel.Controls.Add( zlPanel );
 			zlPanel.RefreshZoneList();
+			SetupLayoutWorks();
 
 
 			// Each template list gets the same plug-in list and image list. Only the template type
@@ -2952,6 +2966,7 @@ namespace AlveVan
 				SaveProject();
 			}
 
+			radiantWorks2007CrystalReportsControl1.RefreshReport();
 			ReportsPanel.BringToFront();
 			ProjectLayoutInFront = false;
 		}	
