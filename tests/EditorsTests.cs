@@ -26,6 +26,7 @@ namespace AlveVan.Tests
 		RoomInterfaceControl roomControl = new RoomInterfaceControl();
 		Zone zone = new Zone();
 		Room kitchen = new Room(), bath = new Room();
+		string[,] samples = Globals.SampleFloorCoverings;
 
 		public EditorsTests()
 		{
@@ -71,6 +72,7 @@ namespace AlveVan.Tests
 		public void Dispose()
 		{
 			MainLayoutForm.SetValue(null, null);
+			Globals.SampleFloorCoverings = samples;
 			host.Dispose();
 		}
 
@@ -212,7 +214,6 @@ namespace AlveVan.Tests
 			Globals.SetNominalWaterTemp(false);
 			double supply = zone.SupplyFluidTemp;
 			FloorCoveringPopup popup = new FloorCoveringPopup(Globals.CurrentProject, zone, bath);
-			string[,] samples = Globals.SampleFloorCoverings;
 
 			// Add: a layer of R 2 under every selected room's floor; the zone needs warmer fluid.
 			Call(popup, "button1_Click");
@@ -242,7 +243,6 @@ namespace AlveVan.Tests
 			popup = new FloorCoveringPopup(Globals.CurrentProject, zone, bath);
 			Assert.Equal(0.5, ((HeatLossEntity)bath.FloorCoverings[0]).Emittance);
 			popup.Dispose();
-			Globals.SampleFloorCoverings = samples;
 		}
 
 		[Fact]
