@@ -9,8 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
 using System.Windows.Forms;
-using AxShockwaveFlashObjects;
-using DataStructs;
 using RadiantWorksEquations;
 using RadiantWorksProcessing;
 
@@ -69,11 +67,17 @@ namespace AlveVan
                 calculateACHCFM = true;                
             }
 
+            // Update all selected rooms with the new mode
+            foreach (Room room in Globals.CurrentSelectedRooms)
+            {
+                room.ACHCFMLocked = calculateACHCFM;
+            }
+
             UpdateACHCFMValues();
         }
 
         /// <summary>
-        /// Applies the current mode to the screen and the selected rooms. In direct mode the ACH
+        /// Applies the current mode to the screen and recalculates. In direct mode the ACH
         /// and CFM boxes are editable and the infiltration groups are disabled; otherwise the
         /// reverse. imageList1 must hold at least two images for the two states.
         /// </summary>
@@ -96,11 +100,6 @@ namespace AlveVan
                 grpAdditionalInfo.Enabled = true;
             }
 
-            // Update all selected rooms with the above information
-            foreach (Room room in Globals.CurrentSelectedRooms)
-            {
-                room.ACHCFMLocked = calculateACHCFM;
-            }
             // Recalculates after the flag changes so switching back to derived mode replaces the
             // typed ACH with the computed one.
             UpdateACH();

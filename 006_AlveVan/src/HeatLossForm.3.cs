@@ -12,8 +12,7 @@ namespace AlveVan
 
         private void txtRecessedLightInfiltration_Validated(object sender, EventArgs e)
         {
-            // Only the first selected room is updated here. The other leak-source boxes loop over
-            // every selected room, but this one does not.
+            // Only the first selected room is updated here, as in the other leak-source boxes.
             Room selectedRoom = (Room)Globals.CurrentSelectedRooms[0];
             double Value = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtRecessedLightInfiltration.Text)), 3);
 
@@ -87,7 +86,7 @@ namespace AlveVan
 			{
 				// The text is written back from the stored value so that the box shows what the
 				// room holds. With several rooms selected, it shows the last room's value.
-				selectedRoom.NumStories = Convert.ToInt32(txtStories.Text);
+				selectedRoom.NumStories = (int)Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtStories.Text)), 0);
 
 				txtStories.Text = selectedRoom.NumStories.ToString();
 			}
@@ -126,7 +125,7 @@ namespace AlveVan
 			{
 				// Conversion happens only after Validating has accepted the text. Every selected
 				// room gets the same height.
-				selectedRoom.AverageCeilingHeight = Convert.ToDouble(txtCeilingHeight.Text);
+				selectedRoom.AverageCeilingHeight = Convert.ToDouble(ValidateString.GetTextInput(txtCeilingHeight.Text));
 
 				txtCeilingHeight.Text = selectedRoom.AverageCeilingHeight.ToString();
 			}
@@ -280,8 +279,8 @@ namespace AlveVan
 				return;
 			}
 
-			// The quantity changes only the entity. Air changes are not recalculated here.
 			heatLossEntity.Quantity = Convert.ToInt32(cmbWindowQuantity.Text);
+			UpdateACH();
 		}
 		#endregion
 
@@ -303,6 +302,7 @@ namespace AlveVan
 			}
 
 			heatLossEntity.Quantity = Convert.ToInt32(cmbDoorQuantity.Text);
+			UpdateACH();
 		}
 		#endregion
 

@@ -7,16 +7,45 @@ using System.Collections;
 using Microsoft.Win32;
 using RadiantWorksObjects;
 using RadiantWorksProcessing;
-using RadiantWorks2007Reports;
-using ProceduralLanguage;
-using DataStructs;
-using RadiantWorksLanguage;
-using RadProLibrary;
+using StringParser;
 
 namespace AlveVan
 {
     public partial class HeatLossForm : Form
     {
+        // The first selected room: its walls (with their windows and doors), ceiling and skylight
+        // are shown and edited here.
+        private Room targetRoom;
+        // The wall selected in lstWalls, whose windows and doors are listed.
+        private HeatLossEntity currentWall;
+        // True while ACH and CFM are typed rather than worked out (Room.ACHCFMLocked).
+        private bool calculateACHCFM;
+        // The text a box held on Enter, put back when its new text is refused.
+        private string oldValue;
+
+        /// <summary>
+        /// The heat-loss and infiltration dialog of Globals.CurrentSelectedRooms, which must hold
+        /// at least one room.
+        /// </summary>
+        public HeatLossForm()
+        {
+            targetRoom = (Room)Globals.CurrentSelectedRooms[0];
+            currentWall = null;
+            oldValue = "";
+            InitializeComponent();
+            SetupListsAndValues();
+            SetupTextBoxes();
+            // Attached only now: showing room 0's shielding above must not copy it to the other
+            // selected rooms.
+            cmbShielding.SelectedIndexChanged += new EventHandler(cmbShielding_SelectedIndexChanged);
+            RefreshWallList();
+            if (lstWalls.Items.Count > 0)
+            {
+                lstWalls.SelectedIndex = 0;
+            }
+            SetCeilingValues();
+        }
+
         /// <summary>
         /// Relies on Globals.CurrentSelectedRooms holding at least one Room, because index 0 is
         /// read without a check. Every Available* table must have at least one row, or setting
@@ -481,6 +510,11 @@ namespace AlveVan
 
         private void btnAddWindow_Click(object sender, EventArgs e)
         {
+            // A window goes on the selected wall; with none selected there is nowhere to add it.
+            if (currentWall == null)
+            {
+                return;
+            }
             AddWindow();
         }
 
@@ -501,9 +535,9 @@ namespace AlveVan
                         heatLossEntity.Length = 5;
                         heatLossEntity.Area = heatLossEntity.Width * heatLossEntity.Length;
                         heatLossEntity.Quantity = 1;
-                        heatLossEntity.RValue = Globals.ProjectDefaults.DefaultWindowsDoors.windowRValue;
-                        heatLossEntity.Infiltration = Globals.ProjectDefaults.DefaultWindowsDoors.windowInfiltration;
-                        heatLossEntity.AdditionalInfiltration = Globals.ProjectDefaults.DefaultWindowsDoors.windowFrameInfiltration;
+                        heatLossEntity.RValue = Globals.ProjectDefaults.DefaultWindowsDoors.WindowRValue;
+                        heatLossEntity.Infiltration = Globals.ProjectDefaults.DefaultWindowsDoors.WindowInfiltration;
+                        heatLossEntity.AdditionalInfiltration = Globals.ProjectDefaults.DefaultWindowsDoors.WindowFrameInfiltration;
                     }
                     else
                     {
@@ -521,9 +555,9 @@ namespace AlveVan
                     heatLossEntity.Length = 5;
                     heatLossEntity.Area = heatLossEntity.Width * heatLossEntity.Length;
                     heatLossEntity.Quantity = 1;
-                    heatLossEntity.RValue = Globals.ProjectDefaults.DefaultWindowsDoors.windowRValue;
-                    heatLossEntity.Infiltration = Globals.ProjectDefaults.DefaultWindowsDoors.windowInfiltration;
-                    heatLossEntity.AdditionalInfiltration = Globals.ProjectDefaults.DefaultWindowsDoors.windowFrameInfiltration;
+                    heatLossEntity.RValue = Globals.ProjectDefaults.DefaultWindowsDoors.WindowRValue;
+                    heatLossEntity.Infiltration = Globals.ProjectDefaults.DefaultWindowsDoors.WindowInfiltration;
+                    heatLossEntity.AdditionalInfiltration = Globals.ProjectDefaults.DefaultWindowsDoors.WindowFrameInfiltration;
                 }
                 else
                 {
@@ -558,6 +592,7 @@ namespace AlveVan
             // The list shows only windows in the same order as ChildEntities, so the last row is
             // the window just added.
             lstWindows.SelectedIndex = lstWindows.Items.Count - 1;
+            UpdateACH();
         }
 
         private void RemoveWindow()
@@ -577,11 +612,12 @@ namespace AlveVan
             {
                 lstWindows.SelectedIndex = 0;
             }
+            UpdateACH();
         }
 
         /// <summary>
         /// Clears the list before the null check, so with no current wall the list ends up empty.
-        /// The details group is only ever disabled here; turning it back on happens elsewhere.
+        /// The details group is disabled here; selecting a window turns it back on.
         /// </summary>
         private void RefreshWindowList()
         {
@@ -607,6 +643,1130 @@ namespace AlveVan
         {
             RemoveWindow();
         }
+        #endregion
+
+        #region Walls, windows and doors
+
+        private void btnAddWall_Click(object sender, EventArgs e)
+        {
+            AddWall();
+        }
+
+        /// <summary>
+        /// Adds an empty wall to the room as "Wall N" (the lowest free N) and selects it; its size
+        /// and values are typed in the wall boxes.
+        /// </summary>
+        private void AddWall()
+        {
+            HeatLossEntity heatLossEntity = new HeatLossEntity();
+            heatLossEntity.Description = "Wall";
+            heatLossEntity.Name = SelectName("Wall", targetRoom.HeatLossEntities.Values);
+            // Keys are renumbered first so that Count is a free key, as for the leakage sources.
+            targetRoom.HeatLossEntities = Globals.NormalizeKeys(targetRoom.HeatLossEntities);
+            targetRoom.HeatLossEntities.Add(targetRoom.HeatLossEntities.Count, heatLossEntity);
+            RefreshWallList();
+            lstWalls.SelectedIndex = lstWalls.Items.Count - 1;
+        }
+
+        private void btnRemoveWall_Click(object sender, EventArgs e)
+        {
+            // The wall goes with its windows and doors.
+            HeatLossEntity heatLossEntity = GetHeatLossEntity(lstWalls.Text, "Wall");
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            targetRoom.HeatLossEntities.RemoveAt(targetRoom.HeatLossEntities.IndexOfValue(heatLossEntity));
+            RefreshWallList();
+            if (lstWalls.Items.Count > 0)
+            {
+                lstWalls.SelectedIndex = 0;
+            }
+            else
+            {
+                lstWalls_SelectedIndexChanged(this, EventArgs.Empty);
+            }
+            UpdateACH();
+        }
+
+        private void RefreshWallList()
+        {
+            lstWalls.Items.Clear();
+            foreach (HeatLossEntity heatLossEntity in targetRoom.HeatLossEntities.Values)
+            {
+                if (heatLossEntity.Description.Equals("Wall"))
+                {
+                    lstWalls.Items.Add(heatLossEntity.Name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The selected wall becomes the current wall: its values are shown and its windows and
+        /// doors listed, the first of each selected.
+        /// </summary>
+        private void lstWalls_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            currentWall = GetHeatLossEntity(lstWalls.Text, "Wall");
+            ShowEntity(currentWall, txtWallName, txtWallLength, txtWallHeight, txtWallRValue, txtWallSillCrackInf, txtCeilingJointInf);
+            grpWindowInformation.Enabled = false;
+            RefreshWindowList();
+            if (lstWindows.Items.Count > 0)
+            {
+                lstWindows.SelectedIndex = 0;
+            }
+            ShowEntity(null, txtDoorName, txtDoorHeight, txtDoorWidth, txtDoorRValue, txtDoorInfiltration, txtDoorFrameInfiltration);
+            RefreshDoorList();
+            if (lstDoors.Items.Count > 0)
+            {
+                lstDoors.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// The window selected on the current wall, or null.
+        /// </summary>
+        private HeatLossEntity SelectedWindow()
+        {
+            return currentWall == null ? null : GetHeatLossEntity(lstWindows.Text, "Window", currentWall);
+        }
+
+        private void lstWindows_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            // A window's height is its Length, as in AddWindow.
+            ShowEntity(heatLossEntity, txtWindowName, txtWindowHeight, txtWindowWidth, txtWindowRValue, txtWindowInfiltration, txtWindowFrameInfiltration);
+            cmbWindowQuantity.Text = heatLossEntity.Quantity.ToString();
+            grpWindowInformation.Enabled = true;
+        }
+
+        private void btnAddDoor_Click(object sender, EventArgs e)
+        {
+            if (currentWall == null)
+            {
+                return;
+            }
+            HeatLossEntity heatLossEntity = new HeatLossEntity();
+            heatLossEntity.Description = "Door";
+            heatLossEntity.Name = SelectName("Door", currentWall.ChildEntities);
+            currentWall.ChildEntities.Add(heatLossEntity);
+            RefreshDoorList();
+            lstDoors.SelectedIndex = lstDoors.Items.Count - 1;
+        }
+
+        private void btnRemoveDoor_Click(object sender, EventArgs e)
+        {
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            currentWall.ChildEntities.Remove(heatLossEntity);
+            RefreshDoorList();
+            ShowEntity(null, txtDoorName, txtDoorHeight, txtDoorWidth, txtDoorRValue, txtDoorInfiltration, txtDoorFrameInfiltration);
+            if (lstDoors.Items.Count > 0)
+            {
+                lstDoors.SelectedIndex = 0;
+            }
+            UpdateACH();
+        }
+
+        private void RefreshDoorList()
+        {
+            lstDoors.Items.Clear();
+            if (currentWall == null)
+            {
+                return;
+            }
+            foreach (HeatLossEntity heatLossEntity in currentWall.ChildEntities)
+            {
+                if (heatLossEntity.Description.Equals("Door"))
+                {
+                    lstDoors.Items.Add(heatLossEntity.Name);
+                }
+            }
+        }
+
+        private HeatLossEntity SelectedDoor()
+        {
+            return currentWall == null ? null : GetHeatLossEntity(lstDoors.Text, "Door", currentWall);
+        }
+
+        private void lstDoors_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            ShowEntity(heatLossEntity, txtDoorName, txtDoorHeight, txtDoorWidth, txtDoorRValue, txtDoorInfiltration, txtDoorFrameInfiltration);
+            cmbDoorQuantity.Text = heatLossEntity.Quantity.ToString();
+        }
+
+        /// <summary>
+        /// Gives back the lowest "description N" name not used by an entity of that description
+        /// among entities, as SelectWindowName does for windows.
+        /// </summary>
+        private string SelectName(string description, ICollection entities)
+        {
+            for (int x = 1; ; x++)
+            {
+                string name = description + " " + x.ToString();
+                bool taken = false;
+                foreach (HeatLossEntity heatLossEntity in entities)
+                {
+                    if (heatLossEntity.Description.Equals(description) && heatLossEntity.Name.Equals(name))
+                    {
+                        taken = true;
+                    }
+                }
+                if (!taken)
+                {
+                    return name;
+                }
+            }
+        }
+
+        #endregion
+
+        #region Ceiling and skylight
+
+        /// <summary>
+        /// The room's ceiling, the first entity described as "Ceiling". With create, one named as
+        /// in cmbCeiling is added when there is none.
+        /// </summary>
+        private HeatLossEntity GetCeiling(bool create)
+        {
+            foreach (HeatLossEntity heatLossEntity in targetRoom.HeatLossEntities.Values)
+            {
+                if (heatLossEntity.Description.Equals("Ceiling"))
+                {
+                    return heatLossEntity;
+                }
+            }
+            if (!create)
+            {
+                return null;
+            }
+            HeatLossEntity ceiling = new HeatLossEntity();
+            ceiling.Description = "Ceiling";
+            ceiling.Name = cmbCeiling.Text;
+            targetRoom.HeatLossEntities = Globals.NormalizeKeys(targetRoom.HeatLossEntities);
+            targetRoom.HeatLossEntities.Add(targetRoom.HeatLossEntities.Count, ceiling);
+            txtCeilingName.Text = ceiling.Name;
+            return ceiling;
+        }
+
+        /// <summary>
+        /// The skylight in the room's ceiling, whose area the ceiling loses as a wall loses its
+        /// windows'. With create, the skylight (and the ceiling) is added when there is none.
+        /// </summary>
+        private HeatLossEntity GetSkylight(bool create)
+        {
+            HeatLossEntity ceiling = GetCeiling(create);
+            if (ceiling == null)
+            {
+                return null;
+            }
+            foreach (HeatLossEntity heatLossEntity in ceiling.ChildEntities)
+            {
+                if (heatLossEntity.Description.Equals("Skylight"))
+                {
+                    return heatLossEntity;
+                }
+            }
+            if (!create)
+            {
+                return null;
+            }
+            HeatLossEntity skylight = new HeatLossEntity();
+            skylight.Description = "Skylight";
+            skylight.Name = "Skylight";
+            ceiling.ChildEntities.Add(skylight);
+            return skylight;
+        }
+
+        private void SetCeilingValues()
+        {
+            ShowEntity(GetCeiling(false), txtCeilingName, txtCeilingLength, txtCeilingWidth, txtCeilingRValue, null, null);
+            ShowEntity(GetSkylight(false), txtSkylightName, txtSkylightLength, txtSkylightWidth, txtSkylightRValue, txtSkylightInfiltration, txtSkylightFrameInfiltration);
+        }
+
+        #endregion
+
+        #region Text box helpers
+
+        /// <summary>
+        /// Shows an entity's values in its boxes, or a blank entity's when it is null. The
+        /// infiltration boxes may be null where a kind has none.
+        /// </summary>
+        private void ShowEntity(HeatLossEntity heatLossEntity, TextBox name, TextBox length, TextBox width, TextBox rValue, TextBox infiltration, TextBox additionalInfiltration)
+        {
+            if (heatLossEntity == null)
+            {
+                heatLossEntity = new HeatLossEntity();
+            }
+            name.Text = heatLossEntity.Name;
+            length.Text = heatLossEntity.Length.ToString();
+            width.Text = heatLossEntity.Width.ToString();
+            rValue.Text = heatLossEntity.RValue.ToString();
+            if (infiltration != null)
+            {
+                infiltration.Text = heatLossEntity.Infiltration.ToString();
+                additionalInfiltration.Text = heatLossEntity.AdditionalInfiltration.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Puts back the text the box held on Enter and keeps the focus there.
+        /// </summary>
+        private void RefuseInput(TextBox textBox, CancelEventArgs e)
+        {
+            textBox.Text = oldValue;
+            Globals.ErrorMessage.ShowErrorMessage("Invalid Input!");
+            e.Cancel = true;
+        }
+
+        private void CheckInput(TextBox textBox, CancelEventArgs e)
+        {
+            if (!ValidateString.CheckTextInput(textBox.Text))
+            {
+                RefuseInput(textBox, e);
+            }
+        }
+
+        /// <summary>
+        /// A name is refused when it is empty or another entity of the same kind among entities
+        /// has it, since entities are found by the name their list shows. Nothing is checked
+        /// while there is no entity to name.
+        /// </summary>
+        private void CheckName(TextBox textBox, HeatLossEntity heatLossEntity, ICollection entities, CancelEventArgs e)
+        {
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            bool valid = textBox.Text.Trim().Length > 0;
+            foreach (HeatLossEntity other in entities)
+            {
+                if (other != heatLossEntity && other.Description.Equals(heatLossEntity.Description) && other.Name.Equals(textBox.Text))
+                {
+                    valid = false;
+                }
+            }
+            if (!valid)
+            {
+                RefuseInput(textBox, e);
+            }
+        }
+
+        /// <summary>
+        /// The accepted value of a box, rounded to 3 decimals and clamped at 0 as the leakage
+        /// rates are, and written back to the box.
+        /// </summary>
+        private double GetBoxValue(TextBox textBox)
+        {
+            double value = Math.Max(0, Math.Round(Convert.ToDouble(ValidateString.GetTextInput(textBox.Text)), 3));
+            textBox.Text = value.ToString();
+            oldValue = "";
+            return value;
+        }
+
+        private void ValidateOnReturn(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.Validate();
+            }
+        }
+
+        #endregion
+
+        #region Wall, window, door, ceiling and skylight boxes
+
+        private void txtWallName_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWallName.Text;
+        }
+
+        private void txtWallName_Validating(object sender, CancelEventArgs e)
+        {
+            CheckName(txtWallName, currentWall, targetRoom.HeatLossEntities.Values, e);
+        }
+
+        private void txtWallName_Validated(object sender, EventArgs e)
+        {
+            HeatLossEntity heatLossEntity = currentWall;
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Name = txtWallName.Text;
+            oldValue = "";
+            // The list shows names, so it is filled again and the same row selected.
+            int index = lstWalls.SelectedIndex;
+            RefreshWallList();
+            lstWalls.SelectedIndex = index;
+        }
+
+        private void txtWallName_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWallLength_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWallLength.Text;
+        }
+
+        private void txtWallLength_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWallLength, e);
+        }
+
+        private void txtWallLength_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWallLength);
+            HeatLossEntity heatLossEntity = currentWall;
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Length = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtWallLength_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWallHeight_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWallHeight.Text;
+        }
+
+        private void txtWallHeight_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWallHeight, e);
+        }
+
+        private void txtWallHeight_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWallHeight);
+            HeatLossEntity heatLossEntity = currentWall;
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Width = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtWallHeight_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWallRValue_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWallRValue.Text;
+        }
+
+        private void txtWallRValue_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWallRValue, e);
+        }
+
+        private void txtWallRValue_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWallRValue);
+            HeatLossEntity heatLossEntity = currentWall;
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.RValue = value;
+            UpdateACH();
+        }
+
+        private void txtWallRValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWallSillCrackInf_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWallSillCrackInf.Text;
+        }
+
+        private void txtWallSillCrackInf_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWallSillCrackInf, e);
+        }
+
+        private void txtWallSillCrackInf_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWallSillCrackInf);
+            HeatLossEntity heatLossEntity = currentWall;
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Infiltration = value;
+            UpdateACH();
+        }
+
+        private void txtWallSillCrackInf_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtCeilingJointInf_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtCeilingJointInf.Text;
+        }
+
+        private void txtCeilingJointInf_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtCeilingJointInf, e);
+        }
+
+        private void txtCeilingJointInf_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtCeilingJointInf);
+            HeatLossEntity heatLossEntity = currentWall;
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.AdditionalInfiltration = value;
+            UpdateACH();
+        }
+
+        private void txtCeilingJointInf_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWindowName_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWindowName.Text;
+        }
+
+        private void txtWindowName_Validating(object sender, CancelEventArgs e)
+        {
+            if (currentWall != null)
+            {
+                CheckName(txtWindowName, SelectedWindow(), currentWall.ChildEntities, e);
+            }
+        }
+
+        private void txtWindowName_Validated(object sender, EventArgs e)
+        {
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Name = txtWindowName.Text;
+            oldValue = "";
+            // The list shows names, so it is filled again and the same row selected.
+            int index = lstWindows.SelectedIndex;
+            RefreshWindowList();
+            lstWindows.SelectedIndex = index;
+        }
+
+        private void txtWindowName_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWindowWidth_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWindowWidth.Text;
+        }
+
+        private void txtWindowWidth_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWindowWidth, e);
+        }
+
+        private void txtWindowWidth_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWindowWidth);
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Width = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtWindowWidth_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWindowHeight_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWindowHeight.Text;
+        }
+
+        private void txtWindowHeight_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWindowHeight, e);
+        }
+
+        private void txtWindowHeight_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWindowHeight);
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Length = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtWindowHeight_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWindowRValue_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWindowRValue.Text;
+        }
+
+        private void txtWindowRValue_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWindowRValue, e);
+        }
+
+        private void txtWindowRValue_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWindowRValue);
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.RValue = value;
+            UpdateACH();
+        }
+
+        private void txtWindowRValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWindowInfiltration_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWindowInfiltration.Text;
+        }
+
+        private void txtWindowInfiltration_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWindowInfiltration, e);
+        }
+
+        private void txtWindowInfiltration_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWindowInfiltration);
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Infiltration = value;
+            UpdateACH();
+        }
+
+        private void txtWindowInfiltration_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtWindowFrameInfiltration_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtWindowFrameInfiltration.Text;
+        }
+
+        private void txtWindowFrameInfiltration_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtWindowFrameInfiltration, e);
+        }
+
+        private void txtWindowFrameInfiltration_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtWindowFrameInfiltration);
+            HeatLossEntity heatLossEntity = SelectedWindow();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.AdditionalInfiltration = value;
+            UpdateACH();
+        }
+
+        private void txtWindowFrameInfiltration_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtDoorName_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtDoorName.Text;
+        }
+
+        private void txtDoorName_Validating(object sender, CancelEventArgs e)
+        {
+            if (currentWall != null)
+            {
+                CheckName(txtDoorName, SelectedDoor(), currentWall.ChildEntities, e);
+            }
+        }
+
+        private void txtDoorName_Validated(object sender, EventArgs e)
+        {
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Name = txtDoorName.Text;
+            oldValue = "";
+            // The list shows names, so it is filled again and the same row selected.
+            int index = lstDoors.SelectedIndex;
+            RefreshDoorList();
+            lstDoors.SelectedIndex = index;
+        }
+
+        private void txtDoorName_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtDoorWidth_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtDoorWidth.Text;
+        }
+
+        private void txtDoorWidth_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtDoorWidth, e);
+        }
+
+        private void txtDoorWidth_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtDoorWidth);
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Width = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtDoorWidth_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtDoorHeight_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtDoorHeight.Text;
+        }
+
+        private void txtDoorHeight_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtDoorHeight, e);
+        }
+
+        private void txtDoorHeight_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtDoorHeight);
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Length = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtDoorHeight_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtDoorRValue_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtDoorRValue.Text;
+        }
+
+        private void txtDoorRValue_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtDoorRValue, e);
+        }
+
+        private void txtDoorRValue_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtDoorRValue);
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.RValue = value;
+            UpdateACH();
+        }
+
+        private void txtDoorRValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtDoorInfiltration_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtDoorInfiltration.Text;
+        }
+
+        private void txtDoorInfiltration_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtDoorInfiltration, e);
+        }
+
+        private void txtDoorInfiltration_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtDoorInfiltration);
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Infiltration = value;
+            UpdateACH();
+        }
+
+        private void txtDoorInfiltration_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtDoorFrameInfiltration_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtDoorFrameInfiltration.Text;
+        }
+
+        private void txtDoorFrameInfiltration_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtDoorFrameInfiltration, e);
+        }
+
+        private void txtDoorFrameInfiltration_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtDoorFrameInfiltration);
+            HeatLossEntity heatLossEntity = SelectedDoor();
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.AdditionalInfiltration = value;
+            UpdateACH();
+        }
+
+        private void txtDoorFrameInfiltration_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtCeilingName_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtCeilingName.Text;
+        }
+
+        private void txtCeilingName_Validating(object sender, CancelEventArgs e)
+        {
+            CheckName(txtCeilingName, GetCeiling(false), targetRoom.HeatLossEntities.Values, e);
+        }
+
+        private void txtCeilingName_Validated(object sender, EventArgs e)
+        {
+            if (txtCeilingName.Text.Length > 0)
+            {
+                GetCeiling(true).Name = txtCeilingName.Text;
+            }
+            oldValue = "";
+        }
+
+        private void txtCeilingName_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtCeilingLength_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtCeilingLength.Text;
+        }
+
+        private void txtCeilingLength_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtCeilingLength, e);
+        }
+
+        private void txtCeilingLength_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtCeilingLength);
+            HeatLossEntity heatLossEntity = GetCeiling(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Length = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtCeilingLength_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtCeilingWidth_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtCeilingWidth.Text;
+        }
+
+        private void txtCeilingWidth_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtCeilingWidth, e);
+        }
+
+        private void txtCeilingWidth_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtCeilingWidth);
+            HeatLossEntity heatLossEntity = GetCeiling(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Width = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtCeilingWidth_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtCeilingRValue_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtCeilingRValue.Text;
+        }
+
+        private void txtCeilingRValue_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtCeilingRValue, e);
+        }
+
+        private void txtCeilingRValue_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtCeilingRValue);
+            HeatLossEntity heatLossEntity = GetCeiling(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.RValue = value;
+            UpdateACH();
+        }
+
+        private void txtCeilingRValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtSkylightName_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtSkylightName.Text;
+        }
+
+        private void txtSkylightName_Validating(object sender, CancelEventArgs e)
+        {
+            HeatLossEntity heatLossEntity = GetSkylight(false);
+            if (heatLossEntity != null)
+            {
+                CheckName(txtSkylightName, heatLossEntity, GetCeiling(false).ChildEntities, e);
+            }
+        }
+
+        private void txtSkylightName_Validated(object sender, EventArgs e)
+        {
+            if (txtSkylightName.Text.Length > 0)
+            {
+                GetSkylight(true).Name = txtSkylightName.Text;
+            }
+            oldValue = "";
+        }
+
+        private void txtSkylightName_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtSkylightLength_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtSkylightLength.Text;
+        }
+
+        private void txtSkylightLength_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtSkylightLength, e);
+        }
+
+        private void txtSkylightLength_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtSkylightLength);
+            HeatLossEntity heatLossEntity = GetSkylight(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Length = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtSkylightLength_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtSkylightWidth_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtSkylightWidth.Text;
+        }
+
+        private void txtSkylightWidth_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtSkylightWidth, e);
+        }
+
+        private void txtSkylightWidth_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtSkylightWidth);
+            HeatLossEntity heatLossEntity = GetSkylight(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Width = value;
+            heatLossEntity.Area = heatLossEntity.Length * heatLossEntity.Width;
+            UpdateACH();
+        }
+
+        private void txtSkylightWidth_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtSkylightRValue_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtSkylightRValue.Text;
+        }
+
+        private void txtSkylightRValue_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtSkylightRValue, e);
+        }
+
+        private void txtSkylightRValue_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtSkylightRValue);
+            HeatLossEntity heatLossEntity = GetSkylight(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.RValue = value;
+            UpdateACH();
+        }
+
+        private void txtSkylightRValue_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtSkylightInfiltration_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtSkylightInfiltration.Text;
+        }
+
+        private void txtSkylightInfiltration_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtSkylightInfiltration, e);
+        }
+
+        private void txtSkylightInfiltration_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtSkylightInfiltration);
+            HeatLossEntity heatLossEntity = GetSkylight(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.Infiltration = value;
+            UpdateACH();
+        }
+
+        private void txtSkylightInfiltration_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
+        private void txtSkylightFrameInfiltration_Enter(object sender, EventArgs e)
+        {
+            oldValue = txtSkylightFrameInfiltration.Text;
+        }
+
+        private void txtSkylightFrameInfiltration_Validating(object sender, CancelEventArgs e)
+        {
+            CheckInput(txtSkylightFrameInfiltration, e);
+        }
+
+        private void txtSkylightFrameInfiltration_Validated(object sender, EventArgs e)
+        {
+            double value = GetBoxValue(txtSkylightFrameInfiltration);
+            HeatLossEntity heatLossEntity = GetSkylight(value > 0);
+            if (heatLossEntity == null)
+            {
+                return;
+            }
+            heatLossEntity.AdditionalInfiltration = value;
+            UpdateACH();
+        }
+
+        private void txtSkylightFrameInfiltration_KeyUp(object sender, KeyEventArgs e)
+        {
+            ValidateOnReturn(e);
+        }
+
         #endregion
     }
 }
