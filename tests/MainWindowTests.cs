@@ -182,7 +182,8 @@ namespace AlveVan.Tests
 			Assert.False(roomControl.Enabled);
 			Assert.True(zoneControl.Enabled);
 		}
-			static T Field<T>(object target, string field)
+
+		static T Field<T>(object target, string field)
 		{
 			return (T)target.GetType().GetField(field, Any).GetValue(target);
 		}
@@ -239,6 +240,22 @@ namespace AlveVan.Tests
 				Assert.Equal(metric ? RadiantWorksEquations.Conversions.F_to_C(designTemp) : designTemp, info.DesignTemp, 6);
 				Assert.Equal(metric ? RadiantWorksEquations.Conversions.Feet_to_Meter(altitude) : altitude, info.Altitude, 6);
 				Assert.Equal(info.DesignTemp.ToString(), Field<TextBox>(control, "txtDesignTemp").Text);
+			}
+		}
+
+		[Fact]
+		public void LayoutWorksPageHoldsTheTubingDesigner()
+		{
+			using (Form form = new Form())
+			{
+				Panel page = new Panel { Dock = DockStyle.Fill };
+				form.Controls.Add(page);
+				form.Show();
+				MainProgramForm main = UninitializedForm();
+				Set(main, "LayoutWorksPanel", page);
+				Call(main, "SetupLayoutWorks");
+				LayoutWorks.LayoutWorksControl designer = Assert.IsType<LayoutWorks.LayoutWorksControl>(page.Controls.Cast<Control>().Single());
+				Assert.Equal(page.ClientSize, designer.Size);
 			}
 		}
 	}

@@ -2275,6 +2275,17 @@ namespace AlveVan
         }
         #endregion
 		
+		/// <summary>
+		/// The tubing-layout designer fills the LayoutWorks page.
+		/// </summary>
+		private void SetupLayoutWorks()
+		{
+			LayoutWorks.LayoutWorksControl layoutWorksControl = new LayoutWorks.LayoutWorksControl();
+			layoutWorksControl.Dock = DockStyle.Fill;
+			LayoutWorksPanel.Controls.Add( layoutWorksControl );
+			layoutWorksControl.ResetTranslate();
+		}
+
 		private void SetupCustomControls()
 		{
 			// The zone list sits under the 20 px header panel and the 32 px toolbar, which start
@@ -2288,6 +2299,7 @@ namespace AlveVan
 			zlPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			projectLayoutZoneListPanel.Controls.Add( zlPanel );
 			zlPanel.RefreshZoneList();
+			SetupLayoutWorks();
 
 
 			// Each template list gets the same plug-in list and image list. Only the template type
