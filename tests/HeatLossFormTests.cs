@@ -80,11 +80,13 @@ namespace AlveVan.Tests
 		}
 
 		/// <summary>
-		/// Runs act; the modal form of type T it opens is handed to answer from a timer.
+		/// Runs act; the modal form of type T it opens is handed to answer from a timer. A failure
+		/// in answer closes the form and fails the test.
 		/// </summary>
 		static void Answer<T>(Action act, Action<T> answer) where T : Form
 		{
 			bool answered = false;
+			Exception failure = null;
 			using (Timer timer = new Timer { Interval = 100 })
 			{
 				timer.Tick += (s, e) =>
@@ -94,51 +96,73 @@ namespace AlveVan.Tests
 						return;
 					timer.Stop();
 					answered = true;
-					answer(shown);
+					try
+					{
+						answer(shown);
+					}
+					catch (Exception ex)
+					{
+						failure = ex;
+						shown.Close();
+					}
 				};
 				timer.Start();
 				act();
 			}
+			if (failure != null)
+				throw failure;
 			Assert.True(answered);
 		}
 
 		[Fact]
-		public void WallsWithWindowsAndDoorsGiveTheRoomsHeatLoss()
+		public void WallsWithWindowsAndDoorsAddedFromTheRoomEditorGiveTheRoomsHeatLoss()
 		{
 			Room room = NewRoom();
 			// ACH locked at 0, so the heat loss is conduction alone.
 			room.ACHCFMLocked = true;
 			Globals.MostRecentWindow = null;
-			using (HeatLossForm form = Show())
+			object[] walls = null, windowsOnWall2 = null;
+			double oneWindow = 0;
+			using (Form host = new Form())
 			{
-				Click(form, "btnAddWall");
-				Type(form, "txtWallLength", "20");
-				Type(form, "txtWallHeight", "8");
-				Type(form, "txtWallRValue", "13");
-				// "Last Window Used" with none yet: a 3 × 5 window of the default R-value.
-				Click(form, "btnAddWindow");
-				Type(form, "txtWindowRValue", "2");
-				Click(form, "btnAddDoor");
-				Type(form, "txtDoorWidth", "3");
-				Type(form, "txtDoorHeight", "7");
-				Type(form, "txtDoorRValue", "5");
-				Click(form, "btnAddWall");
-				Assert.Empty(Get<ListBox>(form, "lstWindows").Items);
-				Type(form, "txtWallLength", "10");
-				Type(form, "txtWallHeight", "8");
-				Type(form, "txtWallRValue", "13");
-
-				Assert.Equal(new object[] { "Wall 1", "Wall 2" }, Get<ListBox>(form, "lstWalls").Items.Cast<object>());
-				HeatLossEntity wall = (HeatLossEntity)room.HeatLossEntities[0];
-				Assert.Equal(new[] { "Window 1", "Door 1" }, wall.ChildEntities.Cast<HeatLossEntity>().Select(c => c.Name));
-				// 70 °F across: wall 1 less its window and door, the window, the door, wall 2.
-				Assert.Equal(70 * ((160 - 15 - 21) / 13.0 + 15 / 2.0 + 21 / 5.0 + 80 / 13.0), room.TotalLoad, 6);
-
-				// Two of the window: the room's heat loss follows at once.
-				Get<ListBox>(form, "lstWalls").SelectedIndex = 0;
-				Get<ComboBox>(form, "cmbWindowQuantity").Text = "2";
-				Assert.Equal(70 * ((160 - 30 - 21) / 13.0 + 30 / 2.0 + 21 / 5.0 + 80 / 13.0), room.TotalLoad, 6);
+				RoomInterfaceControl editor = new RoomInterfaceControl();
+				host.Controls.Add(editor);
+				host.Show();
+				Button heatLoss = (Button)typeof(RoomInterfaceControl).GetField("btnHeatLoss", Any).GetValue(editor);
+				Answer<HeatLossForm>(heatLoss.PerformClick, form =>
+				{
+					Click(form, "btnAddWall");
+					Type(form, "txtWallLength", "20");
+					Type(form, "txtWallHeight", "8");
+					Type(form, "txtWallRValue", "13");
+					// "Last Window Used" with none yet: a 3 × 5 window of the default R-value.
+					Click(form, "btnAddWindow");
+					Type(form, "txtWindowRValue", "2");
+					Click(form, "btnAddDoor");
+					Type(form, "txtDoorWidth", "3");
+					Type(form, "txtDoorHeight", "7");
+					Type(form, "txtDoorRValue", "5");
+					Click(form, "btnAddWall");
+					windowsOnWall2 = Get<ListBox>(form, "lstWindows").Items.Cast<object>().ToArray();
+					Type(form, "txtWallLength", "10");
+					Type(form, "txtWallHeight", "8");
+					Type(form, "txtWallRValue", "13");
+					walls = Get<ListBox>(form, "lstWalls").Items.Cast<object>().ToArray();
+					oneWindow = room.TotalLoad;
+					// Two of the window: the room's heat loss follows at once.
+					Get<ListBox>(form, "lstWalls").SelectedIndex = 0;
+					Get<ComboBox>(form, "cmbWindowQuantity").Text = "2";
+					Click(form, "btnClose");
+				});
 			}
+
+			Assert.Equal(new object[] { "Wall 1", "Wall 2" }, walls);
+			Assert.Empty(windowsOnWall2);
+			HeatLossEntity wall = (HeatLossEntity)room.HeatLossEntities[0];
+			Assert.Equal(new[] { "Window 1", "Door 1" }, wall.ChildEntities.Cast<HeatLossEntity>().Select(c => c.Name));
+			// 70 °F across: wall 1 less its window and door, the window, the door, wall 2.
+			Assert.Equal(70 * ((160 - 15 - 21) / 13.0 + 15 / 2.0 + 21 / 5.0 + 80 / 13.0), oneWindow, 6);
+			Assert.Equal(70 * ((160 - 30 - 21) / 13.0 + 30 / 2.0 + 21 / 5.0 + 80 / 13.0), room.TotalLoad, 6);
 		}
 
 		[Fact]
@@ -191,7 +215,7 @@ namespace AlveVan.Tests
 			using (HeatLossForm form = Show())
 			{
 				Assert.Equal("1", Get<TextBox>(form, "txtExhaustFanInfiltration").Text);
-				Answer<ContextWindow>(() => Click(form, "button5"), window => window.DialogResult = DialogResult.OK);
+				Answer<TypicalsForm>(() => Click(form, "button5"), typicals => ((Button)typicals.AcceptButton).PerformClick());
 				Assert.Equal("3.4", Get<TextBox>(form, "txtExhaustFanInfiltration").Text);
 				Get<Button>(form, "btnClose").Focus();
 				Assert.Equal(3.4, fans.Infiltration);

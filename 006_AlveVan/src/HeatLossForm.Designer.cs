@@ -456,7 +456,7 @@ namespace AlveVan
 			this.groupBox2.Controls.Add(this.grpWindowInformation);
 			this.groupBox2.Location = new System.Drawing.Point(8, 216);
 			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new System.Drawing.Size(376, 200);
+			this.groupBox2.Size = new System.Drawing.Size(376, 208);
 			this.groupBox2.TabIndex = 17;
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "Windows in Wall";
@@ -491,7 +491,7 @@ namespace AlveVan
 			// 
 			this.lstWindows.Location = new System.Drawing.Point(8, 48);
 			this.lstWindows.Name = "lstWindows";
-			this.lstWindows.Size = new System.Drawing.Size(160, 144);
+			this.lstWindows.Size = new System.Drawing.Size(160, 152);
 			this.lstWindows.TabIndex = 21;
 			// 
 			// grpWindowInformation
@@ -513,7 +513,7 @@ namespace AlveVan
 			this.grpWindowInformation.Enabled = false;
 			this.grpWindowInformation.Location = new System.Drawing.Point(172, 44);
 			this.grpWindowInformation.Name = "grpWindowInformation";
-			this.grpWindowInformation.Size = new System.Drawing.Size(196, 152);
+			this.grpWindowInformation.Size = new System.Drawing.Size(196, 160);
 			this.grpWindowInformation.TabIndex = 22;
 			this.grpWindowInformation.TabStop = false;
 			this.grpWindowInformation.Text = "Window";
@@ -535,7 +535,7 @@ namespace AlveVan
 			// 
 			// label8
 			// 
-			this.label8.Location = new System.Drawing.Point(6, 38);
+			this.label8.Location = new System.Drawing.Point(6, 36);
 			this.label8.Name = "label8";
 			this.label8.Size = new System.Drawing.Size(100, 20);
 			this.label8.TabIndex = 25;
@@ -543,14 +543,14 @@ namespace AlveVan
 			// 
 			// txtWindowWidth
 			// 
-			this.txtWindowWidth.Location = new System.Drawing.Point(110, 38);
+			this.txtWindowWidth.Location = new System.Drawing.Point(110, 36);
 			this.txtWindowWidth.Name = "txtWindowWidth";
 			this.txtWindowWidth.Size = new System.Drawing.Size(80, 20);
 			this.txtWindowWidth.TabIndex = 26;
 			// 
 			// label9
 			// 
-			this.label9.Location = new System.Drawing.Point(6, 60);
+			this.label9.Location = new System.Drawing.Point(6, 56);
 			this.label9.Name = "label9";
 			this.label9.Size = new System.Drawing.Size(100, 20);
 			this.label9.TabIndex = 27;
@@ -558,14 +558,14 @@ namespace AlveVan
 			// 
 			// txtWindowHeight
 			// 
-			this.txtWindowHeight.Location = new System.Drawing.Point(110, 60);
+			this.txtWindowHeight.Location = new System.Drawing.Point(110, 56);
 			this.txtWindowHeight.Name = "txtWindowHeight";
 			this.txtWindowHeight.Size = new System.Drawing.Size(80, 20);
 			this.txtWindowHeight.TabIndex = 28;
 			// 
 			// label10
 			// 
-			this.label10.Location = new System.Drawing.Point(6, 82);
+			this.label10.Location = new System.Drawing.Point(6, 76);
 			this.label10.Name = "label10";
 			this.label10.Size = new System.Drawing.Size(100, 20);
 			this.label10.TabIndex = 29;
@@ -573,14 +573,14 @@ namespace AlveVan
 			// 
 			// txtWindowRValue
 			// 
-			this.txtWindowRValue.Location = new System.Drawing.Point(110, 82);
+			this.txtWindowRValue.Location = new System.Drawing.Point(110, 76);
 			this.txtWindowRValue.Name = "txtWindowRValue";
 			this.txtWindowRValue.Size = new System.Drawing.Size(80, 20);
 			this.txtWindowRValue.TabIndex = 30;
 			// 
 			// label11
 			// 
-			this.label11.Location = new System.Drawing.Point(6, 104);
+			this.label11.Location = new System.Drawing.Point(6, 96);
 			this.label11.Name = "label11";
 			this.label11.Size = new System.Drawing.Size(100, 20);
 			this.label11.TabIndex = 31;
@@ -588,14 +588,14 @@ namespace AlveVan
 			// 
 			// txtWindowInfiltration
 			// 
-			this.txtWindowInfiltration.Location = new System.Drawing.Point(110, 104);
+			this.txtWindowInfiltration.Location = new System.Drawing.Point(110, 96);
 			this.txtWindowInfiltration.Name = "txtWindowInfiltration";
 			this.txtWindowInfiltration.Size = new System.Drawing.Size(80, 20);
 			this.txtWindowInfiltration.TabIndex = 32;
 			// 
 			// label12
 			// 
-			this.label12.Location = new System.Drawing.Point(6, 126);
+			this.label12.Location = new System.Drawing.Point(6, 116);
 			this.label12.Name = "label12";
 			this.label12.Size = new System.Drawing.Size(100, 20);
 			this.label12.TabIndex = 33;
@@ -603,14 +603,14 @@ namespace AlveVan
 			// 
 			// txtWindowFrameInfiltration
 			// 
-			this.txtWindowFrameInfiltration.Location = new System.Drawing.Point(110, 126);
+			this.txtWindowFrameInfiltration.Location = new System.Drawing.Point(110, 116);
 			this.txtWindowFrameInfiltration.Name = "txtWindowFrameInfiltration";
 			this.txtWindowFrameInfiltration.Size = new System.Drawing.Size(80, 20);
 			this.txtWindowFrameInfiltration.TabIndex = 34;
 			// 
 			// label13
 			// 
-			this.label13.Location = new System.Drawing.Point(6, 132);
+			this.label13.Location = new System.Drawing.Point(6, 136);
 			this.label13.Name = "label13";
 			this.label13.Size = new System.Drawing.Size(100, 20);
 			this.label13.TabIndex = 35;
@@ -619,7 +619,7 @@ namespace AlveVan
 			// cmbWindowQuantity
 			// 
 			this.cmbWindowQuantity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbWindowQuantity.Location = new System.Drawing.Point(110, 132);
+			this.cmbWindowQuantity.Location = new System.Drawing.Point(110, 136);
 			this.cmbWindowQuantity.Name = "cmbWindowQuantity";
 			this.cmbWindowQuantity.Size = new System.Drawing.Size(80, 21);
 			this.cmbWindowQuantity.TabIndex = 36;
@@ -632,9 +632,9 @@ namespace AlveVan
 			this.groupBox3.Controls.Add(this.btnRemoveDoor);
 			this.groupBox3.Controls.Add(this.lstDoors);
 			this.groupBox3.Controls.Add(this.groupBox4);
-			this.groupBox3.Location = new System.Drawing.Point(8, 424);
+			this.groupBox3.Location = new System.Drawing.Point(8, 432);
 			this.groupBox3.Name = "groupBox3";
-			this.groupBox3.Size = new System.Drawing.Size(376, 200);
+			this.groupBox3.Size = new System.Drawing.Size(376, 208);
 			this.groupBox3.TabIndex = 37;
 			this.groupBox3.TabStop = false;
 			this.groupBox3.Text = "Doors in Wall";
@@ -669,7 +669,7 @@ namespace AlveVan
 			// 
 			this.lstDoors.Location = new System.Drawing.Point(8, 48);
 			this.lstDoors.Name = "lstDoors";
-			this.lstDoors.Size = new System.Drawing.Size(160, 144);
+			this.lstDoors.Size = new System.Drawing.Size(160, 152);
 			this.lstDoors.TabIndex = 41;
 			this.lstDoors.SelectedIndexChanged += new System.EventHandler(this.lstDoors_SelectedIndexChanged);
 			// 
@@ -691,7 +691,7 @@ namespace AlveVan
 			this.groupBox4.Controls.Add(this.cmbDoorQuantity);
 			this.groupBox4.Location = new System.Drawing.Point(172, 44);
 			this.groupBox4.Name = "groupBox4";
-			this.groupBox4.Size = new System.Drawing.Size(196, 152);
+			this.groupBox4.Size = new System.Drawing.Size(196, 160);
 			this.groupBox4.TabIndex = 42;
 			this.groupBox4.TabStop = false;
 			this.groupBox4.Text = "Door";
@@ -713,7 +713,7 @@ namespace AlveVan
 			// 
 			// label15
 			// 
-			this.label15.Location = new System.Drawing.Point(6, 38);
+			this.label15.Location = new System.Drawing.Point(6, 36);
 			this.label15.Name = "label15";
 			this.label15.Size = new System.Drawing.Size(100, 20);
 			this.label15.TabIndex = 45;
@@ -721,14 +721,14 @@ namespace AlveVan
 			// 
 			// txtDoorWidth
 			// 
-			this.txtDoorWidth.Location = new System.Drawing.Point(110, 38);
+			this.txtDoorWidth.Location = new System.Drawing.Point(110, 36);
 			this.txtDoorWidth.Name = "txtDoorWidth";
 			this.txtDoorWidth.Size = new System.Drawing.Size(80, 20);
 			this.txtDoorWidth.TabIndex = 46;
 			// 
 			// label16
 			// 
-			this.label16.Location = new System.Drawing.Point(6, 60);
+			this.label16.Location = new System.Drawing.Point(6, 56);
 			this.label16.Name = "label16";
 			this.label16.Size = new System.Drawing.Size(100, 20);
 			this.label16.TabIndex = 47;
@@ -736,14 +736,14 @@ namespace AlveVan
 			// 
 			// txtDoorHeight
 			// 
-			this.txtDoorHeight.Location = new System.Drawing.Point(110, 60);
+			this.txtDoorHeight.Location = new System.Drawing.Point(110, 56);
 			this.txtDoorHeight.Name = "txtDoorHeight";
 			this.txtDoorHeight.Size = new System.Drawing.Size(80, 20);
 			this.txtDoorHeight.TabIndex = 48;
 			// 
 			// label17
 			// 
-			this.label17.Location = new System.Drawing.Point(6, 82);
+			this.label17.Location = new System.Drawing.Point(6, 76);
 			this.label17.Name = "label17";
 			this.label17.Size = new System.Drawing.Size(100, 20);
 			this.label17.TabIndex = 49;
@@ -751,14 +751,14 @@ namespace AlveVan
 			// 
 			// txtDoorRValue
 			// 
-			this.txtDoorRValue.Location = new System.Drawing.Point(110, 82);
+			this.txtDoorRValue.Location = new System.Drawing.Point(110, 76);
 			this.txtDoorRValue.Name = "txtDoorRValue";
 			this.txtDoorRValue.Size = new System.Drawing.Size(80, 20);
 			this.txtDoorRValue.TabIndex = 50;
 			// 
 			// label18
 			// 
-			this.label18.Location = new System.Drawing.Point(6, 104);
+			this.label18.Location = new System.Drawing.Point(6, 96);
 			this.label18.Name = "label18";
 			this.label18.Size = new System.Drawing.Size(100, 20);
 			this.label18.TabIndex = 51;
@@ -766,14 +766,14 @@ namespace AlveVan
 			// 
 			// txtDoorInfiltration
 			// 
-			this.txtDoorInfiltration.Location = new System.Drawing.Point(110, 104);
+			this.txtDoorInfiltration.Location = new System.Drawing.Point(110, 96);
 			this.txtDoorInfiltration.Name = "txtDoorInfiltration";
 			this.txtDoorInfiltration.Size = new System.Drawing.Size(80, 20);
 			this.txtDoorInfiltration.TabIndex = 52;
 			// 
 			// label19
 			// 
-			this.label19.Location = new System.Drawing.Point(6, 126);
+			this.label19.Location = new System.Drawing.Point(6, 116);
 			this.label19.Name = "label19";
 			this.label19.Size = new System.Drawing.Size(100, 20);
 			this.label19.TabIndex = 53;
@@ -781,14 +781,14 @@ namespace AlveVan
 			// 
 			// txtDoorFrameInfiltration
 			// 
-			this.txtDoorFrameInfiltration.Location = new System.Drawing.Point(110, 126);
+			this.txtDoorFrameInfiltration.Location = new System.Drawing.Point(110, 116);
 			this.txtDoorFrameInfiltration.Name = "txtDoorFrameInfiltration";
 			this.txtDoorFrameInfiltration.Size = new System.Drawing.Size(80, 20);
 			this.txtDoorFrameInfiltration.TabIndex = 54;
 			// 
 			// label20
 			// 
-			this.label20.Location = new System.Drawing.Point(6, 132);
+			this.label20.Location = new System.Drawing.Point(6, 136);
 			this.label20.Name = "label20";
 			this.label20.Size = new System.Drawing.Size(100, 20);
 			this.label20.TabIndex = 55;
@@ -797,7 +797,7 @@ namespace AlveVan
 			// cmbDoorQuantity
 			// 
 			this.cmbDoorQuantity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbDoorQuantity.Location = new System.Drawing.Point(110, 132);
+			this.cmbDoorQuantity.Location = new System.Drawing.Point(110, 136);
 			this.cmbDoorQuantity.Name = "cmbDoorQuantity";
 			this.cmbDoorQuantity.Size = new System.Drawing.Size(80, 21);
 			this.cmbDoorQuantity.TabIndex = 56;
@@ -1419,7 +1419,7 @@ namespace AlveVan
 			// btnClose
 			// 
 			this.btnClose.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.btnClose.Location = new System.Drawing.Point(700, 608);
+			this.btnClose.Location = new System.Drawing.Point(700, 632);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(75, 23);
 			this.btnClose.TabIndex = 127;
@@ -1435,7 +1435,7 @@ namespace AlveVan
 			// HeatLossForm
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(784, 640);
+			this.ClientSize = new System.Drawing.Size(784, 664);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox3);

@@ -34,6 +34,7 @@ namespace AlveVan
 		private Label lblHeatLossIntensity;
 		private Label lblOutput;
 		private Label lblSurfaceTemp;
+		private Button btnHeatLoss;
 		// Set while the values are shown, so that showing them changes nothing.
 		private bool refreshing;
 		private string lastTip;
@@ -105,6 +106,12 @@ namespace AlveVan
 
 			Label lblResults = AddLabel("Room Results", 8, 280, 200);
 			lblResults.Font = new Font(Font, FontStyle.Bold);
+			btnHeatLoss = new Button();
+			btnHeatLoss.Text = "Heat Loss...";
+			btnHeatLoss.Location = new Point(325, 280);
+			btnHeatLoss.Size = new Size(90, 23);
+			btnHeatLoss.Click += new EventHandler(btnHeatLoss_Click);
+			Controls.Add(btnHeatLoss);
 			AddLabel("Heat Loss", 8, 304, 150);
 			lblHeatLoss = AddLabel("", 160, 304, 200);
 			AddLabel("Heat Loss Intensity", 8, 326, 150);
@@ -346,6 +353,18 @@ namespace AlveVan
 			Room room = (Room)Globals.CurrentSelectedRooms[0];
 			FloorCoveringPopup popup = new FloorCoveringPopup(Globals.CurrentProject, room.ParentZone, room);
 			popup.ShowDialog();
+		}
+
+		/// <summary>
+		/// The walls, windows, doors, ceiling and leakage of the selected rooms in the heat-loss
+		/// dialog; their heat loss is shown anew after it, as the menus do after their dialogs.
+		/// </summary>
+		private void btnHeatLoss_Click(object sender, EventArgs e)
+		{
+			new HeatLossForm().ShowDialog();
+			Globals.SetSelectedRoomsHeatLoss();
+			Globals.SetNominalWaterTemp(false);
+			Startup.RefreshMainForm(Globals.TOTALHEATLOSS_MASK | Globals.HEATLOSSINTENSITY_MASK);
 		}
 	}
 }
