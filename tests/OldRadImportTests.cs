@@ -20,6 +20,9 @@ namespace AlveVan.Tests
 
 		public void Dispose() { Directory.Delete(dir, true); }
 
+		// The file signature the old program wrote, as the converter names it.
+		static readonly string Signature = (string)typeof(ImportFunctions1).Assembly.GetType("OldRadImport.module4").GetField("WINRADSIG").GetValue(null);
+
 		// An old project file as the old program wrote it with FilePut: header, zone and room
 		// counts, project, materials, database items, zones, rooms.
 		string WriteOld(string name, string version, ValueType project, ValueType material, ValueType zone, ValueType room)
@@ -27,7 +30,7 @@ namespace AlveVan.Tests
 			string path = Path.Combine(dir, name);
 			int f = FileSystem.FreeFile();
 			FileSystem.FileOpen(f, path, OpenMode.Binary);
-			FileSystem.FilePut(f, new S.FileHeader_Type { Sig = "Radiant Works", FileVer = version, WINRADVER = "2002.01.10" });
+			FileSystem.FilePut(f, new S.FileHeader_Type { Sig = Signature, FileVer = version, WINRADVER = "2002.01.10" });
 			FileSystem.FilePut(f, (short) 1);
 			FileSystem.FilePut(f, (short) 1);
 			FileSystem.FilePut(f, project);
@@ -158,7 +161,7 @@ namespace AlveVan.Tests
 			try
 			{
 				S.FileHeader_Type header = Get<S.FileHeader_Type>(f);
-				Assert.Equal("Radiant Works", header.Sig);
+				Assert.Equal(Signature, header.Sig);
 				short zones = 0, rooms = 0, items = 0, length = 0, qty = 0;
 				FileSystem.FileGet(f, ref zones);
 				FileSystem.FileGet(f, ref rooms);
@@ -214,7 +217,7 @@ namespace AlveVan.Tests
 			S.ProjectOld_Type project;
 			string text15 = Path.Combine(dir, "v15.prj");
 			File.WriteAllText(text15, "[PROJECT]\r\nName=Old\r\n");
-			Assert.Equal("Radiant Works File Conversion", Import(text15, out project));
+			Assert.Equal(Signature + " File Conversion", Import(text15, out project));
 			Assert.Equal("true", project.FailedToOpen);
 
 			string other = Path.Combine(dir, "notes.txt");

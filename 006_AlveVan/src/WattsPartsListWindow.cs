@@ -6,7 +6,7 @@ using RadiantWorksObjects;
 namespace AlveVan
 {
 	/// <summary>
-	/// Options > View Example Hydronics Parts List: the current project's materials as its
+	/// Options > View Parts List: the current project's materials as its
 	/// quote lists them (MechanicalRoomSolutionsForm.GetProjectMaterials), one line a part.
 	/// </summary>
 	public class WattsPartsListWindow : Window
