@@ -59,9 +59,28 @@ namespace AlveVan.Tests
 			return zlPanel.Controls[0].Controls.OfType<ZoneListPanelNode>().Single(n => n.TargetZone == Globals.CurrentProject.ZoneList[zone]);
 		}
 
+		/// <summary>
+		/// The names of the rooms the zone's list shows: items drawn with a width, inside the list.
+		/// </summary>
 		static string[] Shown(ZoneListPanel zlPanel, int zone)
 		{
-			return Node(zlPanel, zone).RoomList.Items.Cast<RoomIcon>().Select(r => r.Text).ToArray();
+			DragDropListView rooms = Node(zlPanel, zone).RoomList;
+			return rooms.Items.Cast<RoomIcon>().Where(r => r.Bounds.Width > 0 && rooms.ClientRectangle.Contains(r.Bounds)).Select(r => r.Text).ToArray();
+		}
+
+		static readonly FieldInfo MainLayoutForm = typeof(Startup).GetField("MainLayoutForm", BindingFlags.Static | BindingFlags.NonPublic);
+
+		/// <summary>
+		/// The main window's refresh joined as the program joins it: Startup.RefreshMainForm
+		/// reaches the zone list through RefreshEntireDisplay (the rest of which fails on the
+		/// missing parts, and RefreshMainForm logs that).
+		/// </summary>
+		static MainProgramForm JoinMainWindow(ZoneListPanel zlPanel)
+		{
+			MainProgramForm main = UninitializedForm();
+			Set(main, "zlPanel", zlPanel);
+			MainLayoutForm.SetValue(null, main);
+			return main;
 		}
 
 		static void Call(object target, string method, params object[] args)
@@ -153,6 +172,62 @@ namespace AlveVan.Tests
 				Assert.NotSame(template.TargetZone, added);
 				Assert.Equal(template.TargetZone.ProductType, added.ProductType);
 				Assert.Equal(2, zlPanel.Controls[0].Controls.Count);
+				// Each added zone holds its own room, shown by name.
+				Assert.Equal(new[] { "Room 1" }, Shown(zlPanel, 1));
+				Assert.Same(added, added.RoomList[0].ParentZone);
+				Assert.NotSame(Globals.CurrentProject.ZoneList[0].RoomList[0], added.RoomList[0]);
+			}
+		}
+
+		[Fact]
+		public void ZoneListRebuildsUnderTheMainWindowsRefreshWithARoomSelectedInTheFirstZone()
+		{
+			using (Form form = new Form())
+			{
+				ZoneListPanel zlPanel = ShowZoneList(form);
+				MainProgramForm main = JoinMainWindow(zlPanel);
+				try
+				{
+					Zone zone1 = Globals.CurrentProject.ZoneList[0], zone2 = Globals.CurrentProject.ZoneList[1];
+					DragDropListView rooms1 = Node(zlPanel, 0).RoomList;
+					rooms1.DragDropListView_MouseDown(rooms1, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+					rooms1.Items[0].Selected = true;
+					Assert.Equal(new[] { zone1.RoomList[0] }, Globals.CurrentSelectedRooms.Cast<Room>());
+
+					// Paste Room of the context menu.
+					Globals.CopySelected();
+					Call(main, "menuItem50_Click", main, EventArgs.Empty);
+					Assert.Equal(new[] { "Kitchen", "Bath", "Kitchen (1)" }, Shown(zlPanel, 0));
+
+					// Office dragged onto the first zone.
+					DragDropObject ddo = new DragDropObject(zone2, DragDropObject.DataType.Room, DragDropObject.Action.Move);
+					ddo.AddSelection(zone2.RoomList[0]);
+					Call(Node(zlPanel, 0).RoomList, "OnDragDrop", new DragEventArgs(new DataObject(ddo), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+					Assert.Equal(new[] { "Kitchen", "Bath", "Kitchen (1)", "Office" }, Shown(zlPanel, 0));
+					Assert.Empty(Shown(zlPanel, 1));
+
+					// Include Room in Reports.
+					zone1.RoomList[3].IncludeInReport = false;
+					foreach (string field in typeof(MainProgramForm).GetFields(Any).Select(f => f.Name).Where(f => f.StartsWith("lblDashboard")))
+						Set(main, field, new Label());
+					Set(main, "zoneInterfaceControl1", new ZoneInterfaceControl());
+					Set(main, "roomInterfaceControl1", new RoomInterfaceControl());
+					Call(main, "menuItem52_Click", main, EventArgs.Empty);
+					Assert.True(zone1.RoomList[3].IncludeInReport);
+					Assert.Equal(0, Node(zlPanel, 0).RoomList.Items[3].ImageIndex);
+
+					// Move Up of the zone list's toolbar, the second zone moving over the first.
+					ToolBarButton moveUp = new ToolBarButton();
+					Set(main, "MoveZoneUp", moveUp);
+					Globals.CurrentSelectedZone = zone2;
+					Call(main, "toolBar2_ButtonClick", main, new ToolBarButtonClickEventArgs(moveUp));
+					Assert.Equal(new[] { zone2, zone1 }, Globals.CurrentProject.ZoneList);
+					Assert.Equal(new[] { "Kitchen", "Bath", "Kitchen (1)", "Office" }, Shown(zlPanel, 1));
+				}
+				finally
+				{
+					MainLayoutForm.SetValue(null, null);
+				}
 			}
 		}
 

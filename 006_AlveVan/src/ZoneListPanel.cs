@@ -24,6 +24,9 @@ namespace AlveVan
 		private ImageList roomIcons;
 		private Panel zonePanel;
 		private List<ZoneListPanelNode> nodes = new List<ZoneListPanelNode>();
+		// True while RefreshZoneList() makes the list: a room list made meanwhile raises its
+		// selection change, whose refresh of the main window must not start the rebuild again.
+		private bool rebuilding;
 
 		public ZoneListPanel(List<Zone> zoneList, ImageList roomIcons)
 		{
@@ -47,6 +50,9 @@ namespace AlveVan
 		/// </summary>
 		public void RefreshZoneList()
 		{
+			if (rebuilding)
+				return;
+			rebuilding = true;
 			zoneList = Globals.CurrentProject.ZoneList;
 			zonePanel.SuspendLayout();
 			foreach (ZoneListPanelNode node in nodes)
@@ -63,6 +69,7 @@ namespace AlveVan
 			}
 			PlaceNodes();
 			zonePanel.ResumeLayout();
+			rebuilding = false;
 		}
 
 		/// <summary>
@@ -72,7 +79,7 @@ namespace AlveVan
 		/// </summary>
 		public void RefreshZoneList(ulong updateMask)
 		{
-			if (!UPDATE)
+			if (!UPDATE || rebuilding)
 				return;
 			bool same = zoneList == Globals.CurrentProject.ZoneList && nodes.Count == zoneList.Count;
 			bool busy = false;

@@ -37,8 +37,6 @@ namespace AlveVan
 			RoomList.Dock = DockStyle.Fill;
 			RoomList.View = View.Details;
 			RoomList.HeaderStyle = ColumnHeaderStyle.None;
-			RoomList.Columns.Add(new ColumnHeader());
-			RoomList.Columns[0].Width = 400;
 			RoomList.BorderStyle = BorderStyle.None;
 			RoomList.SmallImageList = roomIcons;
 			RoomList.LargeImageList = roomIcons;
@@ -63,6 +61,10 @@ namespace AlveVan
 				// selecting them again does not change the program's room selection.
 				RoomList.UPDATE = false;
 				RoomList.RefreshRoomList();
+				// RefreshRoomList's Clear() takes the column with the items, and a Details view
+				// shows no item without one: the names' column, as wide as the list.
+				RoomList.Columns.Add(new ColumnHeader());
+				RoomList.Columns[0].Width = -2;
 				RoomList.UPDATE = true;
 			}
 			else

@@ -603,7 +603,7 @@ namespace RadiantWorksProcessing
         // ----- Zone templates -----
 
         /// <summary>
-        /// New zones, in the current project's units, made from the rows of
+        /// New zones of one room, in the current project's units, made from the rows of
         /// Data\ZoneTemplates.txt (List, ZoneName, ApplicationType, ConstructionType,
         /// ProductType) for one list, keyed 0..n-1 in file order.
         /// </summary>
@@ -619,6 +619,10 @@ namespace RadiantWorksProcessing
                 zone.ApplicationType = (ASHRAE.ApplicationType)Enum.Parse(typeof(ASHRAE.ApplicationType), row[2].Trim());
                 zone.ConstructionType = (ASHRAE.ConstructionType)Enum.Parse(typeof(ASHRAE.ConstructionType), row[3].Trim());
                 zone.ProductType = (ASHRAE.ProductType)Enum.Parse(typeof(ASHRAE.ProductType), row[4].Trim());
+                // One room, as a zone made by AddNewZone(..., 1) holds.
+                Room room = new Room();
+                room.RoomName = "Room 1";
+                zone.RoomList.Add(room);
                 if (CurrentProject.ProjectUnits == ASHRAE.Units.Metric)
                     zone.ConvertToMetric();
                 templates.Add(templates.Count, zone);
