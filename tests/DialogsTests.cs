@@ -62,6 +62,18 @@ namespace AlveVan.Tests
 			form.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
 		}
 
+		/// <summary>
+		/// Clicks the button where the dialog shows it: it must lie inside the client area, the
+		/// control found at its middle.
+		/// </summary>
+		static void ClickOnScreen(Form form, string text)
+		{
+			Button button = form.Controls.OfType<Button>().Single(b => b.Text == text);
+			Assert.True(form.ClientRectangle.Contains(button.Bounds), text + " at " + button.Bounds + " outside " + form.ClientRectangle);
+			Assert.Same(button, form.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2)));
+			button.PerformClick();
+		}
+
 		static T Field<T>(object target, string field)
 		{
 			return (T)target.GetType().GetField(field, Any).GetValue(target);
@@ -192,7 +204,8 @@ namespace AlveVan.Tests
 			Answer(() => Call(main, "menuItemViewZoneOptions_Click", main, EventArgs.Empty), f =>
 			{
 				Field<CheckBox>(f, "chkIncludeInReport").Checked = false;
-				Click(f, "Cancel");
+				Assert.True(f.ClientRectangle.Contains(f.Controls.OfType<ListView>().Single().Bounds));
+				ClickOnScreen(f, "Cancel");
 			});
 			Assert.True(zone.IncludeInReport);
 
@@ -201,10 +214,10 @@ namespace AlveVan.Tests
 				Field<CheckBox>(f, "chkIncludeInReport").Checked = false;
 				Field<ComboBox>(f, "cmbGlycolType").SelectedIndex = (int)ASHRAE.GlycolType.Ethylene;
 				Field<TextBox>(f, "txtPercentGlycol").Text = "thirty";
-				Click(f, "OK");
+				ClickOnScreen(f, "OK");
 				Assert.True(f.Visible);
 				Field<TextBox>(f, "txtPercentGlycol").Text = "30";
-				Click(f, "OK");
+				ClickOnScreen(f, "OK");
 			});
 			Assert.False(zone.IncludeInReport);
 			Assert.Equal(ASHRAE.GlycolType.Ethylene, zone.GlycolType);

@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using RadiantWorksEquations;
 using RadiantWorksObjects;
 using RadiantWorksProcessing;
 using Xunit;
@@ -256,6 +258,39 @@ namespace AlveVan.Tests
 			// left as it was.
 			Assert.False(roomControl.Enabled);
 			Assert.True(zoneControl.Enabled);
+		}
+
+		[Fact]
+		public void RoomEditorShowsEachLabelWholeInTheZoneEditorsFont()
+		{
+			using (Form form = new Form())
+			{
+				Globals.CreateNewProject();
+				Globals.AddNewZone(ASHRAE.ApplicationType.Heating, ASHRAE.ConstructionType.Slab, ASHRAE.ProductType.Onix_1_2, "Zone 1", 1);
+				Globals.CurrentSelectedRooms.Add(Globals.CurrentSelectedZone.RoomList[0]);
+				// The tabs as MainProgramForm's designer code makes them: the tab control's font,
+				// the zone tab's own, none for the room tab.
+				TabControl tabs = new TabControl { Dock = DockStyle.Fill, Font = new Font("Corbel", 14.25F, FontStyle.Bold) };
+				TabPage zoneTab = new TabPage { Font = new Font("Lucida Console", 8.25F) }, roomTab = new TabPage { AutoScroll = true };
+				ZoneInterfaceControl zoneControl = new ZoneInterfaceControl();
+				RoomInterfaceControl roomControl = new RoomInterfaceControl { AutoSize = true, Location = new Point(10, 10), Size = new Size(470, 688) };
+				zoneTab.Controls.Add(zoneControl);
+				roomTab.Controls.Add(roomControl);
+				tabs.Controls.Add(zoneTab);
+				tabs.Controls.Add(roomTab);
+				tabs.SelectedIndex = 1;
+				form.Controls.Add(tabs);
+				form.Show();
+				roomControl.RefreshForms();
+
+				Assert.Equal(zoneControl.Font, roomControl.Font);
+				foreach (Label label in roomControl.Controls.OfType<Label>())
+				{
+					Size needed = label.PreferredSize;
+					Assert.True(needed.Width <= label.Width && needed.Height <= label.Height, "\"" + label.Text + "\" needs " + needed + " in " + label.Size);
+				}
+				Assert.NotEqual("", Field<Label>(roomControl, "lblSurfaceTemp").Text);
+			}
 		}
 
 		static T Field<T>(object target, string field)

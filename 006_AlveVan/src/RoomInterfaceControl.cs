@@ -42,14 +42,17 @@ namespace AlveVan
 		public RoomInterfaceControl()
 		{
 			lastTip = "";
+			// The room tab sets no font, unlike the zone tab: the room editor is shown in the
+			// zone editor's, with captions wide enough for its longest.
+			Font = new Font("Lucida Console", 8.25F);
 			InitializeComponent();
 		}
 
 		private void InitializeComponent()
 		{
-			AddLabel("Room Name", 8, 8, 150);
+			AddLabel("Room Name", 8, 8, 180);
 			txtRoomName = new TextBox();
-			txtRoomName.Location = new Point(160, 8);
+			txtRoomName.Location = new Point(190, 8);
 			txtRoomName.Size = new Size(180, 20);
 			txtRoomName.Validating += new CancelEventHandler(txtRoomName_Validating);
 			txtRoomName.Validated += new EventHandler(txtRoomName_Validated);
@@ -63,16 +66,16 @@ namespace AlveVan
 			for (int i = 0; i < names.Length; i++)
 			{
 				int y = 40 + 28 * i;
-				AddLabel(names[i], 8, y, 150);
+				AddLabel(names[i], 8, y, 180);
 				boxes[i] = new TextBox();
-				boxes[i].Location = new Point(160, y);
+				boxes[i].Location = new Point(190, y);
 				boxes[i].Size = new Size(80, 20);
 				boxes[i].TextAlign = HorizontalAlignment.Right;
 				boxes[i].Validating += new CancelEventHandler(NumberBox_Validating);
 				boxes[i].Validated += new EventHandler(NumberBox_Validated);
 				boxes[i].KeyUp += new KeyEventHandler(TextBox_KeyUp);
 				Controls.Add(boxes[i]);
-				lblUnits[i] = AddLabel("", 245, y, 80);
+				lblUnits[i] = AddLabel("", 275, y, 80);
 			}
 			txtHeatedArea = boxes[0];
 			txtAreaWithoutTube = boxes[1];
@@ -81,25 +84,25 @@ namespace AlveVan
 			txtTubeSpacing = boxes[4];
 			txtMaxFloorSurfaceTemp = boxes[5];
 
-			AddLabel("Space Below", 8, 212, 150);
+			AddLabel("Space Below", 8, 212, 180);
 			cmbSpaceBelow = new ComboBox();
 			cmbSpaceBelow.DropDownStyle = ComboBoxStyle.DropDownList;
-			cmbSpaceBelow.Location = new Point(160, 212);
+			cmbSpaceBelow.Location = new Point(190, 212);
 			cmbSpaceBelow.Size = new Size(180, 21);
 			cmbSpaceBelow.SelectedIndexChanged += new EventHandler(cmbSpaceBelow_SelectedIndexChanged);
 			Controls.Add(cmbSpaceBelow);
 			btnSpaceBelowMore = new Button();
 			btnSpaceBelowMore.Text = "More...";
-			btnSpaceBelowMore.Location = new Point(345, 212);
+			btnSpaceBelowMore.Location = new Point(375, 212);
 			btnSpaceBelowMore.Size = new Size(70, 23);
 			btnSpaceBelowMore.Click += new EventHandler(btnSpaceBelowMore_Click);
 			Controls.Add(btnSpaceBelowMore);
 
-			AddLabel("Floor Coverings", 8, 240, 150);
-			lblFloorCoverings = AddLabel("", 160, 240, 180);
+			AddLabel("Floor Coverings", 8, 240, 180);
+			lblFloorCoverings = AddLabel("", 190, 240, 180);
 			btnFloorCoverings = new Button();
 			btnFloorCoverings.Text = "Edit...";
-			btnFloorCoverings.Location = new Point(345, 240);
+			btnFloorCoverings.Location = new Point(375, 240);
 			btnFloorCoverings.Size = new Size(70, 23);
 			btnFloorCoverings.Click += new EventHandler(btnFloorCoverings_Click);
 			Controls.Add(btnFloorCoverings);
@@ -108,18 +111,18 @@ namespace AlveVan
 			lblResults.Font = new Font(Font, FontStyle.Bold);
 			btnHeatLoss = new Button();
 			btnHeatLoss.Text = "Heat Loss...";
-			btnHeatLoss.Location = new Point(325, 280);
+			btnHeatLoss.Location = new Point(355, 280);
 			btnHeatLoss.Size = new Size(90, 23);
 			btnHeatLoss.Click += new EventHandler(btnHeatLoss_Click);
 			Controls.Add(btnHeatLoss);
-			AddLabel("Heat Loss", 8, 304, 150);
-			lblHeatLoss = AddLabel("", 160, 304, 200);
-			AddLabel("Heat Loss Intensity", 8, 326, 150);
-			lblHeatLossIntensity = AddLabel("", 160, 326, 200);
-			AddLabel("Radiant Output", 8, 348, 150);
-			lblOutput = AddLabel("", 160, 348, 200);
-			AddLabel("Floor Surface Temp.", 8, 370, 150);
-			lblSurfaceTemp = AddLabel("", 160, 370, 200);
+			AddLabel("Heat Loss", 8, 304, 180);
+			lblHeatLoss = AddLabel("", 190, 304, 200);
+			AddLabel("Heat Loss Intensity", 8, 326, 180);
+			lblHeatLossIntensity = AddLabel("", 190, 326, 200);
+			AddLabel("Radiant Output", 8, 348, 180);
+			lblOutput = AddLabel("", 190, 348, 200);
+			AddLabel("Floor Surface Temp.", 8, 370, 180);
+			lblSurfaceTemp = AddLabel("", 190, 370, 200);
 		}
 
 		private Label AddLabel(string text, int x, int y, int width)

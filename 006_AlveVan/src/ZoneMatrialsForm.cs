@@ -23,6 +23,9 @@ namespace AlveVan
 		public ZoneMatrialsForm(Zone zone)
 		{
 			this.zone = zone;
+			// Sized first: the anchored controls keep their distance to the edges of the form
+			// they are added to.
+			ClientSize = new Size(500, 305);
 
 			chkIncludeInReport = new CheckBox();
 			chkIncludeInReport.Text = "Include in report";
@@ -76,7 +79,6 @@ namespace AlveVan
 			AcceptButton = btnOK;
 			CancelButton = btnCancel;
 			Text = zone.ZoneName + " - Zone Options";
-			ClientSize = new Size(500, 305);
 			StartPosition = FormStartPosition.CenterParent;
 		}
 
