@@ -98,6 +98,9 @@ namespace AlveVan.Tests
 			Globals.CommonAppPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(Globals.CommonAppPath);
 			Globals.ProjectDefaults = new ProgramDefaults();
+			Globals.ProgramPath = AppDomain.CurrentDomain.BaseDirectory;
+			Globals.PopulateLocationDataSet();
+			System.Data.DataRow city = Globals.LocationDataSet.Tables["Locations"].Rows[0];
 			try
 			{
 				// Cancel keeps and saves nothing.
@@ -112,9 +115,11 @@ namespace AlveVan.Tests
 				DialogResult result = DialogResult.None;
 				Answer(() => result = new ProjectDefaults().ShowDialog(), f =>
 				{
-					Field<ComboBox>(f, "cmbDesignState").Text = "Alaska";
-					Field<ComboBox>(f, "cmbDesignCity").Text = "Nome";
-					Field<TextBox>(f, "txtDesignTemp").Text = "-30";
+					// A design city chosen from the shipped locations shows its values.
+					ComboBox states = Field<ComboBox>(f, "cmbDesignState"), cities = Field<ComboBox>(f, "cmbDesignCity");
+					states.SelectedIndex = states.Items.IndexOf(city["State"]);
+					cities.SelectedIndex = cities.Items.IndexOf(city["City"]);
+					Assert.Equal(city["DesignTemp"].ToString(), Field<TextBox>(f, "txtDesignTemp").Text);
 					Field<TextBox>(f, "txtWindowRValue").Text = "=1+2";
 					Field<TextBox>(f, "txtNotes").Text = "Heated slab";
 					Field<ComboBox>(f, "cmbUnits").SelectedIndex = 1;
@@ -132,8 +137,8 @@ namespace AlveVan.Tests
 				Assert.True(Globals.OpenDefaults());
 				ProgramDefaults defaults = Globals.ProjectDefaults;
 				Assert.Equal(1, defaults.units);
-				Assert.Equal("Nome", defaults.DefaultProjectInformation.DesignCity);
-				Assert.Equal(Conversions.F_to_C(-30), defaults.DefaultProjectInformation.DesignTemp, 6);
+				Assert.Equal(city["City"], defaults.DefaultProjectInformation.DesignCity);
+				Assert.Equal(Conversions.F_to_C(Convert.ToDouble(city["DesignTemp"])), defaults.DefaultProjectInformation.DesignTemp, 6);
 				Assert.Equal(Conversions.RValue_English_to_SI(3), defaults.DefaultWindowsDoors.WindowRValue, 6);
 
 				// Used: File > New Project takes them.
@@ -146,9 +151,9 @@ namespace AlveVan.Tests
 				Assert.NotSame(old, project);
 				Assert.Equal(ASHRAE.Units.Metric, project.ProjectUnits);
 				Assert.Equal("Heated slab", project.ProjectInfo.Notes);
-				Assert.Equal("Alaska", project.ProjectInfo.DesignState);
-				Assert.Equal("Nome", project.DesignerInfo.City);
-				Assert.Equal(Conversions.F_to_C(-30), project.ProjectInfo.DesignTemp, 6);
+				Assert.Equal(city["State"], project.ProjectInfo.DesignState);
+				Assert.Equal(city["City"], project.DesignerInfo.City);
+				Assert.Equal(Conversions.F_to_C(Convert.ToDouble(city["DesignTemp"])), project.ProjectInfo.DesignTemp, 6);
 			}
 			finally
 			{

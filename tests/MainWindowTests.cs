@@ -331,10 +331,11 @@ namespace AlveVan.Tests
 		public void ChoosingADesignCityTakesItsDesignValuesInTheProjectsUnits()
 		{
 			Globals.CreateNewProject();
-			// The program ships no locations (Data/Locations.txt holds only its header): the test
-			// gives one.
+			// The locations the program ships, read as the main window reads them.
+			Globals.ProgramPath = AppDomain.CurrentDomain.BaseDirectory;
 			Globals.PopulateLocationDataSet();
-			System.Data.DataRow row = Globals.LocationDataSet.Tables["Locations"].Rows.Add("Boise", "ID", 10.0, 5800.0, 9.0, 2730.0, 20.0);
+			System.Data.DataRow[] rows = Globals.LocationDataSet.Tables["Locations"].Select();
+			System.Data.DataRow row = rows[rows.Length - 1];
 			ProjectInformationControl control = new ProjectInformationControl();
 			ComboBox state = Field<ComboBox>(control, "cmbDesignState"), city = Field<ComboBox>(control, "cmbDesignCity");
 			ProjectInformation info = Globals.CurrentProject.ProjectInfo;
@@ -343,7 +344,11 @@ namespace AlveVan.Tests
 				if (metric)
 					Globals.CurrentProject.ConvertToMetric();
 				control.SetValues();
+				// Each state once; a chosen state lists its own cities.
+				Assert.Equal(rows.Select(r => r["State"]).Distinct(), state.Items.Cast<object>());
+				Assert.True(state.Items.Count > 1);
 				state.SelectedIndex = state.Items.IndexOf(row["State"]);
+				Assert.Equal(rows.Where(r => r["State"].Equals(row["State"])).Select(r => r["City"]), city.Items.Cast<object>());
 				city.SelectedIndex = city.Items.IndexOf(row["City"]);
 				Assert.Equal(row["City"].ToString(), info.DesignCity);
 				double designTemp = Convert.ToDouble(row["DesignTemp"]), altitude = Convert.ToDouble(row["Altitude"]);
