@@ -153,20 +153,26 @@ namespace AlveVan.Tests
 			using (Form form = new Form())
 			{
 				Globals.CreateNewProject();
-				MainProgramForm main = UninitializedForm();
 				ZoneListPanel zlPanel = new ZoneListPanel(Globals.CurrentProject.ZoneList, new ImageList());
+				MainProgramForm main = JoinMainWindow(zlPanel);
 				ZoneTemplateListView onixZLV = new ZoneTemplateListView(ZoneTemplateListView.TemplateType.Onix, null);
 				onixZLV.View = View.Details;
 				form.Controls.Add(zlPanel);
 				form.Controls.Add(onixZLV);
 				form.Show();
-				Set(main, "zlPanel", zlPanel);
 				Set(main, "onixZLV", onixZLV);
 				ZoneIcon template = (ZoneIcon)onixZLV.Items[0];
 				template.Selected = true;
 
-				Call(main, "onixZLV_DoubleClick", onixZLV, EventArgs.Empty);
-				Call(main, "onixZLV_DoubleClick", onixZLV, EventArgs.Empty);
+				try
+				{
+					Call(main, "onixZLV_DoubleClick", onixZLV, EventArgs.Empty);
+					Call(main, "onixZLV_DoubleClick", onixZLV, EventArgs.Empty);
+				}
+				finally
+				{
+					MainLayoutForm.SetValue(null, null);
+				}
 
 				Assert.Equal(new[] { "Zone 1", "Zone 2" }, Globals.CurrentProject.ZoneList.Select(z => z.ZoneName));
 				Zone added = Globals.CurrentProject.ZoneList[1];
