@@ -14,6 +14,10 @@ namespace AlveVan.Tests
 			Assert.Equal(12.5, ValidateString.GetTextInput("12.5"));
 			Assert.Equal(14, ValidateString.GetTextInput("=2+3*4"));
 			Assert.Equal(9, ValidateString.GetTextInput("=(1+2)^2"));
+			Assert.Equal(-6, ValidateString.GetTextInput("=2*-3"));
+			Assert.Equal(0.5, ValidateString.GetTextInput("=2^-1"));
+			Assert.False(ValidateString.CheckTextInput("=2(3)"));
+			Assert.False(ValidateString.CheckTextInput("=2 3"));
 			Assert.False(ValidateString.CheckTextInput("twelve"));
 			Assert.Equal(0, ValidateString.GetTextInput("twelve"));
 		}

@@ -106,6 +106,8 @@ namespace StringParser
 					//we know the list must be ( |tokenList| )
 					ParseArrayList(tokenList.GetRange(1, tokenList.Count - 2));
 				}
+				else // two operands with no operator between them, as "2(3)" or "2 3"
+					throw new FormatException("Missing operator");
 			}
 
 			/// <summary>
@@ -124,6 +126,9 @@ namespace StringParser
 					if (current.Equals(")"))
 						parenCount --;
 
+					// A minus right after another operator is the sign of the number that follows
+					if (current.Equals("-") && (i > 0) && ("+-*Xx/^".IndexOf(tokenList[i - 1].ToString()) >= 0))
+						continue;
 					if (current.Equals(testOp) && (parenCount == 0))
 					{
 						operation = current;
