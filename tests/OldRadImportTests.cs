@@ -140,10 +140,9 @@ namespace AlveVan.Tests
 			Assert.Equal(80, import.ImportRooms(path)[1].Area);
 		}
 
-		[Fact]
-		public void ConverterRunsFromItsCommandLineAndItsResultReadsBack()
+		// Runs the converter's exe on the file, as its user does.
+		static void RunConverter(string path)
 		{
-			string path = Write45();
 			string exe = typeof(ImportFunctions1).Assembly.Location;
 			bool mono = Type.GetType("Mono.Runtime") != null;
 			ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + path);
@@ -155,6 +154,13 @@ namespace AlveVan.Tests
 				Assert.True(exited);
 				Assert.Equal(0, converter.ExitCode);
 			}
+		}
+
+		[Fact]
+		public void ConverterRunsFromItsCommandLineAndItsResultReadsBack()
+		{
+			string path = Write45();
+			RunConverter(path);
 
 			int f = FileSystem.FreeFile();
 			FileSystem.FileOpen(f, path, OpenMode.Binary, OpenAccess.Read);
@@ -204,6 +210,37 @@ namespace AlveVan.Tests
 				Assert.Equal(43, room.Mat.Length);
 				Assert.Equal(1, Get<S.NewRoom_Type>(f).SMPercentage);
 				Assert.True(FileSystem.EOF(f));
+			}
+			finally
+			{
+				FileSystem.FileClose(f);
+			}
+
+			// A thin-slab zone of 5/8" hose from a 4.1 file, whose reader gives fastener code 0.
+			path = WriteOld("v41.rad", "4.1",
+				new S.Pre25_Project_Type { Name = "Shed" },
+				new S.Material_List_Type_v20 { PriceListName = "Lanvefen List Prices" },
+				new S.Pre25_Zone_Type { Name = "Thin", FloorType = 2, HoseType = 3, RoomPtr = 1, Rooms = 1 },
+				new S.Pre25_Room_Type { Name = "Hall", Zone = 1, Area = 80 });
+			RunConverter(path);
+			f = FileSystem.FreeFile();
+			FileSystem.FileOpen(f, path, OpenMode.Binary, OpenAccess.Read);
+			try
+			{
+				short count = 0, length = 0, qty = 0;
+				Get<S.FileHeader_Type>(f);
+				FileSystem.FileGet(f, ref count);
+				FileSystem.FileGet(f, ref count);
+				Get<S.Project_Type>(f);
+				Get<S.NewProject_Type>(f);
+				Get<S.Material_List_Type>(f);
+				FileSystem.FileGet(f, ref count);
+				FileSystem.FileGet(f, ref length);
+				FileSystem.InputString(f, length);
+				FileSystem.FileGet(f, ref qty);
+				S.Zone_Type zone = Get<S.Zone_Type>(f);
+				Assert.Equal("Thin Slab", zone.ConstructionType);
+				Assert.Equal("RailWay", zone.TubeFastener);
 			}
 			finally
 			{

@@ -895,12 +895,13 @@ namespace OldRadImport
                                     break;
                             }
                             break;
-                        // In this branch the listed codes start at 1, so a stored 0 matches
-                        // nothing and leaves TubeFastener unset.
+                        // In this branch the listed codes start at 1; a stored 0, which the
+                        // pre-2.5 reader gives every zone, takes the first listed fastener.
                         case 2:
                         case 3:
                             switch (module4.Zone[i].TubeFastener)
                             {
+                                case 0:
                                 case 1:
                                     module4.ZoneNew[i].TubeFastener = "RailWay";
                                     break;
