@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using RadiantWorksEquations;
 using RadiantWorksObjects;
 using RadiantWorksProcessing;
@@ -109,6 +110,15 @@ namespace AlveVan.Tests
 			Assert.Equal(2, ((HeatLossEntity)room.HeatLossEntities[1]).Quantity);
 			Assert.Equal(0.9, ((HeatLossEntity)Assert.Single(room.FloorCoverings.Values)).Emittance);
 			Assert.Equal(4, ((Material)Assert.Single(opened.Materials.Values)).Quantity);
+
+			// Through the serialization formatter the project keeps its zones.
+			BinaryFormatter formatter = new BinaryFormatter();
+			MemoryStream stream = new MemoryStream();
+			formatter.Serialize(stream, opened);
+			stream.Position = 0;
+			Project copy = (Project)formatter.Deserialize(stream);
+			Assert.Equal("Kitchen", Assert.Single(Assert.Single(copy.ZoneList).RoomList).RoomName);
+			Assert.Empty(copy.VolatileMaterials);
 		}
 
 		[Fact]
