@@ -220,7 +220,18 @@ namespace AlveVan.Tests
 				lwc.ClearLayout();
 				Assert.Equal(0, Count(Image(), Color.Gray));
 				lwc.SetBackgroundDXF(plan);
-				Assert.True(Count(Image(), Color.Gray) > 100);
+				// The plan's lines lie where the room's tubing was
+				Point min = plane.WorldToDevice(new PointF(24, 24)), max = plane.WorldToDevice(new PointF(168, 144));
+				Bitmap background = Image();
+				int grays = 0;
+				for (int x = 0; x < background.Width; x++)
+					for (int y = 0; y < background.Height; y++)
+						if (background.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb())
+						{
+							grays++;
+							Assert.True(x >= min.X && x <= max.X && y >= min.Y && y <= max.Y);
+						}
+				Assert.True(grays > 100);
 
 				PrintDocument doc = lwc.CreatePrintDocumentFromView();
 				using (Bitmap page = new Bitmap(850, 1100))
