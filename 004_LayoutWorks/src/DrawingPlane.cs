@@ -165,6 +165,7 @@ namespace LayoutWorks
             using (GraphicsPath p = new GraphicsPath())
             {
                 p.AddRectangle(new Rectangle(new Point(0, 0), new Size(Width, Height)));
+                clippingRegion.Dispose();
                 clippingRegion = new Region(p.GetBounds());
             }
         }
@@ -210,6 +211,9 @@ namespace LayoutWorks
             
             if (actionMode == ActionModes.MovingPoint)
             {
+                // Its end points are device pixels as well.
+                e.Graphics.ResetTransform();
+                e.Graphics.PageUnit = GraphicsUnit.Pixel;
                 DrawGripsRubberBand(e.Graphics);
             }
             
@@ -244,7 +248,8 @@ namespace LayoutWorks
                     // check. A null selection or any other type returns 0.
                     if (o.GetType().Equals(typeof(Room)))
                     {
-                        ((Room)o).RunTubing(CreateGraphics(), cLength, cNum, r, l, ar, al);
+                        using (Graphics g = CreateGraphics())
+                            ((Room)o).RunTubing(g, cLength, cNum, r, l, ar, al);
                         Invalidate();
                         return ((Room)o).GetTubingLength();
                     }
@@ -849,21 +854,23 @@ namespace LayoutWorks
         {
             // The image is rendered at the control's pixel size, using the same transform as the
             // screen, so it matches the current view.
-            System.Drawing.Bitmap bmp = new Bitmap(this.Width, this.Height);
-            Graphics g = Graphics.FromImage(bmp);
-            g.FillRectangle(Brushes.White, 0, 0, bmp.Width, bmp.Height);
-            g.Transform = GlobalTransform;
-            g.PageUnit = GraphicsUnit.Inch;
-            g.PageScale = 1;
-            g.SmoothingMode = SmoothingMode.HighSpeed;
-
-            if (backgroundPlan != null)
+            using (System.Drawing.Bitmap bmp = new Bitmap(this.Width, this.Height))
+            using (Graphics g = Graphics.FromImage(bmp))
             {
-                backgroundPlan.DrawPlan(g);
-            }
+                g.FillRectangle(Brushes.White, 0, 0, bmp.Width, bmp.Height);
+                g.Transform = GlobalTransform;
+                g.PageUnit = GraphicsUnit.Inch;
+                g.PageScale = 1;
+                g.SmoothingMode = SmoothingMode.HighSpeed;
 
-            ProjectPlan.DrawPlan(g);
-            bmp.Save(fileName, format);
+                if (backgroundPlan != null)
+                {
+                    backgroundPlan.DrawPlan(g);
+                }
+
+                ProjectPlan.DrawPlan(g);
+                bmp.Save(fileName, format);
+            }
         }
     }
 }

@@ -46,12 +46,13 @@ namespace LayoutWorks
 		/// </summary>
 		public static BackgroundPlan ImportDXF(string fileName)
 		{
+			FileStream file = null;
 			try
 			{
 				string s = "";
 				string t = "";
 				bool inHeader = false;
-				FileStream file = System.IO.File.OpenRead(fileName);
+				file = System.IO.File.OpenRead(fileName);
 				StreamReader reader = new StreamReader(file);
 				while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
 				{
@@ -77,6 +78,8 @@ namespace LayoutWorks
 			}
 			catch
 			{
+				if (file != null)
+					file.Close();
 				MessageBox.Show("Unable to open file.");
 				return null;
 			}

@@ -91,6 +91,7 @@ namespace LayoutWorks
 
 		protected override void OnResize(EventArgs e)
 		{
+			base.OnResize(e);
 			// Skips layout when either dimension is zero, for example when the control is
 			// minimised.
 			if(Size.Height * Size.Width != 0)
