@@ -133,6 +133,20 @@ namespace AlveVan.Tests
 				Assert.Same(zone2, zone2.RoomList[1].ParentZone);
 				Assert.Same(zone2, Globals.CurrentSelectedZone);
 
+				// Office dropped back onto its own zone stays; the list still takes a selection.
+				DragDropListView rooms2 = Node(zlPanel, 1).RoomList;
+				ddo = new DragDropObject(zone2, DragDropObject.DataType.Room, DragDropObject.Action.Move);
+				ddo.AddSelection(zone2.RoomList[0]);
+				Call(rooms2, "OnDragDrop", new DragEventArgs(new DataObject(ddo), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+				Assert.Equal(new[] { "Office", "Kitchen" }, Shown(zlPanel, 1));
+				rooms2.Items[0].Selected = true;
+				Assert.Contains(zone2.RoomList[0], Globals.CurrentSelectedRooms.Cast<Room>());
+
+				// A file dragged over a room list is not taken.
+				DragEventArgs file = new DragEventArgs(new DataObject(DataFormats.Text, "plan.txt"), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+				Call(rooms2, "OnDragEnter", file);
+				Assert.Equal(DragDropEffects.None, file.Effect);
+
 				// Cut Room and Paste Room of the room context menu move Bath to Zone 2.
 				MainProgramForm main = UninitializedForm();
 				Set(main, "zlPanel", zlPanel);
@@ -144,6 +158,13 @@ namespace AlveVan.Tests
 				Globals.CurrentSelectedZone = zone2;
 				Call(main, "menuItem50_Click", main, EventArgs.Empty);
 				Assert.Equal(new[] { "Office", "Kitchen", "Bath" }, Shown(zlPanel, 1));
+
+				// A template zone dropped on a room list is added to the project.
+				ddo = new DragDropObject(null, DragDropObject.DataType.Zone, DragDropObject.Action.Copy);
+				ddo.AddSelection(Globals.GetOnixZoneTemplates()[0]);
+				Call(Node(zlPanel, 0).RoomList, "OnDragDrop", new DragEventArgs(new DataObject(ddo), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal(3, Globals.CurrentProject.ZoneList.Count);
+				Assert.Equal(new[] { "Room 1" }, Shown(zlPanel, 2));
 			}
 		}
 

@@ -87,6 +87,7 @@ namespace AlveVan
 				ParentControl.Highlight();
 				e.Effect = DragDropEffects.None;
 				base.OnDragDrop(e);
+				UPDATE = true;
 				return;
 			}
 			RadiantWorksProcessing.Globals.CurrentSelectedRooms.Clear();
@@ -143,13 +144,16 @@ namespace AlveVan
 
 		protected override void OnDragEnter(DragEventArgs e) {
 			DragDropObject ddo = (DragDropObject)e.Data.GetData(typeof(DragDropObject));
-			// Any drag that is not a room move, including template zones, is offered as a copy.
+			// Any drag of rooms or zones that is not a room move, including template zones, is
+			// offered as a copy; other data (a file, text) is not taken.
 			if (ddo != null && ddo.currentAction == DragDropObject.Action.Move) {
 				e.Effect = DragDropEffects.Move;
 				ParentControl.Highlight();
-			} else {
+			} else if (ddo != null) {
 				e.Effect = DragDropEffects.Copy;
 				ParentControl.Highlight();
+			} else {
+				e.Effect = DragDropEffects.None;
 			}
 			base.OnDragEnter(e);
 		}
