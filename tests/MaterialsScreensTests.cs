@@ -186,6 +186,17 @@ namespace AlveVan.Tests
 				Field<RadioButton>(chooser, "rdoMixValves").Checked = true;
 				Assert.False(project.HydronexQuoter.secondaryInjection);
 				Assert.Equal("Mixing Valve", Field<Label>(chooser, "lblSuggestedSecondary").Text);
+
+				// High temp zones typed as no number are not taken when another setting changes.
+				Field<CheckBox>(chooser, "chkHighTempZones").Checked = true;
+				ComboBox zones = Field<ComboBox>(chooser, "cmbNumZones"), flow = Field<ComboBox>(chooser, "cmbTotalFlow");
+				zones.Text = "two";
+				flow.Text = "lots";
+				Field<CheckBox>(chooser, "chkReset").Checked = true;
+				Assert.True(project.HydronexQuoter.outdoorReset);
+				Assert.Equal(1, project.HydronexQuoter.numHighTempZones);
+				Assert.Equal("1", zones.Text);
+				Assert.Equal("1", flow.Text);
 			}
 		}
 

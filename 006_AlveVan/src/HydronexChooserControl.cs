@@ -638,8 +638,12 @@ namespace AlveVan
 
 			Globals.CurrentProject.HydronexQuoter.boilerType = Hydronex.GetBoilerType(cmbBoilerType.Text);
 
-			Globals.CurrentProject.HydronexQuoter.numHighTempZones = Convert.ToInt32(cmbNumZones.Text);
-			Globals.CurrentProject.HydronexQuoter.highTempZonesFlow = Convert.ToDouble(cmbTotalFlow.Text);
+			// Typed text that is no number is not taken; SetValues below shows the stored value again.
+			int numZones; double zonesFlow;
+			if (int.TryParse(cmbNumZones.Text, out numZones))
+				Globals.CurrentProject.HydronexQuoter.numHighTempZones = numZones;
+			if (double.TryParse(cmbTotalFlow.Text, out zonesFlow))
+				Globals.CurrentProject.HydronexQuoter.highTempZonesFlow = zonesFlow;
 
 			Globals.CurrentProject.HydronexQuoter.pumpType = Hydronex.GetPumpType(cmbPumpType.Text);
 
