@@ -113,10 +113,13 @@ namespace AlveVan.Tests
 			find.PerformClick();
 			Assert.Equal("18 items found.", results.Text);
 			Assert.All(Names(), name => Assert.Equal("PEXRings", name));
+			CatalogItemControl[] found = Tiles();
 			text.Text = "PEX";
 			find.PerformClick();
 			Assert.Equal("More than 100 items found.  Please narrow search.", results.Text);
 			Assert.Empty(Tiles());
+			// The next search releases the results shown before.
+			Assert.All(found, tile => Assert.True(tile.IsDisposed));
 			text.Text = "no such part";
 			find.PerformClick();
 			Assert.Equal("0 items found.", results.Text);

@@ -80,6 +80,8 @@ namespace AlveVan
         /// land in a page list.
         /// </summary>
         private System.Collections.ArrayList CurrentCatalogItems;
+        // The last search's results, which no page holds; the next search releases them.
+        private System.Collections.ArrayList SearchResultItems;
         private System.Windows.Forms.Panel pnlCatalog;
         /// <summary>
         /// Last value passed to SetPageType. Search does not change it, so search results are
@@ -2467,9 +2469,13 @@ namespace AlveVan
             // type throws InvalidCastException in the foreach. A missing column throws
             // ArgumentException from the DataRow indexer.
             ArrayList resultsList = Globals.SearchForItems(searchText);
+            // The previous results are shown no more, so their controls are released.
+            if (SearchResultItems != null)
+                foreach (CatalogItemControl oldItem in SearchResultItems)
+                    oldItem.Dispose();
             // A fresh list, so the ClearCatalogItems call below empties only the results and never
             // the page that was being browsed.
-            CurrentCatalogItems = new ArrayList();
+            CurrentCatalogItems = SearchResultItems = new ArrayList();
             foreach (DataRow searchedItem in resultsList)
             {
                 // The value is trimmed and passed on as a string, so leading zeros in seven-digit
