@@ -249,6 +249,9 @@ namespace AlveVan.Tests
 		public void AConstructionIsChosenInTheMorePopup()
 		{
 			MorePopupGUI popup = new MorePopupGUI("CONSTRUCTION", "Construction", Globals.CurrentProject, zone, null, zoneControl, null);
+			// Its corners are rounded from the first size on.
+			Assert.False(popup.Region.IsVisible(0, 0));
+			Assert.True(popup.Region.IsVisible(popup.Width / 2, popup.Height / 2));
 			ComboBox choices = Field<ComboBox>(popup, "typeDropList");
 			choices.SelectedItem = "Under-Floor (Joist)";
 			Assert.Equal(ASHRAE.ConstructionType.Joist, zone.ConstructionType);

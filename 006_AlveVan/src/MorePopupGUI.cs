@@ -55,11 +55,11 @@ namespace AlveVan
 
 			photoWindow = new MoreOptionsPhotoWindow();
 
+			// Resize is hooked before ResizePopup sets the first size, so the shape is built for
+			// that size too.
+			this.Resize += new EventHandler(MorePopupGUI_Resize);
 			ResizePopup();
 			JUST_CREATED = true;
-			// Resize is hooked only after ResizePopup has set the first size, so the shape is
-			// first built once the final size is applied.
-			this.Resize += new EventHandler(MorePopupGUI_Resize);
 
 			SetupDropList(type);
 		}
