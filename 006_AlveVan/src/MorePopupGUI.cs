@@ -426,12 +426,16 @@ namespace AlveVan
 
 		private void closeLabel_MouseEnter(object sender, EventArgs e)
 		{
+			Font oldFont = closeLabel.Font;
 			closeLabel.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
+			oldFont.Dispose();
 		}
 
 		private void closeLabel_MouseLeave(object sender, EventArgs e)
 		{
+			Font oldFont = closeLabel.Font;
 			closeLabel.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((Byte)(0)));
+			oldFont.Dispose();
 		}
 	}
 }
