@@ -386,6 +386,28 @@ namespace AlveVan.Tests
 		}
 
 		[Fact]
+		public void CancelAtTheSaveQuestionOnClosingKeepsTheWindow()
+		{
+			Globals.CreateNewProject();
+			MainProgramForm main = UninitializedForm();
+			foreach (string answer in new[] { "Cancel", "No" })
+			{
+				FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+				using (Timer timer = new Timer { Interval = 200 })
+				{
+					timer.Tick += (s, e) =>
+					{
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+							box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick();
+					};
+					timer.Start();
+					Call(main, "MainProgramForm_FormClosing", main, closing);
+				}
+				Assert.Equal(answer == "Cancel", closing.Cancel);
+			}
+		}
+
+		[Fact]
 		public void LayoutWorksPageHoldsTheTubingDesigner()
 		{
 			using (Form form = new Form())

@@ -3161,8 +3161,8 @@ namespace AlveVan
 		{
             TimeStamp = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss.fff");
             Globals.LogMessageToFile(TimeStamp + " RWF:MPF Exiting program.");
-			// Closing the main form disposes it, and the save prompt and defaults save in Dispose
-			// run from there.
+			// Closing the main form asks the save question in MainProgramForm_FormClosing, then
+			// disposes the form, and Dispose saves the defaults.
 			this.Close();
 		}
 		
