@@ -385,6 +385,23 @@ namespace AlveVan.Tests
 			}
 		}
 
+		/// <summary>
+		/// Calls a handler of the main window while a timer gives the answer to its message box.
+		/// </summary>
+		static void Answering(string answer, MainProgramForm main, string method, EventArgs args)
+		{
+			using (Timer timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+						box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick();
+				};
+				timer.Start();
+				Call(main, method, main, args);
+			}
+		}
+
 		[Fact]
 		public void CancelAtTheSaveQuestionOnClosingKeepsTheWindow()
 		{
@@ -393,17 +410,41 @@ namespace AlveVan.Tests
 			foreach (string answer in new[] { "Cancel", "No" })
 			{
 				FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-				using (Timer timer = new Timer { Interval = 200 })
-				{
-					timer.Tick += (s, e) =>
-					{
-						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-							box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer).PerformClick();
-					};
-					timer.Start();
-					Call(main, "MainProgramForm_FormClosing", main, closing);
-				}
+				Answering(answer, main, "MainProgramForm_FormClosing", closing);
 				Assert.Equal(answer == "Cancel", closing.Cancel);
+			}
+		}
+
+		[Fact]
+		public void ConvertingTheUnitsConvertsEveryTemplateList()
+		{
+			Globals.ProgramPath = AppDomain.CurrentDomain.BaseDirectory;
+			ProgramDefaults defaults = Globals.ProjectDefaults;
+			Globals.ProjectDefaults = new ProgramDefaults();
+			try
+			{
+				Globals.CreateNewProject();
+				MainProgramForm main = UninitializedForm();
+				// The six template tabs as SetupCustomControls makes them.
+				string[] lists = { "onixZLV", "pexZLV", "pertZLV", "pexalZLV", "electricZLV", "waterpexZLV" };
+				for (int i = 0; i < lists.Length; i++)
+					Set(main, lists[i], new ZoneTemplateListView((ZoneTemplateListView.TemplateType)i, null));
+				Zone[] templates = lists.Select(l => ((ZoneIcon)Field<ZoneTemplateListView>(main, l).Items[0]).TargetZone).ToArray();
+				double[] english = templates.Select(z => z.SupplyFluidTemp).ToArray();
+
+				Answering("Yes", main, "menuItem56_Click", EventArgs.Empty);
+				Assert.Equal(ASHRAE.Units.Metric, Globals.CurrentProject.ProjectUnits);
+				for (int i = 0; i < templates.Length; i++)
+					Assert.Equal(Conversions.F_to_C(english[i]), templates[i].SupplyFluidTemp, 6);
+
+				Answering("Yes", main, "menuItem55_Click", EventArgs.Empty);
+				Assert.Equal(ASHRAE.Units.English, Globals.CurrentProject.ProjectUnits);
+				for (int i = 0; i < templates.Length; i++)
+					Assert.Equal(english[i], templates[i].SupplyFluidTemp, 6);
+			}
+			finally
+			{
+				Globals.ProjectDefaults = defaults;
 			}
 		}
 
