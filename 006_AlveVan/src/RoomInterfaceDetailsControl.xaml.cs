@@ -32,10 +32,13 @@ namespace AlveVan
         /// <summary>
         /// Subscribes to the new room's zone, filters its choices and makes it the only selected
         /// room. Any failure, such as a null or non-Room DataContext, is swallowed and leaves the
-        /// control as it was. The old zone's handler is not removed here.
+        /// control as it was. The old room's zone is unsubscribed first.
         /// </summary>
         void RoomInterfaceDetailsControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            Room oldRoom = e.OldValue as Room;
+            if (oldRoom != null && oldRoom.ParentZone != null)
+                oldRoom.ParentZone.PropertyChanged -= new PropertyChangedEventHandler(RoomInterfaceDetailsControl_PropertyChanged);
             try
             {
                 ((Room)this.DataContext).ParentZone.PropertyChanged += new PropertyChangedEventHandler(RoomInterfaceDetailsControl_PropertyChanged);

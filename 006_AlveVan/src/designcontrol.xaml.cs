@@ -23,10 +23,11 @@ namespace AlveVan
 
         /// <summary>
         /// Subscribes each new Zone shown in the panel so that changing its application or
-        /// construction narrows the lists.
+        /// construction narrows the lists; the Zone shown before is unsubscribed.
         /// </summary>
         private void ZoneDetails_Border_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (e.OldValue is Zone) ((Zone)e.OldValue).PropertyChanged -= new PropertyChangedEventHandler(DesignControl_PropertyChanged);
             if (ZoneDetails_Border.DataContext == null) return;
 
             ((Zone)ZoneDetails_Border.DataContext).PropertyChanged +=new PropertyChangedEventHandler(DesignControl_PropertyChanged);
