@@ -27,12 +27,13 @@ namespace AlveVan
 
         /// <summary>
         /// The item sources are description strings, which is why the filters cast each item to
-        /// string and the converters map descriptions to enum values.
+        /// string and the converters map descriptions to enum values. The filtered lists get views
+        /// of their own, so the filters leave the lists' shared views to the other controls.
         /// </summary>
         private void PopulateApplicationComboBox()
         {
-            ProductType_ComboBox.ItemsSource = Globals.AvailableProducts;
-            ZoneConstruction_ComboBox.ItemsSource = Globals.AvailableConstructions;
+            ProductType_ComboBox.ItemsSource = new ListCollectionView(Globals.AvailableProducts);
+            ZoneConstruction_ComboBox.ItemsSource = new ListCollectionView(Globals.AvailableConstructions);
             Application_ComboBox.ItemsSource = Globals.AvailableApplications;
         }
 
@@ -84,8 +85,8 @@ namespace AlveVan
 
         private void FilterConstructions(ApplicationType appType)
         {
-            // Filters the shared default view of the source list, so any other control bound to
-            // the same list sees the same filter.
+            // Filters this dialog's own view of the list; other controls bound to the list keep
+            // theirs.
             CollectionViewSource.GetDefaultView(ZoneConstruction_ComboBox.ItemsSource).Filter = delegate(object o)
                 {
                     return Globals.IsConstructionValidForApplication(Globals.GetConstructionType((string)o), appType);
