@@ -356,6 +356,7 @@ namespace AlveVan
 			Room room = (Room)Globals.CurrentSelectedRooms[0];
 			FloorCoveringPopup popup = new FloorCoveringPopup(Globals.CurrentProject, room.ParentZone, room);
 			popup.ShowDialog();
+			popup.Dispose();
 		}
 
 		/// <summary>

@@ -125,6 +125,7 @@ namespace AlveVan
             FloorCoveringPopup fc = new FloorCoveringPopup(Globals.CurrentProject, ((Room)this.DataContext).ParentZone, (Room)this.DataContext);
             fc.Text = ((Room)this.DataContext).RoomName + " - Custom Floor Covering";
             fc.ShowDialog();
+            fc.Dispose();
         }
         #region Property management
 
