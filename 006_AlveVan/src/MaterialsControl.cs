@@ -478,7 +478,7 @@ namespace AlveVan
             AddCatalogItem("81011618", ProMeltMatItems);
             AddCatalogItem("81011619", ProMeltMatItems);
             AddCatalogItem("81011620", ProMeltMatItems);
-            AddCatalogItem("81001621", ProMeltMatItems);
+            AddCatalogItem("81011621", ProMeltMatItems);
             AddCatalogItem("81011622", ProMeltMatItems);
             AddCatalogItem("81011623", ProMeltMatItems);
             AddCatalogItem("81011624", ProMeltMatItems);
@@ -1340,7 +1340,7 @@ namespace AlveVan
             AddCatalogItem("81019578", HeatWeaveWarmWireItems);
             AddCatalogItem("81019579", HeatWeaveWarmWireItems);
             AddCatalogItem("81019580", HeatWeaveWarmWireItems);
-            AddCatalogItem("81018581", HeatWeaveWarmWireItems);
+            AddCatalogItem("81019581", HeatWeaveWarmWireItems);
             AddCatalogItem("81019582", HeatWeaveWarmWireItems);
             AddCatalogItem("81019583", HeatWeaveWarmWireItems);
             AddCatalogItem("81019584", HeatWeaveWarmWireItems);
