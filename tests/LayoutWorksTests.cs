@@ -183,6 +183,13 @@ namespace AlveVan.Tests
 			Click(36, 132);
 			Click(60, 132);
 			Assert.Equal(104, lwc.RunTubing(2, 0, true, false, false, false));
+			// A wider spacing gives a grid without the blocked cells' row; it is shown and routed
+			lwc.SetTubeSpacing(24);
+			lwc.ToggleGrid();
+			Assert.True(Count(Image(), Color.Blue) > 0);
+			Assert.True(lwc.RunTubing(1, 0, true, false, false, false) > 0);
+			lwc.ToggleGrid();
+			lwc.SetTubeSpacing(12);
 			lwc.ClearNegativeSpots();
 			Assert.Equal(112, lwc.RunTubing(2, 0, true, false, false, false));
 

@@ -509,9 +509,10 @@ namespace GraphicsObjects
 			// Block off all of the negative spots
 			foreach(int[] point in NegativeSpots)
 			{
-				// Stored indices are written without a bounds check; a spot recorded under a
-				// larger grid or a different spacing can fall outside this one and throw.
-				grid[point[0], point[1]] = -1;
+				// A spot recorded under a larger grid or a different spacing can fall outside
+				// this one; it blocks nothing here.
+				if(point[0] < width && point[1] < height)
+					grid[point[0], point[1]] = -1;
 			}
 
 			// The field is swapped in only at the end, so a reader never sees a half-filled grid.
