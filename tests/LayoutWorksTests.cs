@@ -175,6 +175,12 @@ namespace AlveVan.Tests
 			string first = lwc.GetCircuitsAsDXFString();
 			lwc.ShowResultNumber(3);
 			Assert.NotEqual(first, lwc.GetCircuitsAsDXFString());
+			// The right result shown as single serpentine before routing again: cells whose tube
+			// would enter and leave on one side are left out, and every handle stays unique
+			lwc.ShowResultNumber(1);
+			lwc.SetStyle(false);
+			AssertHandlesUnique(lwc.GetCircuitsAsDXFString());
+			lwc.SetStyle(true);
 			lwc.ClearLayout();
 			Assert.DoesNotContain("POLYLINE", lwc.GetCircuitsAsDXFString());
 
@@ -313,6 +319,15 @@ namespace AlveVan.Tests
 							Assert.Equal(1, Math.Abs(c[0] - ((int[])run[i - 1])[0]) + Math.Abs(c[1] - ((int[])run[i - 1])[1]));
 					}
 			}
+		}
+
+		static void AssertHandlesUnique(string dxf)
+		{
+			string[] lines = dxf.Split('\n');
+			HashSet<string> handles = new HashSet<string>();
+			for (int i = 0; i + 1 < lines.Length; i += 2)
+				if (lines[i] == "5")
+					Assert.True(handles.Add(lines[i + 1]), "handle " + lines[i + 1] + " used twice");
 		}
 	}
 }

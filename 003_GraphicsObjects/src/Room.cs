@@ -2626,8 +2626,9 @@ namespace GraphicsObjects
 					return this.CreateStringUpToDown(thisPoint, entityCount);
 				return this.CreateStringUpToDownSS(thisPoint, entityCount);
 			}
-			// Returning 0 resets the handle counter for all later sections.
-			return 0;
+			// No shape matches (as DrawTubingSection draws none): nothing is written, and the
+			// handle count carries on.
+			return entityCount;
 		}
 
 		/// <summary>
