@@ -293,7 +293,8 @@ namespace AlveVan.Tests
 			DFS.STOP_TRYING = false;
 		}
 
-		// Each run is a chain of neighbouring open cells, with no cell used twice
+		// Each run is a chain of neighbouring open cells, with no cell used twice, in a grid
+		// ringed by blocked cells and in an open one, starting on its top row
 		[Theory]
 		[InlineData(DFS.Action.RightBias)]
 		[InlineData(DFS.Action.LeftBias)]
@@ -301,24 +302,30 @@ namespace AlveVan.Tests
 		{
 			DFS.STOP_TRYING = false;
 			for (int w = 4; w <= 9; w++)
-			{
-				int[,] grid = new int[w + 2, 8];
-				for (int x = 0; x < w + 2; x++)
-					for (int y = 0; y < 8; y++)
-						grid[x, y] = (x == 0 || y == 0 || x == w + 1 || y == 7) ? -1 : 0;
-				ArrayList runs = DFS.RunNormal(grid, new int[] { 1, 1 }, 2, w * 3, DFS.Direction.Right, bias, new int[,] { { 1, 1 }, { 1, 2 } });
-				Assert.NotEmpty(runs);
-				bool[,] used = new bool[w + 2, 8];
-				foreach (ArrayList run in runs)
-					for (int i = 0; i < run.Count; i++)
-					{
-						int[] c = (int[])run[i];
-						Assert.False(used[c[0], c[1]] || grid[c[0], c[1]] == -1);
-						used[c[0], c[1]] = true;
-						if (i > 0)
-							Assert.Equal(1, Math.Abs(c[0] - ((int[])run[i - 1])[0]) + Math.Abs(c[1] - ((int[])run[i - 1])[1]));
-					}
-			}
+				foreach (int top in new int[] { 1, 0 })
+				{
+					int[,] grid = new int[w + 2, 8];
+					for (int x = 0; x < w + 2; x++)
+						for (int y = 0; y < 8; y++)
+							grid[x, y] = (top == 1 && (x == 0 || y == 0 || x == w + 1 || y == 7)) ? -1 : 0;
+					ArrayList runs = DFS.RunNormal(grid, new int[] { 1, top }, 2, w * 3, DFS.Direction.Right, bias, new int[,] { { 1, top }, { 1, top + 1 } });
+					Assert.NotEmpty(runs);
+					bool[,] used = new bool[w + 2, 8];
+					foreach (ArrayList run in runs)
+						for (int i = 0; i < run.Count; i++)
+						{
+							int[] c = (int[])run[i];
+							Assert.False(used[c[0], c[1]] || grid[c[0], c[1]] == -1);
+							used[c[0], c[1]] = true;
+							if (i > 0)
+								Assert.Equal(1, Math.Abs(c[0] - ((int[])run[i - 1])[0]) + Math.Abs(c[1] - ((int[])run[i - 1])[1]));
+						}
+				}
+			// A closed-area fill of an open grid, as a single serpentine run is traced, takes
+			// every cell and ends beside its start
+			ArrayList fill = DFS.SearchWithStackClosedArea(new int[3, 4], new int[] { 0, 0 }, new int[] { 1, 0 }, 12, DFS.Direction.Down, bias, 1);
+			Assert.Equal(12, fill.Count);
+			Assert.Equal(new int[] { 1, 0 }, (int[])fill[11]);
 		}
 
 		static void AssertHandlesUnique(string dxf)

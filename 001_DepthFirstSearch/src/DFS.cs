@@ -1081,28 +1081,28 @@ namespace DepthFirstSearch
                 // +x, -x, +y, -y in that order. It is marked, pushed, and the search ends.
                 if (anyIslandsTest == 0)
                 {
-                    if (areaGrid[current.location[0] + 1, current.location[1]] == 0)
+                    if (IsValidPosition(areaGrid, current.location[0] + 1, current.location[1]))
                     {
                         areaGrid[current.location[0] + 1, current.location[1]] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0] + 1, current.location[1],
                                             Direction.Down));
                         break;
                     }
-                    if (areaGrid[current.location[0] - 1, current.location[1]] == 0)
+                    if (IsValidPosition(areaGrid, current.location[0] - 1, current.location[1]))
                     {
                         areaGrid[current.location[0] - 1, current.location[1]] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0] - 1, current.location[1],
                                             Direction.Down));
                         break;
                     }
-                    if (areaGrid[current.location[0], current.location[1] + 1] == 0)
+                    if (IsValidPosition(areaGrid, current.location[0], current.location[1] + 1))
                     {
                         areaGrid[current.location[0], current.location[1] + 1] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0], current.location[1] + 1,
                                             Direction.Down));
                         break;
                     }
-                    if (areaGrid[current.location[0], current.location[1] - 1] == 0)
+                    if (IsValidPosition(areaGrid, current.location[0], current.location[1] - 1))
                     {
                         areaGrid[current.location[0], current.location[1] - 1] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0], current.location[1] - 1,
@@ -1120,9 +1120,9 @@ namespace DepthFirstSearch
                 {
 
 
-                    // The Distance methods return the step count to the first non-zero cell. A
-                    // result of 2 therefore means exactly one open cell lies in that direction
-                    // before something blocks it.
+                    // The Distance methods return the step count to the first non-zero cell, or
+                    // to just past the grid's edge. A result of 2 therefore means exactly one open
+                    // cell lies in that direction before something blocks it.
                     if ((DistanceToUp(areaGrid, current.location) != 2) && 
                         (DistanceToRight(areaGrid,current.location) != 2)  &&
                         (DistanceToDown(areaGrid,current.location) != 2) && 
@@ -1244,12 +1244,12 @@ namespace DepthFirstSearch
                             work.location = StepInDirection((int[])current.location.Clone(), work.directionFacing);
                             work.location = StepInDirection((int[])work.location.Clone(), TurnLeft(work.directionFacing));
 
-                            if (areaGrid[work.location[0], work.location[1]] == 0)
+                            if (IsValidPosition(areaGrid, work.location[0], work.location[1]))
                             {
                                 work.directionFacing = TurnRight(work.directionFacing);
                                 work.location = StepInDirection((int[])work.location.Clone(), work.directionFacing);
                                 work.location = StepInDirection((int[])work.location.Clone(), work.directionFacing);
-                                if (areaGrid[work.location[0], work.location[1]] == 0)
+                                if (IsValidPosition(areaGrid, work.location[0], work.location[1]))
                                 {
                                     areaGrid[current.location[0], current.location[1]] = 0;
                                     continue;
@@ -1368,12 +1368,12 @@ namespace DepthFirstSearch
                             work.location = StepInDirection((int[])current.location.Clone(), work.directionFacing);
                             work.location = StepInDirection((int[])work.location.Clone(), TurnRight(work.directionFacing));
 
-                            if (areaGrid[work.location[0], work.location[1]] == 0)
+                            if (IsValidPosition(areaGrid, work.location[0], work.location[1]))
                             {
                                 work.directionFacing = TurnLeft(work.directionFacing);
                                 work.location = StepInDirection((int[])work.location.Clone(), work.directionFacing);
                                 work.location = StepInDirection((int[])work.location.Clone(), work.directionFacing);
-                                if (areaGrid[work.location[0], work.location[1]] == 0)
+                                if (IsValidPosition(areaGrid, work.location[0], work.location[1]))
                                 {
                                     areaGrid[current.location[0], current.location[1]] = 0;
                                     continue;
@@ -1694,25 +1694,25 @@ namespace DepthFirstSearch
                 // current node and its predecessor.
                 if (anyIslandsTest == 0)
                 {
-                    if (areaGrid[current.location[0] + 1, current.location[1]] == 0)
+                    if (IsValidPosition(areaGrid, current.location[0] + 1, current.location[1]))
                     {
                         areaGrid[current.location[0] + 1, current.location[1]] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0] + 1, current.location[1],
                                             Direction.Down));
                     }
-                    else if (areaGrid[current.location[0] - 1, current.location[1]] == 0)
+                    else if (IsValidPosition(areaGrid, current.location[0] - 1, current.location[1]))
                     {
                         areaGrid[current.location[0] - 1, current.location[1]] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0] - 1, current.location[1],
                                             Direction.Down));
                     }
-                    else if (areaGrid[current.location[0], current.location[1] + 1] == 0)
+                    else if (IsValidPosition(areaGrid, current.location[0], current.location[1] + 1))
                     {
                         areaGrid[current.location[0], current.location[1] + 1] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0], current.location[1] + 1,
                                             Direction.Down));
                     }
-                    else if (areaGrid[current.location[0], current.location[1] - 1] == 0)
+                    else if (IsValidPosition(areaGrid, current.location[0], current.location[1] - 1))
                     {
                         areaGrid[current.location[0], current.location[1] - 1] = currentNumber;
                         dfsStack.Push(new DFS_Stack_Node(current.location[0], current.location[1] - 1,
@@ -1910,7 +1910,7 @@ namespace DepthFirstSearch
             int cy = location[1];
             int counter = 0;
 
-            do
+            while ((cy - counter) > grid.GetLowerBound(1))
             {
                 counter++;
                 if (grid[cx, cy - counter] != 0)
@@ -1918,8 +1918,8 @@ namespace DepthFirstSearch
                     return counter;
                 }
             }
-            while ((cy - counter) >= grid.GetLowerBound(1));
-            return counter;
+            // The grid's edge ends the scan as an obstacle just past it would
+            return counter + 1;
         }
 
         /// <summary>
@@ -1958,7 +1958,7 @@ namespace DepthFirstSearch
             int cy = location[1];
             int counter = 0;
 
-            do
+            while ((cx + counter) < grid.GetUpperBound(0))
             {
                 counter++;
                 if (grid[cx + counter, cy] != 0)
@@ -1966,8 +1966,8 @@ namespace DepthFirstSearch
                     return counter;
                 }
             }
-            while ((cx + counter) <= grid.GetUpperBound(0));
-            return counter;
+            // The grid's edge ends the scan as an obstacle just past it would
+            return counter + 1;
         }
 
         /// <summary>
@@ -2006,7 +2006,7 @@ namespace DepthFirstSearch
             int cy = location[1];
             int counter = 0;
 
-            do
+            while ((cy + counter) < grid.GetUpperBound(1))
             {
                 counter++;
                 if (grid[cx, cy + counter] != 0)
@@ -2014,8 +2014,8 @@ namespace DepthFirstSearch
                     return counter;
                 }
             }
-            while ((cy + counter) <= grid.GetUpperBound(1));
-            return counter;
+            // The grid's edge ends the scan as an obstacle just past it would
+            return counter + 1;
         }
 
         /// <summary>
@@ -2054,7 +2054,7 @@ namespace DepthFirstSearch
             int cy = location[1];
             int counter = 0;
 
-            do
+            while ((cx - counter) > grid.GetLowerBound(0))
             {
                 counter++;
                 if (grid[cx - counter, cy] != 0)
@@ -2062,8 +2062,8 @@ namespace DepthFirstSearch
                     return counter;
                 }
             }
-            while ((cx - counter) >= grid.GetLowerBound(0));
-            return counter;
+            // The grid's edge ends the scan as an obstacle just past it would
+            return counter + 1;
         }
 
         /// <summary>
