@@ -1691,7 +1691,7 @@ namespace DepthFirstSearch
                 // The room is full apart from at most one cell next to the current one. If that
                 // neighbour is the end point, the path is complete. Otherwise the top two nodes
                 // are popped and unmarked. When no neighbour was pushed, those two nodes are the
-                // current node and its predecessor.
+                // current node and its predecessor; the start node has none, and the search fails.
                 if (anyIslandsTest == 0)
                 {
                     if (IsValidPosition(areaGrid, current.location[0] + 1, current.location[1]))
@@ -1729,6 +1729,10 @@ namespace DepthFirstSearch
 
                     areaGrid[work.location[0], work.location[1]] = 0;
 
+                    if (dfsStack.Count == 0)
+                    {
+                        break;
+                    }
                     work = (DFS_Stack_Node)dfsStack.Pop();
 
                     areaGrid[work.location[0], work.location[1]] = 0;
