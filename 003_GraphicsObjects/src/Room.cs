@@ -333,7 +333,8 @@ namespace GraphicsObjects
 						if (Points.Length < 3 || g.IsVisible(roomRegion.GetBounds(g)))
 						{
 							// Draw the area around the floor to simulate a thick wall
-							g.DrawPath(new Pen(Color.FromArgb(55, 55, 55, 255), wallThickness), roomPath);
+							using(Pen wallBand = new Pen(Color.FromArgb(55, 55, 55, 255), wallThickness))
+								g.DrawPath(wallBand, roomPath);
                     
 							// then draw the path around the floor
 							g.DrawPath(this.wallPen, roomPath);
@@ -346,6 +347,7 @@ namespace GraphicsObjects
 					// Draw the blocked off areas
 					this.DrawNegativeSpots(g);
 				}
+				roomPath.Dispose();
 				
 				// Draw the area grid
                 if (this.showGrid)
@@ -377,10 +379,10 @@ namespace GraphicsObjects
 			// Create the grips on the node insertion
 			// This also prevents the grips to be stored in the main file
 			this.CreateGrips();
-			GraphicsPath roomPath = CreateRoomPath();
-
 			// Alpha 45 keeps the room contents visible under the yellow tint.
-			g.FillPath(new SolidBrush(Color.FromArgb(45, 255, 255, 0)), roomPath);
+			using(GraphicsPath roomPath = CreateRoomPath())
+			using(SolidBrush tint = new SolidBrush(Color.FromArgb(45, 255, 255, 0)))
+				g.FillPath(tint, roomPath);
 			// Selection lasts for one highlighted paint only.
 			this.IsSelected = false;
 		}
@@ -3383,11 +3385,13 @@ namespace GraphicsObjects
 			{
 				// Default GDI+ alternate fill is used, so in a self-crossing outline the
 				// overlapping areas count as outside.
-				Region roomRegion = new Region(CreateRoomPath());
-
-				if(roomRegion.IsVisible(point))
+				using(GraphicsPath roomPath = CreateRoomPath())
+				using(Region roomRegion = new Region(roomPath))
 				{
-					return this;
+					if(roomRegion.IsVisible(point))
+					{
+						return this;
+					}
 				}
 			}
 			return null;
