@@ -219,11 +219,7 @@ namespace AlveVan.Tests
 				Assert.EndsWith("0\nENDSEC\n0\nEOF\n", dxf);
 				Assert.Contains(".5\n", dxf);
 				Assert.DoesNotContain(",", dxf);
-				string[] lines = dxf.Split('\n');
-				HashSet<string> handles = new HashSet<string>();
-				for (int i = 0; i + 1 < lines.Length; i += 2)
-					if (lines[i] == "5")
-						Assert.True(handles.Add(lines[i + 1]));
+				AssertHandlesUnique(dxf);
 
 				string file = Path.GetTempFileName();
 				Assert.Equal(0, Functions.ExportLinesAsDxf(file, dxf));
