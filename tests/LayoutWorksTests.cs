@@ -232,15 +232,9 @@ namespace AlveVan.Tests
 				// The plan's lines lie where the room's tubing was
 				Point min = plane.WorldToDevice(new PointF(24, 24)), max = plane.WorldToDevice(new PointF(168, 144));
 				Bitmap background = Image();
-				int grays = 0;
-				for (int x = 0; x < background.Width; x++)
-					for (int y = 0; y < background.Height; y++)
-						if (background.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb())
-						{
-							grays++;
-							Assert.True(x >= min.X && x <= max.X && y >= min.Y && y <= max.Y);
-						}
+				int grays = Count(background, Color.Gray);
 				Assert.True(grays > 100);
+				Assert.Equal(grays, Count(background.Clone(Rectangle.FromLTRB(min.X, min.Y, max.X + 1, max.Y + 1), background.PixelFormat), Color.Gray));
 
 				PrintDocument doc = lwc.CreatePrintDocumentFromView();
 				using (Bitmap page = new Bitmap(850, 1100))

@@ -216,7 +216,8 @@ namespace AlveVan.Tests
 				FileSystem.FileClose(f);
 			}
 
-			// A thin-slab zone of 5/8" hose from a 4.1 file, whose reader gives fastener code 0.
+			// A thin-slab zone of a 4.1 file (hose type 3, read as 2), whose reader gives fastener
+			// code 0.
 			path = WriteOld("v41.rad", "4.1",
 				new S.Pre25_Project_Type { Name = "Shed" },
 				new S.Material_List_Type_v20 { PriceListName = "Lanvefen List Prices" },
