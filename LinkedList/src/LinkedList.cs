@@ -73,8 +73,7 @@ namespace LinkedList
         /// </summary>
         public void AddToFront(Object obj)
         {
-            Node n = new Node(nParent, obj);
-            nParent = n;
+            nParent = new Node(nParent, obj);
         }
 
         private int ListLength()

@@ -10,7 +10,7 @@ namespace LinkedList
     {
         protected Node nNext;
         protected String oType;
-        protected Object Object;
+        protected Object oValue;
 
         public String Type
         {
@@ -29,12 +29,12 @@ namespace LinkedList
         {
             get
             {
-                return Object;
+                return oValue;
             }
 
             set
             {
-                Object = value;
+                oValue = value;
             }
         }
 
@@ -57,7 +57,7 @@ namespace LinkedList
         public Node(Node NextNode, Object obj)
         {
             nNext = NextNode;
-            Object = obj;
+            oValue = obj;
             oType = "";
         }
     }
