@@ -582,12 +582,12 @@ namespace DepthFirstSearch
         /// Appends a pocket path to the stack and marks each of its cells with currentNumber. The
         /// nodes get a Down heading, because the path's real headings are not kept.
         /// </summary>
-        public static void AddArrayListToStack(Stack s, ArrayList l, int[,] grid, int currentNumber)
+        public static void AddArrayListToStack(Stack stack, ArrayList path, int[,] grid, int currentNumber)
         {
-            foreach (int[] t in l)
+            foreach (int[] point in path)
             {
-                s.Push(new DFS_Stack_Node(t[0], t[1], Direction.Down));
-                grid[t[0], t[1]] = currentNumber;
+                stack.Push(new DFS_Stack_Node(point[0], point[1], Direction.Down));
+                grid[point[0], point[1]] = currentNumber;
             }
         }
 
@@ -683,7 +683,7 @@ namespace DepthFirstSearch
         public static ArrayList RunNormal(int[,] areaGrid, int[] startPoint, int cNum, int cLength, Direction directionFacing, Action action, int[,] manifoldPoints)
         {
             ArrayList toReturn = new ArrayList();
-            ArrayList n = null;
+            ArrayList path = null;
             int[] workPoint = new int[2];
             for (int currentNumber = 1; currentNumber <= cNum; currentNumber++)
             {
@@ -693,15 +693,15 @@ namespace DepthFirstSearch
                 }
                 workPoint[0] = manifoldPoints[currentNumber - 1, 0];
                 workPoint[1] = manifoldPoints[currentNumber - 1, 1];
-                n = SearchWithStackWithIslandFill(areaGrid, workPoint,
+                path = SearchWithStackWithIslandFill(areaGrid, workPoint,
                 cLength, directionFacing, action, currentNumber, manifoldPoints);
-                if (n == null)
+                if (path == null)
                 {
                     return toReturn;
                 }
                 else
                 {
-                    toReturn.Add(n);
+                    toReturn.Add(path);
                 }
             }
 
@@ -737,16 +737,16 @@ namespace DepthFirstSearch
         public static ArrayList RunAlternating(int[,] areaGrid, int[] startPoint, int cNum, int cLength, Direction directionFacing, Action action, int[,] manifoldPoints)
         {
             int[] workPoint = new int[2];
-            ArrayList n = null;
+            ArrayList path = null;
             ArrayList toReturn = new ArrayList();
-            Direction workAction = directionFacing;
+            Direction workDirection = directionFacing;
             if (action == Action.RightBias)
             {
-                workAction = TurnRight(directionFacing);
+                workDirection = TurnRight(directionFacing);
             }
             else
             {
-                workAction = TurnLeft(directionFacing);
+                workDirection = TurnLeft(directionFacing);
             }
             for (int currentNumber = 1; currentNumber <= cNum; currentNumber++)
             {
@@ -756,9 +756,9 @@ namespace DepthFirstSearch
                 }
                 workPoint[0] = manifoldPoints[currentNumber - 1, 0];
                 workPoint[1] = manifoldPoints[currentNumber - 1, 1];
-                n = SearchWithStackWithIslandFill(areaGrid, workPoint,
-                cLength, workAction, action, currentNumber, manifoldPoints);
-                if (n == null)
+                path = SearchWithStackWithIslandFill(areaGrid, workPoint,
+                cLength, workDirection, action, currentNumber, manifoldPoints);
+                if (path == null)
                 {
                     return toReturn;
                 }
@@ -766,15 +766,15 @@ namespace DepthFirstSearch
                 if (action == Action.RightBias)//Switch directions
                 {
                     action = Action.LeftBias;
-                    workAction = TurnLeft(directionFacing);
+                    workDirection = TurnLeft(directionFacing);
                 }
                 else
                 {
                     action = Action.RightBias;
-                    workAction = TurnRight(directionFacing);
+                    workDirection = TurnRight(directionFacing);
                 }
 
-                toReturn.Add(n);
+                toReturn.Add(path);
 
 
             }
