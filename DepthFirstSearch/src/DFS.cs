@@ -1146,18 +1146,18 @@ namespace DepthFirstSearch
                     }
                 }
 
-                switch ((int)current.directionFacing)
+                switch (current.directionFacing)
                 {
-                    case 0:
+                    case Direction.Up:
                         distance = DistanceToUp(areaGrid, current.location);
                         break;
-                    case 1:
+                    case Direction.Right:
                         distance = DistanceToRight(areaGrid, current.location);
                         break;
-                    case 2:
+                    case Direction.Down:
                         distance = DistanceToDown(areaGrid, current.location);
                         break;
-                    case 3:
+                    case Direction.Left:
                         distance = DistanceToLeft(areaGrid, current.location);
                         break;
 
@@ -1188,18 +1188,18 @@ namespace DepthFirstSearch
 
                         //1) Try to steer to the side, if possible
 
-                        switch ((int)current.directionFacing)
+                        switch (current.directionFacing)
                         {
-                            case 0:
+                            case Direction.Up:
                                 distance = DistanceToLeft(areaGrid, current.location);
                                 break;
-                            case 1:
+                            case Direction.Right:
                                 distance = DistanceToUp(areaGrid, current.location);
                                 break;
-                            case 2:
+                            case Direction.Down:
                                 distance = DistanceToRight(areaGrid, current.location);
                                 break;
-                            case 3:
+                            case Direction.Left:
                                 distance = DistanceToDown(areaGrid, current.location);
                                 break;
                         }
@@ -1316,18 +1316,18 @@ namespace DepthFirstSearch
                     case Action.LeftBias:
 
 
-                        switch ((int)current.directionFacing)
+                        switch (current.directionFacing)
                         {
-                            case 0:
+                            case Direction.Up:
                                 distance = DistanceToRight(areaGrid, current.location);
                                 break;
-                            case 1:
+                            case Direction.Right:
                                 distance = DistanceToDown(areaGrid, current.location);
                                 break;
-                            case 2:
+                            case Direction.Down:
                                 distance = DistanceToLeft(areaGrid, current.location);
                                 break;
-                            case 3:
+                            case Direction.Left:
                                 distance = DistanceToUp(areaGrid, current.location);
                                 break;
 
@@ -1745,18 +1745,18 @@ namespace DepthFirstSearch
 
 
 
-                switch ((int)current.directionFacing)
+                switch (current.directionFacing)
                 {
-                    case 0:
+                    case Direction.Up:
                         distance = DistanceToUp(areaGrid, current.location);
                         break;
-                    case 1:
+                    case Direction.Right:
                         distance = DistanceToRight(areaGrid, current.location);
                         break;
-                    case 2:
+                    case Direction.Down:
                         distance = DistanceToDown(areaGrid, current.location);
                         break;
-                    case 3:
+                    case Direction.Left:
                         distance = DistanceToLeft(areaGrid, current.location);
                         break;
 
