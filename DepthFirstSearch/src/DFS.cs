@@ -806,8 +806,6 @@ namespace DepthFirstSearch
             int[] pointOnWall = new int[2];
 
 
-            //NOTE FOR CIRCUMFERENCE, DIVIDE BY 2
-
             if (currentAction == Action.RightBias)
             {
                 circumference = (int)(RoomCircumference(areaGrid, startPoint, startDirection) * .5);
@@ -1487,8 +1485,6 @@ namespace DepthFirstSearch
             int circumference = 0;
             int[] pointOnWall = new int[2];
 
-
-            //NOTE FOR CIRCUMFERENCE, DIVIDE BY 2
 
             if (currentAction == Action.RightBias)
             {
