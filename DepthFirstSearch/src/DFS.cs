@@ -834,7 +834,6 @@ namespace DepthFirstSearch
             int length = 0;
             int minSize = 0;
             int maxSize = 0;
-            int[] workPoint = new int[] { 0, 0 };
 
 
             ArrayList list = null;
@@ -1502,17 +1501,13 @@ namespace DepthFirstSearch
             DFS_Stack_Node current = new DFS_Stack_Node(startPoint[0], startPoint[1], startDirection);
             DFS_Stack_Node work = new DFS_Stack_Node(startPoint[0], startPoint[1], startDirection);
             DFS_Stack_Node checker;
-            int[] tempPoint = new int[2];
-            int[] testPoint = new int[2];
 
 
             //Initiate Stack
             dfsStack.Push(current);
 
 
-            ArrayList list = null;
             ArrayList toReturn;
-            int[] workPoint = new int[2] { 0, 0 };
 
 
             while (!found && (dfsStack.Count > 0))
@@ -1674,9 +1669,6 @@ namespace DepthFirstSearch
                 anyIslandsTest = AnyOpenAreas(areaGrid);
                 if (anyIslandsTest == 1)
                 {
-                    tempPoint = (int[])current.location.Clone();
-                    tempPoint[1] -= 1;
-
                     // A split is never kept in a closed-area fill. The current cell is unmarked
                     // and popped.
                     areaGrid[current.location[0], current.location[1]] = 0;
