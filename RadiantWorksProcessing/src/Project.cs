@@ -232,12 +232,11 @@ namespace RadiantWorksObjects
 
         public object Clone()
         {
-            Project project = new Project();
             // MemberwiseClone copies every field by reference. Zones, both material lists,
             // designer and contractor are deep-copied below, while ProjectInfo, HydronexQuoter and
             // GlobalProjectMaterials stay shared with the source. PropertyChanged subscribers are
             // shared as well.
-            project = (Project)MemberwiseClone();
+            Project project = (Project)MemberwiseClone();
             List<Zone> zones = new List<Zone>();
             SortedList materials = new SortedList();
             SortedList volatileMaterials = new SortedList();
@@ -295,7 +294,7 @@ namespace RadiantWorksObjects
                             return;
                         break;
                     case "<ZONE>":
-                        Zone zone = new Zone((Zone)null);
+                        Zone zone = new Zone(null);
                         zone.OpenZone(stringReader);
                         this.ZoneList.Add(zone);
                         break;
