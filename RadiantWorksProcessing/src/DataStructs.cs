@@ -151,8 +151,7 @@ namespace RadiantWorksObjects
         /// </summary>
         public object Clone()
         {
-            HeatLoss heatLoss = (HeatLoss)MemberwiseClone();
-            return heatLoss;
+            return MemberwiseClone();
         }
 
 

@@ -268,14 +268,14 @@ namespace RadiantWorksProcessing
         /// </summary>
         public static SortedList NormalizeKeys(SortedList sortedList)
         {
-            SortedList s = new SortedList();
+            SortedList normalized = new SortedList();
             int i = 0;
-            foreach (DictionaryEntry de in sortedList)
+            foreach (DictionaryEntry entry in sortedList)
             {
-                s.Add(i, de.Value);
+                normalized.Add(i, entry.Value);
                 i++;
             }
-            return s;
+            return normalized;
         }
 
         /// <summary>
