@@ -137,7 +137,7 @@ namespace RadiantWorksProcessing
         public static void CreateNewProject()
         {
             Project project = new Project();
-            if (ProjectDefaults.units == 1)
+            if (ProjectDefaults.units == (int)ASHRAE.Units.Metric)
                 project.ProjectUnits = ASHRAE.Units.Metric;
             SetCurrentProject(project);
         }

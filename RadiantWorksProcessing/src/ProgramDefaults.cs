@@ -64,9 +64,9 @@ namespace RadiantWorksProcessing
 
         public void ConvertToMetric()
         {
-            if (units == 1)
+            if (units == (int)ASHRAE.Units.Metric)
                 return;
-            units = 1;
+            units = (int)ASHRAE.Units.Metric;
             DefaultProjectInformation.ConvertToMetric();
             DefaultWindowsDoors.WindowWidth = Conversions.Feet_to_Meter(DefaultWindowsDoors.WindowWidth);
             DefaultWindowsDoors.WindowHeight = Conversions.Feet_to_Meter(DefaultWindowsDoors.WindowHeight);
@@ -77,9 +77,9 @@ namespace RadiantWorksProcessing
 
         public void ConvertToEnglish()
         {
-            if (units == 0)
+            if (units == (int)ASHRAE.Units.English)
                 return;
-            units = 0;
+            units = (int)ASHRAE.Units.English;
             DefaultProjectInformation.ConvertToEnglish();
             DefaultWindowsDoors.WindowWidth = Conversions.Meter_to_Feet(DefaultWindowsDoors.WindowWidth);
             DefaultWindowsDoors.WindowHeight = Conversions.Meter_to_Feet(DefaultWindowsDoors.WindowHeight);
