@@ -590,7 +590,7 @@ namespace RadiantWorksProcessing
                 AddVolatileMaterial(DescribedMaterial("Hydronex primary panel " + (Hydronex.PrimaryType)combo[0] + ", " + Hydronex.GetBoilerDescription(quoter.boilerType) + ", " + Hydronex.GetPumpDescription(quoter.pumpType), 1));
             if (quoter.includeSecondaryPanel && radiant)
             {
-                string description = "Hydronex secondary panel, " + Hydronex.GetSecondaryDescriptionType((Hydronex.SecondaryDistributionType)combo[1]);
+                string description = "Hydronex secondary panel, " + Hydronex.GetSecondaryDistributionDescription((Hydronex.SecondaryDistributionType)combo[1]);
                 if (quoter.highTempZones)
                     description += ", " + quoter.numHighTempZones + " high temp zones, " + quoter.highTempZonesFlow + " " + GetLabel(units, 10);
                 AddVolatileMaterial(DescribedMaterial(description, 1));

@@ -95,7 +95,7 @@ namespace RadiantWorksObjects
             return (PumpType)Math.Max(0, Array.IndexOf(PumpTypeDescription, description));
         }
 
-        public static string GetSecondaryDescriptionType(SecondaryDistributionType secondaryType)
+        public static string GetSecondaryDistributionDescription(SecondaryDistributionType secondaryType)
         {
             return SecondaryDistributionTypeDescription[(int)secondaryType];
         }
