@@ -22,8 +22,8 @@ namespace LayoutWorks
      
         private float ZoomFactor;
         private Point oldMousePoint = new Point(0, 0);
-        private PointF mousePoint1 = new PointF(0, 0);
-        private PointF mousePoint2 = new PointF(0, 0);
+        private PointF rubberBandStart = new PointF(0, 0);
+        private PointF rubberBandEnd = new PointF(0, 0);
         
         private bool mouseDown = false;
         
@@ -36,7 +36,7 @@ namespace LayoutWorks
         private ToolTip coordinatesToolTip;
         
         private Matrix GlobalTransform;
-        private Point panPoint1;
+        private Point lastPanPosition;
         private PointF panTranslatePoint;
         
         private Pen[] PenList;
@@ -226,14 +226,14 @@ namespace LayoutWorks
                 p.CompoundArray = new float[] {0, 0.2f, 0.8f, 1};
                 p.StartCap = LineCap.RoundAnchor;
                 p.EndCap = LineCap.ArrowAnchor;
-                g.DrawLine(p, WorldToDevice(mousePoint1), WorldToDevice(mousePoint2));
+                g.DrawLine(p, WorldToDevice(rubberBandStart), WorldToDevice(rubberBandEnd));
             }
         }
         private void DrawGripsRubberBand(Graphics g)
         {
             using (Pen p = new Pen(Color.Black, 2))
             {
-                g.DrawLine(p, WorldToDevice(mousePoint1), WorldToDevice(mousePoint2));
+                g.DrawLine(p, WorldToDevice(rubberBandStart), WorldToDevice(rubberBandEnd));
             }
         }
         
@@ -267,10 +267,10 @@ namespace LayoutWorks
             
         }
         
-        public void ShowResultNumber(int i)
+        public void ShowResultNumber(int resultNumber)
         {
             if (ProjectPlan.SelectedObject == null) return;
-            ((Room)ProjectPlan.SelectedObject).ShowResultNumber(i);
+            ((Room)ProjectPlan.SelectedObject).ShowResultNumber(resultNumber);
             Invalidate();
         }
         
@@ -327,11 +327,9 @@ namespace LayoutWorks
         
         public static string InchesToFeetInches(float inches)
         {
-            string s;
             // Feet are the integer quotient and inches the integer remainder, each truncated. For
             // example, 30.7 gives 2' -6". Negative input gives negative parts.
-            s = ((int)(inches / (float)12)).ToString() + "' -" + ((int)(inches % 12)).ToString() + "\"";
-            return s;
+            return ((int)(inches / 12)).ToString() + "' -" + ((int)(inches % 12)).ToString() + "\"";
         }
 
         public void ShowArea()
@@ -363,7 +361,7 @@ namespace LayoutWorks
                         Cursor = Cursors.Arrow;
                         actionMode = ActionModes.MovingPoint;
                         drawingMode = DrawingModes.Editing;
-                        mousePoint1 = snapPoint;
+                        rubberBandStart = snapPoint;
                     }
                     else
                     {
@@ -371,7 +369,7 @@ namespace LayoutWorks
                     }
                     break;
                 case MouseButtons.Middle:
-                    panPoint1 = Cursor.Position;
+                    lastPanPosition = Cursor.Position;
                     break;
             }
 
@@ -393,7 +391,7 @@ namespace LayoutWorks
                                 currentRoom = ProjectPlan.AddRoom();
                             }
                             actionMode = ActionModes.DrawingWall;
-                            mousePoint1 = snapPoint;
+                            rubberBandStart = snapPoint;
                             // If the room rejects the point, the wall drawing stops and the
                             // current room is dropped. The next click then starts a new room.
                             if (!currentRoom.AddPoint(snapPoint))
@@ -478,19 +476,19 @@ namespace LayoutWorks
             // we are drawing a room
             if (actionMode == ActionModes.DrawingWall)
             {
-                mousePoint2 = snapPoint;
-                UpdateCursor();
+                rubberBandEnd = snapPoint;
+                UpdateToolTip();
                 Invalidate();
             }
             
             if (actionMode == ActionModes.MovingPoint)
             {
-                mousePoint2 = snapPoint;
+                rubberBandEnd = snapPoint;
                 // The grip is moved by the step since the previous move, not by the total offset
-                // from where the drag began. mousePoint1 is then advanced to the current point, so
+                // from where the drag began. rubberBandStart is then advanced to the current point, so
                 // the steps add up to the full drag.
-                ProjectPlan.ModifyGrip(mousePoint2.X - mousePoint1.X, mousePoint2.Y - mousePoint1.Y);
-                mousePoint1 = mousePoint2;
+                ProjectPlan.ModifyGrip(rubberBandEnd.X - rubberBandStart.X, rubberBandEnd.Y - rubberBandStart.Y);
+                rubberBandStart = rubberBandEnd;
                     
 
                 Invalidate();
@@ -499,16 +497,16 @@ namespace LayoutWorks
             if (e.Button == MouseButtons.Middle)
             {
                 Cursor.Current = Cursors.NoMove2D;
-                // The pan moves by the cursor's travel since the last move event. panPoint1 is
+                // The pan moves by the cursor's travel since the last move event. lastPanPosition is
                 // then reset, so each event adds only the new delta and never the total drag.
-                panTranslatePoint.X -= panPoint1.X - Cursor.Position.X;
-                panTranslatePoint.Y -= panPoint1.Y - Cursor.Position.Y;
+                panTranslatePoint.X -= lastPanPosition.X - Cursor.Position.X;
+                panTranslatePoint.Y -= lastPanPosition.Y - Cursor.Position.Y;
                 SetGlobalTransform();
-                panPoint1 = Cursor.Position;
+                lastPanPosition = Cursor.Position;
                 Invalidate();
                 
             }
-            if (drawing) UpdateCursor();
+            if (drawing) UpdateToolTip();
             ((LayoutWorksControl)Parent).UpdateCoordinates(Units.English, snapPoint.X, snapPoint.Y);
          
         }
@@ -522,13 +520,13 @@ namespace LayoutWorks
                 // Each wheel notch changes the zoom by 20% of its current value, in the direction
                 // of the delta's sign. At 0.02 the zoom steps up to 0.024 or down to 0.016, so the
                 // steps get larger as the view zooms in.
-                deltaFactor = (float)((Math.Abs(e.Delta) / e.Delta) * .2f * ZoomFactor);
+                deltaFactor = (Math.Abs(e.Delta) / e.Delta) * .2f * ZoomFactor;
                 ZoomFactor += deltaFactor;
 
                 // The world point under the cursor is read before the new zoom is applied and
                 // again after it. The difference between the two feeds the new pan offset, so that
                 // point stays roughly under the cursor.
-                PointF p1 = DeviceToWorld(new Point(e.X, e.Y));
+                PointF worldBefore = DeviceToWorld(new Point(e.X, e.Y));
 
 
 
@@ -539,11 +537,9 @@ namespace LayoutWorks
                 if (ZoomFactor > .5F) ZoomFactor = .5F;
                 SetGlobalTransform();
 
-                PointF p2 = DeviceToWorld(new Point(e.X, e.Y));
+                PointF worldAfter = DeviceToWorld(new Point(e.X, e.Y));
 
-                PointF p3 = WorldToDevice(new PointF(p2.X - p1.X, p2.Y - p1.Y));
-
-                panTranslatePoint = (PointF)p3;
+                panTranslatePoint = WorldToDevice(new PointF(worldAfter.X - worldBefore.X, worldAfter.Y - worldBefore.Y));
                 SetGlobalTransform();
                 Invalidate();
             }
@@ -562,13 +558,12 @@ namespace LayoutWorks
             // nearest whole number, then multiplied back. For example, 14.9 becomes 2.48, which
             // rounds to 2, giving 12; 15.1 rounds up to 18. The result is an integer Point, so any
             // fraction is dropped.
-            Point o = new Point((int)(Math.Round((double)(p.X / ((float)6)), 0) * 6), (int)(Math.Round((double)(p.Y / ((float)6)), 0) * 6));
-            return o;
+            return new Point((int)(Math.Round(p.X / 6, 0) * 6), (int)(Math.Round(p.Y / 6, 0) * 6));
         }
-        public void UpdateCursor()
+        public void UpdateToolTip()
         {
-            PointF p3 = new PointF((Math.Abs(mousePoint2.X - mousePoint1.X)), (Math.Abs(mousePoint2.Y - mousePoint1.Y)));
-            coordinatesToolTip.SetToolTip(this, InchesToFeetInches(p3.X) + " : " + InchesToFeetInches(p3.Y));
+            PointF extent = new PointF((Math.Abs(rubberBandEnd.X - rubberBandStart.X)), (Math.Abs(rubberBandEnd.Y - rubberBandStart.Y)));
+            coordinatesToolTip.SetToolTip(this, InchesToFeetInches(extent.X) + " : " + InchesToFeetInches(extent.Y));
         }
         
         public PointF DeviceToWorld(Point p)
@@ -579,7 +574,7 @@ namespace LayoutWorks
             // Device pixels become page inches through the DPI, and the inverse world transform
             // takes them to world units. Matrix is used rather than Graphics.TransformPoints,
             // which Mono's GDI+ leaves undone.
-            PointF[] transforms = { (PointF)p };
+            PointF[] transforms = { p };
             using (Graphics g = CreateGraphics())
             using (Matrix m = GlobalTransform.Clone())
             {
@@ -663,14 +658,14 @@ namespace LayoutWorks
         {
         }
 
-        public void SetTubeSpacing(int i)
+        public void SetTubeSpacing(int spacing)
         {
             object o = ProjectPlan.SelectedObject;
             if (o != null)
             {
                 if (o.GetType().Equals(typeof(Room)))
                 {
-                    ((Room)o).SetTubeSpacing(i);
+                    ((Room)o).SetTubeSpacing(spacing);
                     Invalidate();
                 }
             }
@@ -832,11 +827,11 @@ namespace LayoutWorks
             {
                 // The print scale fits the view width to the shorter side of the margin box. In
                 // the else branch the height is also divided by the control's width.
-                g.PageScale = (float)marginBounds.Width / (float)this.Width;
+                g.PageScale = (float)marginBounds.Width / this.Width;
             }
             else
             {
-                g.PageScale = (float)marginBounds.Height / (float)this.Width;
+                g.PageScale = (float)marginBounds.Height / this.Width;
             }
             g.SmoothingMode = SmoothingMode.AntiAlias;
             
