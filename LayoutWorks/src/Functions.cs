@@ -17,11 +17,11 @@ namespace LayoutWorks
 		/// Writes the text as ASCII, turning each '\n' into the platform line ending. Returns 0 on
 		/// success and -1 after showing a message on any failure.
 		/// </summary>
-		public static int ExportLinesAsDxf(string fileName, string fileInfo)
+		public static int ExportLinesAsDxf(string fileName, string dxfText)
 		{
 			try
 			{
-				char[] data = fileInfo.ToCharArray();
+				char[] data = dxfText.ToCharArray();
 				StreamWriter file = new StreamWriter(fileName, false, Encoding.ASCII);
 				foreach (char c in data)
 				{

@@ -17,7 +17,7 @@ namespace LayoutWorks
 		DrawingPlane drawingPlane;
 		Panel bottomInfo;
 		Label coordinatesLabel;
-		float rulerWidth;
+		float statusBarHeight;
 		Size drawingPlaneSize;
 		private System.ComponentModel.Container components = null;
 		public System.Drawing.Printing.PrintDocument printDocument;
@@ -36,7 +36,7 @@ namespace LayoutWorks
 			SetStyle(ControlStyles.UserPaint, true);
 			SetStyle(ControlStyles.ResizeRedraw, true);
 
-			//Initializing rulerWidth
+			//Initializing statusBarHeight
 			using(Font f = new Font("Arial",14))
 			{
 				using(Graphics graphics = this.CreateGraphics())
@@ -45,16 +45,16 @@ namespace LayoutWorks
 					float fontSizeInPoints = f.SizeInPoints;
 					// Converts a 14 pt font to pixels and adds half. At 96 dpi that gives 1.5 × 14
 					// × 96 / 72 = 28 pixels for the status bar height.
-					rulerWidth = 1.5f * ((fontSizeInPoints * dpiy) / 72);
+					statusBarHeight = 1.5f * ((fontSizeInPoints * dpiy) / 72);
 				}
 			}
 
 			// The drawing plane fills the control above the status bar.
-			drawingPlaneSize = new Size(Width,  (int)(Height - rulerWidth));
+			drawingPlaneSize = new Size(Width,  (int)(Height - statusBarHeight));
 
-			// The rulers must be set up before the drawing plane, because that setup reads
+			// The status bar must be set up before the drawing plane, because that setup reads
 			// drawingPlaneSize.
-			SetupRulers();
+			SetupStatusBar();
 			SetupDrawingPlane();
 		}
 
@@ -120,28 +120,28 @@ namespace LayoutWorks
 				// inches = 6, shown as 2'-6"; x = -30 shows as -2'-6".
 				float feet = Math.Abs(x) / 12;
 				float inches = Math.Abs(x) % 12;
-				float fheet = Math.Abs(y) / 12;
-				float finches = Math.Abs(y) % 12;
+				float yFeet = Math.Abs(y) / 12;
+				float yInches = Math.Abs(y) % 12;
 				this.coordinatesLabel.Text = "Location: " + (x < 0 ? "-" : "")
 					+ Math.Floor(feet) + "'-" + Math.Floor(inches) + "\"" +
 					" ," + (y < 0 ? "-" : "")
-					+ Math.Floor(fheet) + "'-"
-					+ Math.Floor(finches) + "\"";
+					+ Math.Floor(yFeet) + "'-"
+					+ Math.Floor(yInches) + "\"";
 			}
 		}
 
-		private void SetupRulers()
+		private void SetupStatusBar()
 		{
 			bottomInfo = new Panel();
 			bottomInfo.BorderStyle = BorderStyle.Fixed3D;
-			bottomInfo.Location = new Point(0, Height - (int)rulerWidth);
-			bottomInfo.Size = new Size(Width, (int)rulerWidth);
+			bottomInfo.Location = new Point(0, Height - (int)statusBarHeight);
+			bottomInfo.Size = new Size(Width, (int)statusBarHeight);
 			this.Controls.Add(bottomInfo);
 
 			coordinatesLabel = new Label();
 			coordinatesLabel.Location = new Point(0, 0);
 			coordinatesLabel.TextAlign = ContentAlignment.MiddleLeft;
-			coordinatesLabel.Size = new Size((int)(rulerWidth * 5), bottomInfo.Height);
+			coordinatesLabel.Size = new Size((int)(statusBarHeight * 5), bottomInfo.Height);
 			bottomInfo.Controls.Add(coordinatesLabel);
 		}
 
@@ -149,11 +149,11 @@ namespace LayoutWorks
 		{
 			try
 			{
-				bottomInfo.Location = new Point(0, Height - (int)rulerWidth);
-				bottomInfo.Size = new Size(Width, (int)rulerWidth);
+				bottomInfo.Location = new Point(0, Height - (int)statusBarHeight);
+				bottomInfo.Size = new Size(Width, (int)statusBarHeight);
 				// Keeps drawingPlaneSize in step, since SetupDrawingPlane and the plane's size
 				// both depend on it.
-				drawingPlaneSize = new Size(Width, (int)(Height - rulerWidth));
+				drawingPlaneSize = new Size(Width, (int)(Height - statusBarHeight));
 				drawingPlane.Size = new Size(drawingPlaneSize.Width, drawingPlaneSize.Height);
 			}
 			catch
@@ -205,22 +205,22 @@ namespace LayoutWorks
 			drawingPlane.ShowArea();
 		}
 
-		public void ShowResultNumber(int i)
+		public void ShowResultNumber(int resultNumber)
 		{
-			drawingPlane.ShowResultNumber(i);
+			drawingPlane.ShowResultNumber(resultNumber);
 		}
 
-		public void SetTubeSpacing(int i)
+		public void SetTubeSpacing(int spacing)
 		{
-			drawingPlane.SetTubeSpacing(i);
+			drawingPlane.SetTubeSpacing(spacing);
 		}
 
 		/// <summary>
 		/// Any string other than Up, Left or Right falls back to Down.
 		/// </summary>
-		public void SetManifoldDirection(string s)
+		public void SetManifoldDirection(string direction)
 		{
-			switch(s)
+			switch(direction)
 			{
 				case "Up":
 					drawingPlane.SetManifoldDirection(DFS.Direction.Up);
