@@ -50,22 +50,22 @@ namespace StringParser
 					return DoOperation(LeftExpression.Value(), RightExpression.Value());
 			}
 
-			private double DoOperation(double expr1, double expr2)
+			private double DoOperation(double leftValue, double rightValue)
 			{
 				switch (operation)
 				{
 					case "+":
-						return expr1 + expr2;
+						return leftValue + rightValue;
 					case "-":
-						return expr1 - expr2;
+						return leftValue - rightValue;
 					case "*":
 					case "X":
 					case "x":
-						return expr1 * expr2;
+						return leftValue * rightValue;
 					case "/":
-						return expr1 / expr2;
+						return leftValue / rightValue;
 					case "^":
-						return Math.Pow(expr1, expr2);
+						return Math.Pow(leftValue, rightValue);
 					default:
 						// Unreachable from ParseArrayList, which sets only the listed operators.
 						return 0;
