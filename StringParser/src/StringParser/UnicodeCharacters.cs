@@ -5,7 +5,7 @@ namespace StringParser
 	/// </summary>
 	public abstract class UnicodeCharacters
 	{
-		public static string Superscript0 = "°";
+		public static string DegreeSign   = "°";
 		public static string Superscript2 = "²";
 		public static string Superscript3 = "³";
 		public static string MiddleDot	  = "·";

@@ -9,11 +9,11 @@ namespace StringParser
 	{
 		public static bool ValidateStringToDouble(string testString)
 		{
-			Regex numberInteger = new Regex(@"^[0-9]+(\.[0-9]+)?$");
+			Regex numberDecimal = new Regex(@"^[0-9]+(\.[0-9]+)?$");
 			// Accepts forms like ".5" that have no leading digit.
 			Regex numberZeroDecimal = new Regex(@"^\.[0-9]+$");
 
-			return (numberInteger.IsMatch(testString) || numberZeroDecimal.IsMatch(testString));
+			return (numberDecimal.IsMatch(testString) || numberZeroDecimal.IsMatch(testString));
 		}
 
 		public static bool ValidateStringToInt(string testString)
@@ -83,7 +83,7 @@ namespace StringParser
 				{
 					try
 					{
-						EquationParser.Parse(testString.Substring(1)).ToString();
+						EquationParser.Parse(testString.Substring(1));
 						return true;
 					}
 					catch
