@@ -46,21 +46,21 @@ namespace OldRadImport
 			{
 				return;
 			}
-			Module3.ConvertToNETProject();
+			RecordConversion.ConvertToNETProject();
 			
-			Module3.ConvertToNETMaterial();
+			RecordConversion.ConvertToNETMaterial();
 			
 			short tempForEndVar = module4.Rooms;
 			// Loops start at 1 because slot 0 holds the defaults record.
 			for (i = 1; i <= tempForEndVar; i++)
 			{
-				Module3.ConvertToNETRoom(ref i);
+				RecordConversion.ConvertToNETRoom(ref i);
 			}
 			
 			short tempForEndVar2 = module4.Zones;
 			for (i = 1; i <= tempForEndVar2; i++)
 			{
-				Module3.ConvertToNETZone(ref i);
+				RecordConversion.ConvertToNETZone(ref i);
 			}
 			
 			object tempRefParam3 = FilePath;
@@ -179,7 +179,7 @@ namespace OldRadImport
 				else
 				{
 					FileGetRecord(TempProject, ref module4.ProjPre25);
-					Module3.ProjPre25_to_25();
+					RecordConversion.ProjPre25_to_25();
 				}
 				
 				string FilePath20Ver = Header_Info.FileVer;
@@ -192,26 +192,26 @@ namespace OldRadImport
 				else if (Operators.CompareString(FilePath20Ver, "4.4", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.MaterialPreSubray802);
-					Module3.MaterialSubray_to_Subray802();
+					RecordConversion.MaterialSubray_to_Subray802();
 				}
 				else if (Operators.CompareString(FilePath20Ver, "4.3", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.MaterialPreSubray);
-					Module3.MaterialPreSubray_to_Subray();
+					RecordConversion.MaterialPreSubray_to_Subray();
 				}
 				else
 				{
 					if (Operators.CompareString(FilePath20Ver, "4.2", false) == 0)
 					{
 						FileGetRecord(TempProject, ref module4.MaterialPre25);
-						Module3.MaterialPre25_to_25();
+						RecordConversion.MaterialPre25_to_25();
 					}
 					else
 					{
 						if (Operators.CompareString(FilePath20Ver, "4.1", false) == 0)
 						{
 							FileGetRecord(TempProject, ref module4.Material20);
-							Module3.MatOptions20to25();
+							RecordConversion.MatOptions20to25();
 						}
 					}
 				}
@@ -244,11 +244,11 @@ namespace OldRadImport
 					{
 						FileGetRecord(TempProject, ref module4.ZonePre25[0]);
 						i = 0;
-						Module3.ZonePre25_to_25(ref i);
+						RecordConversion.ZonePre25_to_25(ref i);
 						FileGetRecord(TempProject, ref module4.RoomPre25[0]);
 						module4.RoomPre25[0].ExposedCeilingAreaFlag = 0;
 						i = 0;
-						Module3.RoomPre25_to_25(ref i);
+						RecordConversion.RoomPre25_to_25(ref i);
 					}
 				}
 				else
@@ -286,7 +286,7 @@ namespace OldRadImport
 							// A copy of the loop counter is passed, because the converter takes
 							// its index by ref.
 							TempIndex = i;
-							Module3.ZonePre25_to_25(ref TempIndex);
+							RecordConversion.ZonePre25_to_25(ref TempIndex);
 						}
 						
 						// Hose types of 14 and above move down by five, e.g. 14 becomes 9. This
@@ -340,7 +340,7 @@ namespace OldRadImport
 						{
 							FileGetRecord(TempProject, ref module4.RoomPre25[i]);
 							TempIndex = i;
-							Module3.RoomPre25_to_25(ref TempIndex);
+							RecordConversion.RoomPre25_to_25(ref TempIndex);
 						}
 					}
 				}

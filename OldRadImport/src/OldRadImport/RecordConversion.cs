@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace OldRadImport
 {
-    sealed class Module3
+    sealed class RecordConversion
     {
         /// <summary>
         /// This copies the current old project header into ProjNew. Fields that exist only in the
