@@ -21,7 +21,7 @@ namespace AlveVan.Tests
 		public void Dispose() { Directory.Delete(dir, true); }
 
 		// The file signature the old program wrote, as the converter names it.
-		static readonly string Signature = (string)typeof(ImportFunctions1).Assembly.GetType("OldRadImport.module4").GetField("WINRADSIG").GetValue(null);
+		static readonly string Signature = (string)typeof(ImportFunctions).Assembly.GetType("OldRadImport.module4").GetField("WINRADSIG").GetValue(null);
 
 		// An old project file as the old program wrote it with FilePut: header, zone and room
 		// counts, project, materials, database items, zones, rooms.
@@ -70,7 +70,7 @@ namespace AlveVan.Tests
 					}
 				};
 				timer.Start();
-				project = (S.ProjectOld_Type) new ImportFunctions1().ImportProject(path);
+				project = (S.ProjectOld_Type) new ImportFunctions().ImportProject(path);
 			}
 			return caption;
 		}
@@ -94,7 +94,7 @@ namespace AlveVan.Tests
 				S.ProjectOld_Type project;
 				Assert.Null(Import(path, out project));
 				Assert.Equal("Barn", project.Name);
-				ImportFunctions1 import = new ImportFunctions1();
+				ImportFunctions import = new ImportFunctions();
 				Assert.Equal(5, import.ImportMaterials(path).ManifoldType);
 				S.ZoneOld_Type zone = import.ImportZones(path)[1];
 				Assert.Equal("Z1", zone.Name);
@@ -122,7 +122,7 @@ namespace AlveVan.Tests
 			Assert.Equal("Shed", project.Name);
 			Assert.Equal("Q41", project.QuoteNumber);
 			Assert.Equal("", project.Designer);
-			ImportFunctions1 import = new ImportFunctions1();
+			ImportFunctions import = new ImportFunctions();
 			S.Material_ListOld_Type material = import.ImportMaterials(path);
 			Assert.Equal("IxmeNia List Prices", material.PriceListName);
 			Assert.Equal(2, material.Num11_2MixValves);
@@ -143,7 +143,7 @@ namespace AlveVan.Tests
 		// Runs the converter's exe on the file, as its user does.
 		static void RunConverter(string path)
 		{
-			string exe = typeof(ImportFunctions1).Assembly.Location;
+			string exe = typeof(ImportFunctions).Assembly.Location;
 			bool mono = Type.GetType("Mono.Runtime") != null;
 			ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + path);
 			start.UseShellExecute = false;

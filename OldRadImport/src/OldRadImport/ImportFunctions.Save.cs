@@ -5,14 +5,14 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace OldRadImport
 {
-	public partial class ImportFunctions1
+	public partial class ImportFunctions
 	{
 		
 		// The converter is started with the old file's path on its command line; Main reads it.
 		[STAThread]
 		static void Main(string[] args)
 		{
-			new ImportFunctions1().Main();
+			new ImportFunctions().Main();
 		}
 		
 		public short SaveProject(ref object FilePath)

@@ -6,7 +6,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace OldRadImport
 {
-	public partial class ImportFunctions1
+	public partial class ImportFunctions
 	{
 		
 		public string FilePath;
