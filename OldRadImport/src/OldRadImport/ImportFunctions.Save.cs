@@ -45,23 +45,20 @@ namespace OldRadImport
 				FileSystem.FilePut(TempProject, module4.MaterialNew, -1);
 				
 				FileSystem.FilePut(TempProject, module4.DBItems, -1);
-				short tempForEndVar = module4.DBItems;
-				for (i = 1; i <= tempForEndVar; i++)
+				for (i = 1; i <= module4.DBItems; i++)
 				{
 					FileSystem.FilePut(TempProject, (short) (Strings.Len(module4.DBItem[i - 1])), -1);
 					FileSystem.FilePut(TempProject, module4.DBItem[i - 1], -1, false);
 					FileSystem.FilePut(TempProject, module4.DBQty[i - 1], -1);
 				}
 				
-				short tempForEndVar2 = module4.Zones;
-				for (i = 1; i <= tempForEndVar2; i++)
+				for (i = 1; i <= module4.Zones; i++)
 				{
 					FileSystem.FilePut(TempProject, module4.ZoneNew[i], -1);
 					FileSystem.FilePut(TempProject, module4.ZoneNewInfo[i], -1);
 				}
 				
-				short tempForEndVar3 = module4.Rooms;
-				for (i = 1; i <= tempForEndVar3; i++)
+				for (i = 1; i <= module4.Rooms; i++)
 				{
 					FileSystem.FilePut(TempProject, module4.RoomNew[i], -1);
 					FileSystem.FilePut(TempProject, module4.RoomNewInfo[i], -1);

@@ -50,21 +50,19 @@ namespace OldRadImport
 			
 			RecordConversion.ConvertToNETMaterial();
 			
-			short tempForEndVar = module4.Rooms;
 			// Loops start at 1 because slot 0 holds the defaults record.
-			for (i = 1; i <= tempForEndVar; i++)
+			for (i = 1; i <= module4.Rooms; i++)
 			{
 				RecordConversion.ConvertToNETRoom(ref i);
 			}
 			
-			short tempForEndVar2 = module4.Zones;
-			for (i = 1; i <= tempForEndVar2; i++)
+			for (i = 1; i <= module4.Zones; i++)
 			{
 				RecordConversion.ConvertToNETZone(ref i);
 			}
 			
-			object tempRefParam3 = FilePath;
-			SaveProject(ref tempRefParam3);
+			object SavePath = FilePath;
+			SaveProject(ref SavePath);
 		}
 		
 		  public void Cmd_Line_Switches()
@@ -120,7 +118,7 @@ namespace OldRadImport
 				FileSystem.FileOpen(TempProject, FilePath, OpenMode.Binary, OpenAccess.Read, OpenShare.Default, -1);
 				// VB file positions start at 1, so this seeks to the first byte, where the header
 				// record begins.
-				FileSystem.Seek(TempProject, (long) (1));
+				FileSystem.Seek(TempProject, 1);
 				FileGetRecord(TempProject, ref Header_Info);
 				FileSystem.FileClose(TempProject);
 				
@@ -164,7 +162,7 @@ namespace OldRadImport
 				// count, room count, project, materials, database items, zones, rooms.
 				TempProject = (short) (FileSystem.FreeFile());
 				FileSystem.FileOpen(TempProject, FilePath, OpenMode.Binary, OpenAccess.Read, OpenShare.Default, -1);
-				FileSystem.Seek(TempProject, (long) (1));
+				FileSystem.Seek(TempProject, 1);
 				FileGetRecord(TempProject, ref Header_Info);
 				
 				FileSystem.FileGet(TempProject, ref module4.Zones, -1);
@@ -182,33 +180,32 @@ namespace OldRadImport
 					RecordConversion.ProjPre25_to_25();
 				}
 				
-				string FilePath20Ver = Header_Info.FileVer;
 				// The material record layout depends on the exact version. Each older layout is
 				// read into its own structure and then upgraded.
-				if (Operators.CompareString(FilePath20Ver, "4.5", false) == 0)
+				if (Operators.CompareString(Header_Info.FileVer, "4.5", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.Material);
 				}
-				else if (Operators.CompareString(FilePath20Ver, "4.4", false) == 0)
+				else if (Operators.CompareString(Header_Info.FileVer, "4.4", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.MaterialPreSubray802);
 					RecordConversion.MaterialSubray_to_Subray802();
 				}
-				else if (Operators.CompareString(FilePath20Ver, "4.3", false) == 0)
+				else if (Operators.CompareString(Header_Info.FileVer, "4.3", false) == 0)
 				{
 					FileGetRecord(TempProject, ref module4.MaterialPreSubray);
 					RecordConversion.MaterialPreSubray_to_Subray();
 				}
 				else
 				{
-					if (Operators.CompareString(FilePath20Ver, "4.2", false) == 0)
+					if (Operators.CompareString(Header_Info.FileVer, "4.2", false) == 0)
 					{
 						FileGetRecord(TempProject, ref module4.MaterialPre25);
 						RecordConversion.MaterialPre25_to_25();
 					}
 					else
 					{
-						if (Operators.CompareString(FilePath20Ver, "4.1", false) == 0)
+						if (Operators.CompareString(Header_Info.FileVer, "4.1", false) == 0)
 						{
 							FileGetRecord(TempProject, ref module4.Material20);
 							RecordConversion.MatOptions20to25();
@@ -253,8 +250,7 @@ namespace OldRadImport
 				}
 				else
 				{
-					short tempForEndVar = module4.DBItems;
-					for (i = 1; i <= tempForEndVar; i++)
+					for (i = 1; i <= module4.DBItems; i++)
 					{
 						// Calls DoEvents 100 times per item (TempDisp runs 2..101) to keep the
 						// window responsive.
@@ -272,8 +268,7 @@ namespace OldRadImport
 						FileSystem.FileGet(TempProject, ref module4.DBQty[i - 1], -1);
 					}
 					
-					short tempForEndVar2 = module4.Zones;
-					for (i = 1; i <= tempForEndVar2; i++)
+					for (i = 1; i <= module4.Zones; i++)
 					{
 						Application.DoEvents();
 						if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
@@ -328,8 +323,7 @@ namespace OldRadImport
 						
 					}
 					
-					short tempForEndVar3 = module4.Rooms;
-					for (i = 1; i <= tempForEndVar3; i++)
+					for (i = 1; i <= module4.Rooms; i++)
 					{
 						Application.DoEvents();
 						if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
