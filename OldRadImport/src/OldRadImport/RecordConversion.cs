@@ -541,8 +541,7 @@ namespace OldRadImport
                 case 4:
                     // For this build only zero versus nonzero matters. The exact fastener code is
                     // dropped here and cleared in the fastener switch below.
-                    short b = module4.Zone[i].TubeFastener;
-                    if (b != 0)
+                    if (module4.Zone[i].TubeFastener != 0)
                     {
                         module4.ZoneNew[i].ConstructionType = "Sandwich Over Slab";
                     }
@@ -552,8 +551,7 @@ namespace OldRadImport
                     }
                     break;
                 case 5:
-                    short c = module4.Zone[i].TubeFastener;
-                    if (c != 0)
+                    if (module4.Zone[i].TubeFastener != 0)
                     {
                         module4.ZoneNew[i].ConstructionType = "Sandwich Over Frame Floor";
                     }
