@@ -113,7 +113,7 @@ namespace AlveVan.Tests
 			S.ProjectOld_Type project;
 			Assert.Null(Import(Write45(), out project));
 			string path = WriteOld("v41.rad", "4.1",
-				new S.Pre25_Project_Type { Name = "Shed", QuotErrNumber = "Q41" },
+				new S.Pre25_Project_Type { Name = "Shed", QuoteNumber = "Q41" },
 				new S.Material_List_Type_v20 { PriceListName = "Lanvefen List Prices", Num1MixValves = 2, ShippingCost = 12.5m },
 				new S.Pre25_Zone_Type { Name = "Old", HoseType = 7, RoomPtr = 1, Rooms = 1 },
 				new S.Pre25_Room_Type { Name = "Hall", Zone = 1, Area = 80 });

@@ -477,11 +477,7 @@ namespace OldRadImport
             public string Notes;
             public short Class_Renamed;
             public string Number;
-            /// <summary>
-            /// This field has the same position and type as QuoteNumber in ProjectOld_Type and
-            /// Project_Type. Because the spelling differs, a copy by field name will not pair them.
-            /// </summary>
-            public string QuotErrNumber;
+            public string QuoteNumber;
             public string Customer;
             public string Address1;
             public string Address2;

@@ -1277,9 +1277,7 @@ namespace OldRadImport
             module4.Proj.Notes = module4.ProjPre25.Notes;
             module4.Proj.Class_Renamed = module4.ProjPre25.Class_Renamed;
             module4.Proj.Number = module4.ProjPre25.Number;
-            // The source field is spelled QuotErrNumber in the old layout; it holds the quote
-            // number.
-            module4.Proj.QuoteNumber = module4.ProjPre25.QuotErrNumber;
+            module4.Proj.QuoteNumber = module4.ProjPre25.QuoteNumber;
             module4.Proj.Customer = module4.ProjPre25.Customer;
             module4.Proj.Address1 = module4.ProjPre25.Address1;
             module4.Proj.Address2 = module4.ProjPre25.Address2;
