@@ -122,7 +122,7 @@ namespace OldRadImport
 				FileGetRecord(TempProject, ref Header_Info);
 				FileSystem.FileClose(TempProject);
 				
-				if (Operators.CompareString(Header_Info.Sig, "Radiant Works", false) != 0)
+				if (Operators.CompareString(Header_Info.Sig, module4.WINRADSIG, false) != 0)
 				{
 					//not BETA2_1 file check to see if old format
 					TempProject = (short) (FileSystem.FreeFile());
@@ -229,7 +229,7 @@ namespace OldRadImport
 				module4.DBItem = (string[]) Utils.CopyArray(module4.DBItem, new string[module4.DBItems + 1 + 1]);
 				module4.DBQty = (short[]) Utils.CopyArray(module4.DBQty, new short[module4.DBItems + 1 + 1]);
 				
-				if (Operators.ConditionalCompareObjectEqual(Old_Doc, "Project.def", false))
+				if (Operators.ConditionalCompareObjectEqual(Old_Doc, module4.PROJECT_DEF, false))
 				{
 					if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 					{

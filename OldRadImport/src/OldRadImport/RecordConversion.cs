@@ -391,7 +391,7 @@ namespace OldRadImport
             // as total area minus that mat area. Example: Area 200 and HeatWeaveArea 150 give
             // UnheatedFloorArea 50. The index goes through Room[i].Zone, so the room's zone must
             // already exist in Zone.
-            if (module4.Zone[module4.Room[i].Zone].HoseType == 13)
+            if (module4.Zone[module4.Room[i].Zone].HoseType == module4.HeatWeave)
                 module4.RoomNew[i].UnheatedFloorArea = module4.Room[i].Area - module4.Room[i].HeatWeaveArea;
             else
             {
@@ -400,7 +400,7 @@ namespace OldRadImport
             // This uses the same HoseType 13 test as the unheated area above, so the two areas
             // stay consistent. For mat zones HeatedFloorArea plus UnheatedFloorArea always equals
             // Area. For other zones both values are copied unchanged.
-            if (module4.Zone[module4.Room[i].Zone].HoseType == 13)
+            if (module4.Zone[module4.Room[i].Zone].HoseType == module4.HeatWeave)
                 module4.RoomNew[i].HeatedFloorArea = module4.Room[i].HeatWeaveArea;
             else
             {
