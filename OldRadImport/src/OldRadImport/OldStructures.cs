@@ -64,7 +64,7 @@ namespace OldRadImport
             public short Num11_4MixValves;
             /// <summary>
             /// This field holds whole numbers only, where the PreSubray layouts hold decimal. An
-            /// explicit decimal-to-long cast truncates toward zero, so 12.50m becomes 12.
+            /// older value is rounded by Convert.ToInt64, halves to even, so 12.50m becomes 12.
             /// </summary>
             public long ShippingCost; // *
             public float Taxes; // *
@@ -135,15 +135,14 @@ namespace OldRadImport
         public struct Material_List_Type
         {
             /// <summary>
-            /// The old layouts hold this as float. An explicit cast to short truncates toward zero,
-            /// so 2.7f becomes 2. A float outside -32,768 to 32,767 has no defined short result in
-            /// unchecked code.
+            /// The old layouts hold this as float. It is rounded to a whole number, halves to even,
+            /// so 2.7f becomes 3 and 2.5f becomes 2. A float outside -32,768 to 32,767 throws
+            /// OverflowException.
             /// </summary>
             public short AirThermostat;
             /// <summary>
-            /// The old layouts store this as a string. C# has no cast from string to bool, and
-            /// bool.Parse accepts only "True" or "False" in any letter case. It throws on any other
-            /// text and on null.
+            /// The old layouts store this as a string. Only the exact string "1" gives true; any
+            /// other text, "" and null give false.
             /// </summary>
             public bool Autofill; // Different type
             public short BalanceOption;
@@ -157,8 +156,8 @@ namespace OldRadImport
             public short CChannelCovers15;
             public short CChannelCovers18;
             /// <summary>
-            /// The old layouts hold a short here. Its ToString gives only the digits, so 3 becomes
-            /// "3".
+            /// The old layouts hold a short code here, which the conversion turns into the clamp's
+            /// name. A code with no name leaves this unset.
             /// </summary>
             public string ClampTypes; // Different type
             /// <summary>
@@ -177,7 +176,7 @@ namespace OldRadImport
             public string EPEXCazzBrassTransition;
             public short EPEXCustomCutM12;
             /// <summary>
-            /// The old layouts hold this as float, so the same truncation applies as for
+            /// The old layouts hold this as float, so the same rounding applies as for
             /// AirThermostat.
             /// </summary>
             public short FloorSensor;
@@ -207,13 +206,13 @@ namespace OldRadImport
             public short InstallationKits;
             public bool ManifoldBox; // Different type
             /// <summary>
-            /// The old layouts hold a short here, so the same short-to-string rule applies as for
-            /// ClampTypes.
+            /// The old layouts hold a short code here, which the conversion turns into the
+            /// manifold's name, as for ClampTypes.
             /// </summary>
             public string ManifoldType; // Different type
             public short ManifoldUnions;
             /// <summary>
-            /// The old layouts hold this as float, so the same truncation applies as for
+            /// The old layouts hold this as float, so the same rounding applies as for
             /// AirThermostat.
             /// </summary>
             public short MirrorDefogger;
@@ -250,8 +249,8 @@ namespace OldRadImport
             public bool QuoteCCovers; // Different type
             public short QuoteGoodFor;
             /// <summary>
-            /// The old layouts store this as a string, so the same parsing rule applies as for
-            /// Autofill.
+            /// The old layouts store this as a string, read as for Autofill but inverted: "1" gives
+            /// false and anything else true.
             /// </summary>
             public bool QuoteHydroControls; // Different type
             /// <summary>
@@ -268,8 +267,8 @@ namespace OldRadImport
             public bool RingMasterTool; // Different type
             /// <summary>
             /// A float keeps about seven significant digits. A long from Material_ListOld_Type can
-            /// round: 16,777,217 becomes 16,777,216. A decimal from the other old layouts can shift
-            /// too: 12345.67m becomes 12345.669921875f.
+            /// round: 16,777,217 becomes 16,777,216. A decimal from the other old layouts is first
+            /// rounded to a whole number in Material_ListOld_Type.ShippingCost.
             /// </summary>
             public float ShippingCost; // Different type
             public short Sleepers15;
@@ -1052,8 +1051,8 @@ namespace OldRadImport
             public short Zone;
             public short Next_Room;
             /// <summary>
-            /// The old room layouts hold a short here. Convert.ToBoolean turns any nonzero value
-            /// into true.
+            /// The old room layouts hold a short here. The conversion sets it to true for every
+            /// room, whatever the old value.
             /// </summary>
             public bool Report;
             public float IndoorDesignTemp;
