@@ -430,7 +430,6 @@ namespace AlveVan
 		public Panel LeftPanel;
 		public Panel RightPanel;
 		private Point oldPoint;
-		private Boolean flag;
 		public int smallestSize;
 
 		public VerticalLockedSplitter(Panel leftPanel, Panel rightPanel) {
@@ -499,13 +498,13 @@ namespace AlveVan
         public int smallestSize;
         public int splitterNumber;
 
-        public HorizontalLockedSplitter(int num, Panel topPanel, Panel bottomPanel) {
+        public HorizontalLockedSplitter(int splitterNumber, Panel topPanel, Panel bottomPanel) {
             this.TopPanel = topPanel;
             this.BottomPanel = bottomPanel;
             this.Location = new Point(0, 0);
             this.Size = new Size(100, 100);
             smallestSize = 0;
-            this.splitterNumber = num;
+            this.splitterNumber = splitterNumber;
 
             this.MouseEnter += new EventHandler(HorizontalLockedSplitter_MouseEnter);
             this.MouseLeave += new EventHandler(HorizontalLockedSplitter_MouseLeave);
