@@ -19,7 +19,7 @@ namespace AlveVan
         public CreateNewZone_Dialog()
         {
             this.InitializeComponent();
-            this.PopulateApplicationComboBox();
+            this.PopulateAllLists();
             ((Zone)(DataContext)).ZoneName = Globals.GetNextValidZoneName(Globals.CurrentProject);
             GoToStartLocation();
         }
@@ -30,7 +30,7 @@ namespace AlveVan
         /// string and the converters map descriptions to enum values. The filtered lists get views
         /// of their own, so the filters leave the lists' shared views to the other controls.
         /// </summary>
-        private void PopulateApplicationComboBox()
+        private void PopulateAllLists()
         {
             ProductType_ComboBox.ItemsSource = new ListCollectionView(Globals.AvailableProducts);
             ZoneConstruction_ComboBox.ItemsSource = new ListCollectionView(Globals.AvailableConstructions);
@@ -141,7 +141,7 @@ namespace AlveVan
         }
     }
 
-    public class ConvertConstructionDescriptionToApplication : System.Windows.Data.IValueConverter
+    public class ConvertConstructionDescriptionToConstruction : System.Windows.Data.IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

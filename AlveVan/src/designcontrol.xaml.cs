@@ -86,19 +86,19 @@ namespace AlveVan
 
         private void RemoveConstructionBindings()
         {
-            DependencyProperty SelectedProduct_Property = ComboBox.SelectedValueProperty;
-            BindingOperations.ClearBinding(ZoneConstruction_ComboBox, SelectedProduct_Property);        
+            DependencyProperty SelectedConstruction_Property = ComboBox.SelectedValueProperty;
+            BindingOperations.ClearBinding(ZoneConstruction_ComboBox, SelectedConstruction_Property);        
         }
 
         private void SetConstructionBindings()
         {
-            DependencyProperty SelectedProduct_DependencyProperty = ComboBox.SelectedValueProperty;
+            DependencyProperty SelectedConstruction_DependencyProperty = ComboBox.SelectedValueProperty;
             // Rebuilt in code with the same path, mode and converter as the XAML binding, so the
             // two must be kept in step.
             System.Windows.Data.Binding SelectedValue = new Binding("ConstructionType");
             SelectedValue.Mode = BindingMode.TwoWay;
-            SelectedValue.Converter = new ConvertConstructionDescriptionToApplication();
-            BindingOperations.SetBinding(ZoneConstruction_ComboBox, SelectedProduct_DependencyProperty, SelectedValue);        
+            SelectedValue.Converter = new ConvertConstructionDescriptionToConstruction();
+            BindingOperations.SetBinding(ZoneConstruction_ComboBox, SelectedConstruction_DependencyProperty, SelectedValue);        
         }
 
         private void RemoveProductBindings()
