@@ -2530,23 +2530,23 @@ namespace AlveVan
 			string labelCapacityValue = string.Format("{0:N0}",Math.Round(capacity,0));
 			// The "Panel Load" figure comes from the zone's boiler load, not from the summed room
 			// capacity shown as "Radiant Capacity".
-			string labelCapacityValue2 = string.Format("{0:N0}",Math.Round(Globals.CalculateBoilerLoadForZone(Globals.CurrentSelectedZone),0));
+			string labelPanelLoadValue = string.Format("{0:N0}",Math.Round(Globals.CalculateBoilerLoadForZone(Globals.CurrentSelectedZone),0));
 			double totalLoadBaseUnits = Math.Round(totalLoad,0);
-			double capacity2BaseUnits = Math.Round(Globals.CalculateBoilerLoadForZone(Globals.CurrentSelectedZone),0);
+			double panelLoadBaseUnits = Math.Round(Globals.CalculateBoilerLoadForZone(Globals.CurrentSelectedZone),0);
 			// With no digit count this rounds to a whole number, and a midpoint goes to the even
 			// neighbour: 2.5 gives 2 and 3.5 gives 4.
 			backLoad = Math.Round(backLoad, MidpointRounding.ToEven);
 			double capacityBaseUnits = Math.Round(capacity,0);
 			
 			lblDashboardTotalLoadValue.Text = labelTotalLoadValue;
-			lblDashboardPanelLoadValue.Text = labelCapacityValue2;
+			lblDashboardPanelLoadValue.Text = labelPanelLoadValue;
 			lblDashboardRadiantCapacityValue.Text = labelCapacityValue;
 			lblDashboardFluidTempValue.Text = Globals.CurrentSelectedZone.SupplyFluidTemp.ToString();
 			lblDashboardZoneName.Text = Globals.CurrentSelectedZone.ZoneName;
 			
 
 			
-			zoneInterfaceControl1.RefreshZoneCalculations(totalLoadBaseUnits, backLoad, capacity2BaseUnits, capacityBaseUnits);
+			zoneInterfaceControl1.RefreshZoneCalculations(totalLoadBaseUnits, backLoad, panelLoadBaseUnits, capacityBaseUnits);
 			roomInterfaceControl1.RefreshRoomCalculations();
 		}
 
