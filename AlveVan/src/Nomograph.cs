@@ -198,7 +198,6 @@ namespace AlveVan
 		{
 			// Trial tube spacings are written to this clone, never to targetRoom.
 			RadiantWorksObjects.Room tempRoom = (RadiantWorksObjects.Room) targetRoom.Clone();
-			double userSpacing = tempRoom.TubeSpacing;
 			double tempSlope = 0;
 
 			// Same values as the tick steps used below (10 for fluid temperature, 10 for flux).
@@ -340,7 +339,6 @@ namespace AlveVan
 		private void SetMovieLabels_Metric ()
 		{
 			RadiantWorksObjects.Room tempRoom = (RadiantWorksObjects.Room) targetRoom.Clone();
-			double userSpacing = tempRoom.TubeSpacing;
 			double tempSlope = 0;
 			double dFluidTemp = 0;
 
@@ -479,10 +477,10 @@ namespace AlveVan
 			this.axShockwaveFlash1.SetVariable("DesignTempLabel", "Required Output");
 
 			//*** Comfort Line set in Watts & F
-			RadiantWorksObjects.Room tempRoom2 = (RadiantWorksObjects.Room) targetRoom.Clone();
+			RadiantWorksObjects.Room englishRoom = (RadiantWorksObjects.Room) targetRoom.Clone();
 			// Only this clone is converted to English. Every comfort, back-loss and
-			// floor-temperature call below uses tempRoom2 for that reason.
-			tempRoom2.ConvertToEnglish();
+			// floor-temperature call below uses englishRoom for that reason.
+			englishRoom.ConvertToEnglish();
 			// ProjectUnits is set to English and stays so until the last lines of this method; of
 			// the project values only the project information (the outdoor design temperature the
 			// back loss reads) is converted with it. The calls below run under that setting.
@@ -490,7 +488,7 @@ namespace AlveVan
 			Globals.CurrentProject.ProjectInfo.ConvertToEnglish();
 			this.axShockwaveFlash1.SetVariable("userSpacingX", "5");
 			this.axShockwaveFlash1.SetVariable("userSpacingY", "20");
-			double comfortIntensity =  Globals.CalculateIntensity_GivenPanelTemp(tempRoom2, tempRoom2.MaxFloorSurfaceTemp);
+			double comfortIntensity =  Globals.CalculateIntensity_GivenPanelTemp(englishRoom, englishRoom.MaxFloorSurfaceTemp);
 			this.axShockwaveFlash1.SetVariable("comfortLinePosition", Conversions.BTU_per_Hour_SqFt_to_Watts_per_SqMeter(comfortIntensity).ToString());
 			// The label uses targetRoom's metric value with an explicit Metric unit, because
 			// ProjectUnits reads English at this point.
@@ -506,13 +504,13 @@ namespace AlveVan
 			//*** Set the BackEdge Heat Loss Labels in BTU/Hr/Sq Ft
 			for (int i = 0 ; i <= 20 ; i++)
 			{
-				// Tick temperatures are in C and tempRoom2 is in English units, so each one is
+				// Tick temperatures are in C and englishRoom is in English units, so each one is
 				// converted to F first. The loss is rounded to 0.1 in BTU and then to a whole
 				// number in W/m².
 				double tempFluidTemp = Conversions.C_to_F(targetRoom.IndoorDesignTemp + (i+1)*5);
-				double tempBTU = Globals.CalculateProvidedHeatIntensity_GivenWaterTemp(tempRoom2, tempFluidTemp);
-				double tempSurfaceTemp = Globals.CalculateSurfaceTemp_GivenPanelBTU(tempRoom2, tempBTU);
-				double tempBackLoss = System.Math.Round(Globals.CalculateBackLoss_GivenPanelTemp(tempRoom2, tempSurfaceTemp),1);
+				double tempBTU = Globals.CalculateProvidedHeatIntensity_GivenWaterTemp(englishRoom, tempFluidTemp);
+				double tempSurfaceTemp = Globals.CalculateSurfaceTemp_GivenPanelBTU(englishRoom, tempBTU);
+				double tempBackLoss = System.Math.Round(Globals.CalculateBackLoss_GivenPanelTemp(englishRoom, tempSurfaceTemp),1);
 				this.axShockwaveFlash1.SetVariable("backEdgeLossLabel" + i, System.Math.Round(Conversions.BTU_per_Hour_SqFt_to_Watts_per_SqMeter(tempBackLoss),0).ToString());
 			}
 
@@ -522,7 +520,7 @@ namespace AlveVan
 				// Flux ticks are 20 to 220 W/m². Each is converted to BTU/h per sq ft for the
 				// calculation, and the surface temperature is then converted from F to C, rounded
 				// to 0.1.
-				double tempSurfaceTemp = System.Math.Round(Globals.CalculateSurfaceTemp_GivenPanelBTU(tempRoom2, (i+1)*Conversions.Watts_per_SqMeter_to_BTU_per_Hour_SqFt(20)),1);
+				double tempSurfaceTemp = System.Math.Round(Globals.CalculateSurfaceTemp_GivenPanelBTU(englishRoom, (i+1)*Conversions.Watts_per_SqMeter_to_BTU_per_Hour_SqFt(20)),1);
 				tempSurfaceTemp = System.Math.Round(Conversions.F_to_C(tempSurfaceTemp),1);
 				this.axShockwaveFlash1.SetVariable("floorTemp" + i, tempSurfaceTemp.ToString());
 				this.axShockwaveFlash1.SetVariable("flux" + i, Convert.ToString((i+1)*20));
