@@ -736,7 +736,7 @@ namespace AlveVan
             {
                 // The value is parsed here only as a check. SetVariables parses it again and
                 // stores it.
-                double val = Convert.ToDouble(txtBoilerVolume.Text);
+                Convert.ToDouble(txtBoilerVolume.Text);
             }
             catch
             {
