@@ -21,7 +21,7 @@ namespace AlveVan.Tests
 		public void Dispose() { Directory.Delete(dir, true); }
 
 		// The file signature the old program wrote, as the converter names it.
-		static readonly string Signature = (string)typeof(ImportFunctions).Assembly.GetType("OldRadImport.module4").GetField("WINRADSIG").GetValue(null);
+		static readonly string Signature = (string)typeof(ImportFunctions).Assembly.GetType("OldRadImport.ImportGlobals").GetField("WINRADSIG").GetValue(null);
 
 		// An old project file as the old program wrote it with FilePut: header, zone and room
 		// counts, project, materials, database items, zones, rooms.

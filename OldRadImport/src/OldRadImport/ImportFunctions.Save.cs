@@ -26,9 +26,9 @@ namespace OldRadImport
 			try
 			{
 				// The header carries the program's signature, file version and program version.
-				Header_Info.Sig = module4.WINRADSIG;
-				Header_Info.FileVer = module4.RADFILEVER;
-				Header_Info.WINRADVER = module4.WINRADVER;
+				Header_Info.Sig = ImportGlobals.WINRADSIG;
+				Header_Info.FileVer = ImportGlobals.RADFILEVER;
+				Header_Info.WINRADVER = ImportGlobals.WINRADVER;
 				
 				// Binary mode writes over a file without shortening it, so the old file goes first.
 				File.Delete(Conversions.ToString(FilePath));
@@ -38,30 +38,30 @@ namespace OldRadImport
 				// The records go in the order OpenProject reads them: header, zone count, room
 				// count, project, materials, database items, zones, rooms.
 				FileSystem.FilePut(TempProject, Header_Info, -1);
-				FileSystem.FilePut(TempProject, module4.Zones, -1);
-				FileSystem.FilePut(TempProject, module4.Rooms, -1);
-				FileSystem.FilePut(TempProject, module4.ProjNew, -1);
-				FileSystem.FilePut(TempProject, module4.ProjNewInfo, -1);
-				FileSystem.FilePut(TempProject, module4.MaterialNew, -1);
+				FileSystem.FilePut(TempProject, ImportGlobals.Zones, -1);
+				FileSystem.FilePut(TempProject, ImportGlobals.Rooms, -1);
+				FileSystem.FilePut(TempProject, ImportGlobals.ProjNew, -1);
+				FileSystem.FilePut(TempProject, ImportGlobals.ProjNewInfo, -1);
+				FileSystem.FilePut(TempProject, ImportGlobals.MaterialNew, -1);
 				
-				FileSystem.FilePut(TempProject, module4.DBItems, -1);
-				for (i = 1; i <= module4.DBItems; i++)
+				FileSystem.FilePut(TempProject, ImportGlobals.DBItems, -1);
+				for (i = 1; i <= ImportGlobals.DBItems; i++)
 				{
-					FileSystem.FilePut(TempProject, (short) (Strings.Len(module4.DBItem[i - 1])), -1);
-					FileSystem.FilePut(TempProject, module4.DBItem[i - 1], -1, false);
-					FileSystem.FilePut(TempProject, module4.DBQty[i - 1], -1);
+					FileSystem.FilePut(TempProject, (short) (Strings.Len(ImportGlobals.DBItem[i - 1])), -1);
+					FileSystem.FilePut(TempProject, ImportGlobals.DBItem[i - 1], -1, false);
+					FileSystem.FilePut(TempProject, ImportGlobals.DBQty[i - 1], -1);
 				}
 				
-				for (i = 1; i <= module4.Zones; i++)
+				for (i = 1; i <= ImportGlobals.Zones; i++)
 				{
-					FileSystem.FilePut(TempProject, module4.ZoneNew[i], -1);
-					FileSystem.FilePut(TempProject, module4.ZoneNewInfo[i], -1);
+					FileSystem.FilePut(TempProject, ImportGlobals.ZoneNew[i], -1);
+					FileSystem.FilePut(TempProject, ImportGlobals.ZoneNewInfo[i], -1);
 				}
 				
-				for (i = 1; i <= module4.Rooms; i++)
+				for (i = 1; i <= ImportGlobals.Rooms; i++)
 				{
-					FileSystem.FilePut(TempProject, module4.RoomNew[i], -1);
-					FileSystem.FilePut(TempProject, module4.RoomNewInfo[i], -1);
+					FileSystem.FilePut(TempProject, ImportGlobals.RoomNew[i], -1);
+					FileSystem.FilePut(TempProject, ImportGlobals.RoomNewInfo[i], -1);
 				}
 				
 				FileSystem.FileClose(TempProject);

@@ -17,22 +17,22 @@ namespace OldRadImport
 			
 			// ImportZones, ImportRooms and ImportMaterials ignore their path and return what the
 			// last OpenProject loaded, so call this first.
-			return module4.Proj;
+			return ImportGlobals.Proj;
 		}
 		
 		  public OldStructures.ZoneOld_Type[] ImportZones(string filePath)
 		{
-			return module4.Zone;
+			return ImportGlobals.Zone;
 		}
 		
 		  public OldStructures.RoomOld_Type[] ImportRooms(string filePath)
 		{
-			return module4.Room;
+			return ImportGlobals.Room;
 		}
 		
 		  public OldStructures.Material_ListOld_Type ImportMaterials(string filePath)
 		{
-			return module4.Material;
+			return ImportGlobals.Material;
 		}
 		
 		public void Main()
@@ -51,12 +51,12 @@ namespace OldRadImport
 			RecordConversion.ConvertToNETMaterial();
 			
 			// Loops start at 1 because slot 0 holds the defaults record.
-			for (i = 1; i <= module4.Rooms; i++)
+			for (i = 1; i <= ImportGlobals.Rooms; i++)
 			{
 				RecordConversion.ConvertToNETRoom(ref i);
 			}
 			
-			for (i = 1; i <= module4.Zones; i++)
+			for (i = 1; i <= ImportGlobals.Zones; i++)
 			{
 				RecordConversion.ConvertToNETZone(ref i);
 			}
@@ -100,7 +100,7 @@ namespace OldRadImport
 			short i;
 			OldStructures.FileHeader_Type Header_Info = default(OldStructures.FileHeader_Type);
 			
-			module4.Proj.FailedToOpen = "false";
+			ImportGlobals.Proj.FailedToOpen = "false";
 			ProjectData.ClearProjectError();
 			try
 			{
@@ -122,7 +122,7 @@ namespace OldRadImport
 				FileGetRecord(TempProject, ref Header_Info);
 				FileSystem.FileClose(TempProject);
 				
-				if (Operators.CompareString(Header_Info.Sig, module4.WINRADSIG, false) != 0)
+				if (Operators.CompareString(Header_Info.Sig, ImportGlobals.WINRADSIG, false) != 0)
 				{
 					//not BETA2_1 file check to see if old format
 					TempProject = (short) (FileSystem.FreeFile());
@@ -131,18 +131,18 @@ namespace OldRadImport
 					FileSystem.FileClose(TempProject);
 					if (Operators.CompareString(Def_Project, "[PROJECT]", false) == 0)
 					{
-						if (!module4.FromSearch)
+						if (!ImportGlobals.FromSearch)
 						{
 							// Confirm is null here, and converting it gives 0, which is OkOnly.
 							Interaction.MsgBox("This is a Radiant Works 1.5 file.  Radiant Works 1.5 file cannot be converted.", (MsgBoxStyle) (Conversions.ToInteger(Confirm)), "Radiant Works File Conversion");
-							module4.Proj.FailedToOpen = "true";
+							ImportGlobals.Proj.FailedToOpen = "true";
 							return returnValue;
 						}
 					}
 					else
 					{
 						Interaction.MsgBox(FilePath + " is not a valid Radiant Works 2.1 file", MsgBoxStyle.OkOnly);
-						module4.Proj.FailedToOpen = "true";
+						ImportGlobals.Proj.FailedToOpen = "true";
 						return returnValue;
 					}
 				}
@@ -153,7 +153,7 @@ namespace OldRadImport
 				if (Operators.CompareString(Header_Info.FileVer, "4.1", false) < 0 | Operators.CompareString(Header_Info.FileVer, "4.5", false) > 0)
 				{
 					Interaction.MsgBox("Unable to open " + FilePath + "\r" + "BETA 2.1 file version : " + Header_Info.FileVer, MsgBoxStyle.OkOnly);
-					module4.Proj.FailedToOpen = "true";
+					ImportGlobals.Proj.FailedToOpen = "true";
 					return returnValue;
 				}
 				
@@ -165,18 +165,18 @@ namespace OldRadImport
 				FileSystem.Seek(TempProject, 1);
 				FileGetRecord(TempProject, ref Header_Info);
 				
-				FileSystem.FileGet(TempProject, ref module4.Zones, -1);
-				FileSystem.FileGet(TempProject, ref module4.Rooms, -1);
+				FileSystem.FileGet(TempProject, ref ImportGlobals.Zones, -1);
+				FileSystem.FileGet(TempProject, ref ImportGlobals.Rooms, -1);
 				
 				// From 4.3 on, the project record is already in the current layout. Older files
 				// are read into the pre-2.5 layout and upgraded.
 				if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 				{
-					FileGetRecord(TempProject, ref module4.Proj);
+					FileGetRecord(TempProject, ref ImportGlobals.Proj);
 				}
 				else
 				{
-					FileGetRecord(TempProject, ref module4.ProjPre25);
+					FileGetRecord(TempProject, ref ImportGlobals.ProjPre25);
 					RecordConversion.ProjPre25_to_25();
 				}
 				
@@ -184,73 +184,73 @@ namespace OldRadImport
 				// read into its own structure and then upgraded.
 				if (Operators.CompareString(Header_Info.FileVer, "4.5", false) == 0)
 				{
-					FileGetRecord(TempProject, ref module4.Material);
+					FileGetRecord(TempProject, ref ImportGlobals.Material);
 				}
 				else if (Operators.CompareString(Header_Info.FileVer, "4.4", false) == 0)
 				{
-					FileGetRecord(TempProject, ref module4.MaterialPreSubray802);
+					FileGetRecord(TempProject, ref ImportGlobals.MaterialPreSubray802);
 					RecordConversion.MaterialSubray_to_Subray802();
 				}
 				else if (Operators.CompareString(Header_Info.FileVer, "4.3", false) == 0)
 				{
-					FileGetRecord(TempProject, ref module4.MaterialPreSubray);
+					FileGetRecord(TempProject, ref ImportGlobals.MaterialPreSubray);
 					RecordConversion.MaterialPreSubray_to_Subray();
 				}
 				else
 				{
 					if (Operators.CompareString(Header_Info.FileVer, "4.2", false) == 0)
 					{
-						FileGetRecord(TempProject, ref module4.MaterialPre25);
+						FileGetRecord(TempProject, ref ImportGlobals.MaterialPre25);
 						RecordConversion.MaterialPre25_to_25();
 					}
 					else
 					{
 						if (Operators.CompareString(Header_Info.FileVer, "4.1", false) == 0)
 						{
-							FileGetRecord(TempProject, ref module4.Material20);
+							FileGetRecord(TempProject, ref ImportGlobals.Material20);
 							RecordConversion.MatOptions20to25();
 						}
 					}
 				}
 				
-				FileSystem.FileGet(TempProject, ref module4.DBItems, -1);
+				FileSystem.FileGet(TempProject, ref ImportGlobals.DBItems, -1);
 				// Each array gets count + 1 slots: slot 0 holds the defaults record and items use
 				// 1..count. CopyArray keeps any existing contents while resizing.
-				module4.Zone = (OldStructures.ZoneOld_Type[]) Utils.CopyArray(module4.Zone, new OldStructures.ZoneOld_Type[module4.Zones + 1]);
-				module4.ZoneNew = (OldStructures.Zone_Type[]) Utils.CopyArray(module4.ZoneNew, new OldStructures.Zone_Type[module4.Zones + 1]);
-				module4.ZoneNewInfo = (OldStructures.NewZoneInfo_Type[]) Utils.CopyArray(module4.ZoneNewInfo, new OldStructures.NewZoneInfo_Type[module4.Zones + 1]);
-				module4.ZonePre25 = (OldStructures.Pre25_Zone_Type[]) Utils.CopyArray(module4.ZonePre25, new OldStructures.Pre25_Zone_Type[module4.Zones + 1]);
-				module4.Room = (OldStructures.RoomOld_Type[]) Utils.CopyArray(module4.Room, new OldStructures.RoomOld_Type[module4.Rooms + 1]);
-				module4.RoomNew = (OldStructures.Room_Type[]) Utils.CopyArray(module4.RoomNew, new OldStructures.Room_Type[module4.Rooms + 1]);
-				module4.RoomNewInfo = (OldStructures.NewRoom_Type[]) Utils.CopyArray(module4.RoomNewInfo, new OldStructures.NewRoom_Type[module4.Rooms + 1]);
-				module4.RoomPre25 = (OldStructures.Pre25_Room_Type[]) Utils.CopyArray(module4.RoomPre25, new OldStructures.Pre25_Room_Type[module4.Rooms + 1]);
+				ImportGlobals.Zone = (OldStructures.ZoneOld_Type[]) Utils.CopyArray(ImportGlobals.Zone, new OldStructures.ZoneOld_Type[ImportGlobals.Zones + 1]);
+				ImportGlobals.ZoneNew = (OldStructures.Zone_Type[]) Utils.CopyArray(ImportGlobals.ZoneNew, new OldStructures.Zone_Type[ImportGlobals.Zones + 1]);
+				ImportGlobals.ZoneNewInfo = (OldStructures.NewZoneInfo_Type[]) Utils.CopyArray(ImportGlobals.ZoneNewInfo, new OldStructures.NewZoneInfo_Type[ImportGlobals.Zones + 1]);
+				ImportGlobals.ZonePre25 = (OldStructures.Pre25_Zone_Type[]) Utils.CopyArray(ImportGlobals.ZonePre25, new OldStructures.Pre25_Zone_Type[ImportGlobals.Zones + 1]);
+				ImportGlobals.Room = (OldStructures.RoomOld_Type[]) Utils.CopyArray(ImportGlobals.Room, new OldStructures.RoomOld_Type[ImportGlobals.Rooms + 1]);
+				ImportGlobals.RoomNew = (OldStructures.Room_Type[]) Utils.CopyArray(ImportGlobals.RoomNew, new OldStructures.Room_Type[ImportGlobals.Rooms + 1]);
+				ImportGlobals.RoomNewInfo = (OldStructures.NewRoom_Type[]) Utils.CopyArray(ImportGlobals.RoomNewInfo, new OldStructures.NewRoom_Type[ImportGlobals.Rooms + 1]);
+				ImportGlobals.RoomPre25 = (OldStructures.Pre25_Room_Type[]) Utils.CopyArray(ImportGlobals.RoomPre25, new OldStructures.Pre25_Room_Type[ImportGlobals.Rooms + 1]);
 				// Database items are stored at i - 1, so only slots 0..DBItems-1 are filled out of
 				// DBItems + 2.
-				module4.DBItem = (string[]) Utils.CopyArray(module4.DBItem, new string[module4.DBItems + 1 + 1]);
-				module4.DBQty = (short[]) Utils.CopyArray(module4.DBQty, new short[module4.DBItems + 1 + 1]);
+				ImportGlobals.DBItem = (string[]) Utils.CopyArray(ImportGlobals.DBItem, new string[ImportGlobals.DBItems + 1 + 1]);
+				ImportGlobals.DBQty = (short[]) Utils.CopyArray(ImportGlobals.DBQty, new short[ImportGlobals.DBItems + 1 + 1]);
 				
-				if (Operators.ConditionalCompareObjectEqual(Old_Doc, module4.PROJECT_DEF, false))
+				if (Operators.ConditionalCompareObjectEqual(Old_Doc, ImportGlobals.PROJECT_DEF, false))
 				{
 					if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 					{
-						FileGetRecord(TempProject, ref module4.Zone[0]);
-						FileGetRecord(TempProject, ref module4.Room[0]);
-						module4.Room[0].ExposedCeilingAreaFlag = 0;
+						FileGetRecord(TempProject, ref ImportGlobals.Zone[0]);
+						FileGetRecord(TempProject, ref ImportGlobals.Room[0]);
+						ImportGlobals.Room[0].ExposedCeilingAreaFlag = 0;
 					}
 					else
 					{
-						FileGetRecord(TempProject, ref module4.ZonePre25[0]);
+						FileGetRecord(TempProject, ref ImportGlobals.ZonePre25[0]);
 						i = 0;
 						RecordConversion.ZonePre25_to_25(ref i);
-						FileGetRecord(TempProject, ref module4.RoomPre25[0]);
-						module4.RoomPre25[0].ExposedCeilingAreaFlag = 0;
+						FileGetRecord(TempProject, ref ImportGlobals.RoomPre25[0]);
+						ImportGlobals.RoomPre25[0].ExposedCeilingAreaFlag = 0;
 						i = 0;
 						RecordConversion.RoomPre25_to_25(ref i);
 					}
 				}
 				else
 				{
-					for (i = 1; i <= module4.DBItems; i++)
+					for (i = 1; i <= ImportGlobals.DBItems; i++)
 					{
 						// Calls DoEvents 100 times per item (TempDisp runs 2..101) to keep the
 						// window responsive.
@@ -264,20 +264,20 @@ namespace OldRadImport
 						// Each database item is a 16-bit length, then that many characters, then a
 						// 16-bit quantity.
 						FileSystem.FileGet(TempProject, ref DBItemLen, -1);
-						module4.DBItem[i - 1] = FileSystem.InputString(TempProject, DBItemLen);
-						FileSystem.FileGet(TempProject, ref module4.DBQty[i - 1], -1);
+						ImportGlobals.DBItem[i - 1] = FileSystem.InputString(TempProject, DBItemLen);
+						FileSystem.FileGet(TempProject, ref ImportGlobals.DBQty[i - 1], -1);
 					}
 					
-					for (i = 1; i <= module4.Zones; i++)
+					for (i = 1; i <= ImportGlobals.Zones; i++)
 					{
 						Application.DoEvents();
 						if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 						{
-							FileGetRecord(TempProject, ref module4.Zone[i]);
+							FileGetRecord(TempProject, ref ImportGlobals.Zone[i]);
 						}
 						else
 						{
-							FileGetRecord(TempProject, ref module4.ZonePre25[i]);
+							FileGetRecord(TempProject, ref ImportGlobals.ZonePre25[i]);
 							// A copy of the loop counter is passed, because the converter takes
 							// its index by ref.
 							TempIndex = i;
@@ -286,36 +286,36 @@ namespace OldRadImport
 						
 						// Hose types of 14 and above move down by five, e.g. 14 becomes 9. This
 						// runs before the 4.1 remapping below.
-						if (module4.Zone[i].HoseType >= 14)
+						if (ImportGlobals.Zone[i].HoseType >= 14)
 						{
-							module4.Zone[i].HoseType = (short) (module4.Zone[i].HoseType - 5);
+							ImportGlobals.Zone[i].HoseType = (short) (ImportGlobals.Zone[i].HoseType - 5);
 						}
 						
 						// Version 4.1 files pair two codes per type: 1/6→0, 2/7→1, 3/8→2, 4/9→3,
 						// 5/10→4. Any other value is left unchanged.
 						if (Operators.CompareString(Header_Info.FileVer, "4.1", false) == 0)
 						{
-							switch(module4.Zone[i].HoseType)
+							switch(ImportGlobals.Zone[i].HoseType)
 							{
 								case 1: 
 								case 6: 
-									module4.Zone[i].HoseType = 0; 
+									ImportGlobals.Zone[i].HoseType = 0; 
 									break;
 								case 2: 
 								case 7: 
-									module4.Zone[i].HoseType = 1; 
+									ImportGlobals.Zone[i].HoseType = 1; 
 									break;
 								case 3: 
 								case 8: 
-									module4.Zone[i].HoseType = 2; 
+									ImportGlobals.Zone[i].HoseType = 2; 
 									break;
 								case 4: 
 								case 9: 
-									module4.Zone[i].HoseType = 3; 
+									ImportGlobals.Zone[i].HoseType = 3; 
 									break;
 								case 5: 
 								case 10: 
-									module4.Zone[i].HoseType = 4; 
+									ImportGlobals.Zone[i].HoseType = 4; 
 									break;
 							}
 						}
@@ -323,16 +323,16 @@ namespace OldRadImport
 						
 					}
 					
-					for (i = 1; i <= module4.Rooms; i++)
+					for (i = 1; i <= ImportGlobals.Rooms; i++)
 					{
 						Application.DoEvents();
 						if (Operators.CompareString(Header_Info.FileVer, "4.3", false) >= 0)
 						{
-							FileGetRecord(TempProject, ref module4.Room[i]);
+							FileGetRecord(TempProject, ref ImportGlobals.Room[i]);
 						}
 						else
 						{
-							FileGetRecord(TempProject, ref module4.RoomPre25[i]);
+							FileGetRecord(TempProject, ref ImportGlobals.RoomPre25[i]);
 							TempIndex = i;
 							RecordConversion.RoomPre25_to_25(ref TempIndex);
 						}
@@ -348,13 +348,13 @@ namespace OldRadImport
 				
 				ProjectData.SetProjectError(exc);
 				FileSystem.FileClose(TempProject);
-				if (!module4.FromSearch)
+				if (!ImportGlobals.FromSearch)
 				{
 					// ~0 is -1, so while OpenProject_Err stays 0 the message is shown.
 					if (~OpenProject_Err != 0)
 					{
 						Interaction.MsgBox("Open Project Error\r" + Conversion.Str(Information.Err().Number) + " " + Conversion.ErrorToString(), (MsgBoxStyle) (Conversions.ToInteger(Confirm)), "Open Project");
-						module4.Proj.FailedToOpen = "true";
+						ImportGlobals.Proj.FailedToOpen = "true";
 					}
 				}
 				ProjectData.ClearProjectError();

@@ -7,7 +7,7 @@ namespace OldRadImport
 	/// Shared state for importing older project files: constants plus global slots that the reading
 	/// code fills for each file layout.
 	/// </summary>
-	internal static class module4
+	internal static class ImportGlobals
 	{
 		public const bool BETA = false;
 		public const bool Demo = false;
