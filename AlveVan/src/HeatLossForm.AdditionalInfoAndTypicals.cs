@@ -14,21 +14,21 @@ namespace AlveVan
         {
             // Only the first selected room is updated here, as in the other leak-source boxes.
             Room selectedRoom = (Room)Globals.CurrentSelectedRooms[0];
-            double Value = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtRecessedLightInfiltration.Text)), 3);
+            double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtRecessedLightInfiltration.Text)), 3);
 
             // Negative results are clamped to zero. For example, "-2.5" is stored as 0, and
             // 1.23456 rounds to 1.235 on the line above.
-            Value = Math.Max(0.0, Value);
+            infiltration = Math.Max(0.0, infiltration);
 
-            txtRecessedLightInfiltration.Text = Value.ToString();
+            txtRecessedLightInfiltration.Text = infiltration.ToString();
 
             // The value goes to the first entity whose description matches exactly. If no entity
             // matches, only the text box changes.
-            foreach (HeatLossEntity e1 in selectedRoom.HeatLossEntities.Values)
+            foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
             {
-                if (e1.Description.Equals("Recessed Light Fixture"))
+                if (entity.Description.Equals("Recessed Light Fixture"))
                 {
-                    e1.Infiltration = Value;
+                    entity.Infiltration = infiltration;
                     break;
                 }
             }

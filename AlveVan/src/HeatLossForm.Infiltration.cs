@@ -293,18 +293,18 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Boiler / Heater / Air Con.";
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Boiler / Heater / Air Con.";
 			// The new entity takes its rate from the infiltration box as it stands; that box is
 			// not re-validated here, so text it holds that Convert cannot parse throws.
-			entity2.Infiltration = Convert.ToDouble(txtBoilerInfiltration.Text);
-			entity2.Name = "Boiler / Heater / Air Con.";
-			entity2.Quantity = qty;
+			newEntity.Infiltration = Convert.ToDouble(txtBoilerInfiltration.Text);
+			newEntity.Name = "Boiler / Heater / Air Con.";
+			newEntity.Quantity = qty;
 			// Keys are renumbered first so that Count is a free key: with keys 0..n-1 after
 			// normalising, adding at key n cannot collide with an existing one after earlier
 			// removals left gaps.
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
             UpdateACH();
 		}
@@ -340,15 +340,15 @@ namespace AlveVan
         private void txtBoilerInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double qty = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtBoilerInfiltration.Text)), 3);
-			qty = Math.Max(0, qty);
-			this.txtBoilerInfiltration.Text = qty.ToString();
+			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtBoilerInfiltration.Text)), 3);
+			infiltration = Math.Max(0, infiltration);
+			this.txtBoilerInfiltration.Text = infiltration.ToString();
 
 			foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
 			{
 				if (entity.Description.Equals("Boiler / Heater / Air Con."))
 				{
-					entity.Infiltration = qty;
+					entity.Infiltration = infiltration;
                     // Only the first entity with this description is updated; the add path never
                     // creates a second one.
                     break;
@@ -414,13 +414,13 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Access Door";
-			entity2.Infiltration = Convert.ToDouble(txtAccessDoorInfiltration.Text);
-			entity2.Name = "Access Door";
-			entity2.Quantity = qty;
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Access Door";
+			newEntity.Infiltration = Convert.ToDouble(txtAccessDoorInfiltration.Text);
+			newEntity.Name = "Access Door";
+			newEntity.Quantity = qty;
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
             UpdateACH();
 		}
@@ -454,15 +454,15 @@ namespace AlveVan
         private void txtAccessDoorInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double qty = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtAccessDoorInfiltration.Text)), 3);
-			qty = Math.Max(0, qty);
-			this.txtAccessDoorInfiltration.Text = qty.ToString();
+			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtAccessDoorInfiltration.Text)), 3);
+			infiltration = Math.Max(0, infiltration);
+			this.txtAccessDoorInfiltration.Text = infiltration.ToString();
 
 			foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
 			{
 				if (entity.Description.Equals("Access Door"))
 				{
-					entity.Infiltration = qty;
+					entity.Infiltration = infiltration;
                     break;
 				}
 			}
@@ -525,13 +525,13 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Fireplace";
-			entity2.Infiltration = Convert.ToDouble(txtFireplaceInfiltration.Text);
-			entity2.Name = "Fireplace";
-			entity2.Quantity = qty;
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Fireplace";
+			newEntity.Infiltration = Convert.ToDouble(txtFireplaceInfiltration.Text);
+			newEntity.Name = "Fireplace";
+			newEntity.Quantity = qty;
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
             UpdateACH();
 		}
@@ -565,15 +565,15 @@ namespace AlveVan
         private void txtFireplaceInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double qty = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtFireplaceInfiltration.Text)), 3);
-			qty = Math.Max(0, qty);
-			this.txtFireplaceInfiltration.Text = qty.ToString();
+			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtFireplaceInfiltration.Text)), 3);
+			infiltration = Math.Max(0, infiltration);
+			this.txtFireplaceInfiltration.Text = infiltration.ToString();
 
 			foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
 			{
 				if (entity.Description.Equals("Fireplace"))
 				{
-					entity.Infiltration = qty;
+					entity.Infiltration = infiltration;
                     break;
 				}
 			}
@@ -636,13 +636,13 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Clothes Dryer";
-			entity2.Infiltration = Convert.ToDouble(txtClothesDryerInfiltration.Text);
-			entity2.Name = "Clothes Dryer";
-			entity2.Quantity = qty;
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Clothes Dryer";
+			newEntity.Infiltration = Convert.ToDouble(txtClothesDryerInfiltration.Text);
+			newEntity.Name = "Clothes Dryer";
+			newEntity.Quantity = qty;
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
 			UpdateACH();
 		}
@@ -676,15 +676,15 @@ namespace AlveVan
         private void txtClothesDryerInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double qty = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtClothesDryerInfiltration.Text)), 3);
-			qty = Math.Max(0, qty);
-			this.txtClothesDryerInfiltration.Text = qty.ToString();
+			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtClothesDryerInfiltration.Text)), 3);
+			infiltration = Math.Max(0, infiltration);
+			this.txtClothesDryerInfiltration.Text = infiltration.ToString();
 
 			foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
 			{
 				if (entity.Description.Equals("Clothes Dryer"))
 				{
-					entity.Infiltration = qty;
+					entity.Infiltration = infiltration;
                     break;
 				}
 			}
@@ -747,13 +747,13 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Exhaust Fan";
-			entity2.Infiltration = Convert.ToDouble(txtExhaustFanInfiltration.Text);
-			entity2.Name = "Exhaust Fan";
-			entity2.Quantity = qty;
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Exhaust Fan";
+			newEntity.Infiltration = Convert.ToDouble(txtExhaustFanInfiltration.Text);
+			newEntity.Name = "Exhaust Fan";
+			newEntity.Quantity = qty;
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
             UpdateACH();
 		}
@@ -787,15 +787,15 @@ namespace AlveVan
         private void txtExhaustFanInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double qty = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtExhaustFanInfiltration.Text)), 3);
-			qty = Math.Max(0, qty);
-			this.txtExhaustFanInfiltration.Text = qty.ToString();
+			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtExhaustFanInfiltration.Text)), 3);
+			infiltration = Math.Max(0, infiltration);
+			this.txtExhaustFanInfiltration.Text = infiltration.ToString();
 
 			foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
 			{
 				if (entity.Description.Equals("Exhaust Fan"))
 				{
-					entity.Infiltration = qty;
+					entity.Infiltration = infiltration;
                     break;
 				}
 			}
@@ -858,13 +858,13 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Pipe / Duct Penetration";
-			entity2.Infiltration = Convert.ToDouble(txtPipeInfiltration.Text);
-			entity2.Name = "Pipe / Duct Penetration";
-			entity2.Quantity = qty;
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Pipe / Duct Penetration";
+			newEntity.Infiltration = Convert.ToDouble(txtPipeInfiltration.Text);
+			newEntity.Name = "Pipe / Duct Penetration";
+			newEntity.Quantity = qty;
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
             UpdateACH();
 		}
@@ -898,15 +898,15 @@ namespace AlveVan
         private void txtPipeInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double qty = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtPipeInfiltration.Text)), 3);
-			qty = Math.Max(0, qty);
-			this.txtPipeInfiltration.Text = qty.ToString();
+			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtPipeInfiltration.Text)), 3);
+			infiltration = Math.Max(0, infiltration);
+			this.txtPipeInfiltration.Text = infiltration.ToString();
 
 			foreach (HeatLossEntity entity in selectedRoom.HeatLossEntities.Values)
 			{
 				if (entity.Description.Equals("Pipe / Duct Penetration"))
 				{
-					entity.Infiltration = qty;
+					entity.Infiltration = infiltration;
                     break;
 				}
 			}
@@ -969,13 +969,13 @@ namespace AlveVan
 			{
 				return;
 			}
-			HeatLossEntity entity2 = new HeatLossEntity();
-			entity2.Description = "Recessed Light Fixture";
-			entity2.Infiltration = Convert.ToDouble(txtRecessedLightInfiltration.Text);
-			entity2.Name = "Recessed Light Fixture";
-			entity2.Quantity = qty;
+			HeatLossEntity newEntity = new HeatLossEntity();
+			newEntity.Description = "Recessed Light Fixture";
+			newEntity.Infiltration = Convert.ToDouble(txtRecessedLightInfiltration.Text);
+			newEntity.Name = "Recessed Light Fixture";
+			newEntity.Quantity = qty;
 			selectedRoom.HeatLossEntities = Globals.NormalizeKeys(selectedRoom.HeatLossEntities);
-			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, entity2);
+			selectedRoom.HeatLossEntities.Add(selectedRoom.HeatLossEntities.Count, newEntity);
 			this.oldValue = "";
             UpdateACH();
 		}
