@@ -144,16 +144,16 @@ namespace AlveVan
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.BoilerInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.BoilerInfiltration);
 
             // A result of zero or below means no typical value was chosen. The box is then left
             // untouched and nothing is revalidated.
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtBoilerInfiltration.Text = Value.ToString();
+            txtBoilerInfiltration.Text = typical.ToString();
 
             // Focus moves to the box before Validate runs. That way its own Validating and
             // Validated handlers run and store the picked value.
@@ -164,14 +164,14 @@ namespace AlveVan
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.AccessDoorInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.AccessDoorInfiltration);
 
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtAccessDoorInfiltration.Text = Value.ToString();
+            txtAccessDoorInfiltration.Text = typical.ToString();
 
             txtAccessDoorInfiltration.Select();
 
@@ -180,14 +180,14 @@ namespace AlveVan
 
 		private void button3_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.FireplaceInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.FireplaceInfiltration);
 
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtFireplaceInfiltration.Text = Value.ToString();
+            txtFireplaceInfiltration.Text = typical.ToString();
 
             txtFireplaceInfiltration.Select();
 
@@ -196,14 +196,14 @@ namespace AlveVan
 
 		private void button6_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.ClothesDryerInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.ClothesDryerInfiltration);
 
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtClothesDryerInfiltration.Text = Value.ToString();
+            txtClothesDryerInfiltration.Text = typical.ToString();
 
             txtClothesDryerInfiltration.Select();
 
@@ -212,14 +212,14 @@ namespace AlveVan
 
 		private void button5_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.ExhaustFanInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.ExhaustFanInfiltration);
 
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtExhaustFanInfiltration.Text = Value.ToString();
+            txtExhaustFanInfiltration.Text = typical.ToString();
 
             txtExhaustFanInfiltration.Select();
 
@@ -228,14 +228,14 @@ namespace AlveVan
 
 		private void button4_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.PipeInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.PipeInfiltration);
 
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtPipeInfiltration.Text = Value.ToString();
+            txtPipeInfiltration.Text = typical.ToString();
 
             txtPipeInfiltration.Select();
 
@@ -244,14 +244,14 @@ namespace AlveVan
 
 		private void button7_Click(object sender, EventArgs e)
 		{
-            double Value = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.RecessedLightInfiltration);
+            double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.RecessedLightInfiltration);
 
-            if (Value <= 0)
+            if (typical <= 0)
             {
                 return;
             }
 
-            txtRecessedLightInfiltration.Text = Value.ToString();
+            txtRecessedLightInfiltration.Text = typical.ToString();
 
             txtRecessedLightInfiltration.Select();
 

@@ -27,12 +27,12 @@ namespace AlveVan
 		/// </summary>
 		private void button24_Click(object sender, EventArgs e)
 		{
-			double num = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.SKYLIGHT_INFIL);
-			if (num <= 0)
+			double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.SKYLIGHT_INFIL);
+			if (typical <= 0)
 			{
 				return;
 			}
-			this.txtSkylightInfiltration.Text = Convert.ToString(num);
+			this.txtSkylightInfiltration.Text = Convert.ToString(typical);
 			// Selecting the box lets the normal Validating and Validated handlers apply the value
 			// when focus leaves.
 			this.txtSkylightInfiltration.Select();
@@ -43,12 +43,12 @@ namespace AlveVan
 		/// </summary>
 		private void button23_Click(object sender, EventArgs e)
 		{
-			double num = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.SKYLIGHT_FRAME_INFIL);
-			if (num <= 0)
+			double typical = new ContextWindow().ShowContextWindow(this, TypicalsForm.TypicalsType.SKYLIGHT_FRAME_INFIL);
+			if (typical <= 0)
 			{
 				return;
 			}
-			this.txtSkylightFrameInfiltration.Text = Convert.ToString(num);
+			this.txtSkylightFrameInfiltration.Text = Convert.ToString(typical);
 			this.txtSkylightFrameInfiltration.Select();
 		}
 
