@@ -120,8 +120,6 @@ namespace AlveVan
             }
             cmbWindowQuantity.Text = cmbDoorQuantity.Text = "1";
 
-            Room targetRoom = (Room)Globals.CurrentSelectedRooms[0];
-
             // Each leakage type gets the same treatment: quantities of every matching entity are
             // summed, while the infiltration shown comes from the last match found. If nothing
             // matches, the count is 0 and the literal default rate is shown. For example, two
@@ -437,8 +435,7 @@ namespace AlveVan
 
         /// <summary>
         /// Finds the first room-level entity whose name and description both match exactly, or
-        /// returns null. This reads the form's targetRoom field, not the local variable of the same
-        /// name in SetupListsAndValues.
+        /// returns null.
         /// </summary>
         HeatLossEntity GetHeatLossEntity(string name, string description)
         {
