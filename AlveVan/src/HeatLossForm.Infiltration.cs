@@ -104,7 +104,7 @@ namespace AlveVan
             // typed ACH with the computed one.
             UpdateACH();
             Globals.SetNominalWaterTemp(false);
-            Startup.RefreshMainForm(0x000000000000);            
+            Startup.RefreshMainForm(0);            
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace AlveVan
             Globals.SetSelectedRoomsHeatLoss();
             Globals.SetNominalWaterTemp(false);
             // Redraws the main form's total heat loss and heat loss intensity only.
-            Startup.RefreshMainForm(0x000000000000 | Globals.TOTALHEATLOSS_MASK | Globals.HEATLOSSINTENSITY_MASK);        
+            Startup.RefreshMainForm(0 | Globals.TOTALHEATLOSS_MASK | Globals.HEATLOSSINTENSITY_MASK);        
         }
 
         private void txtACH_Enter(object sender, EventArgs e)
