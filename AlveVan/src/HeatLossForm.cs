@@ -478,12 +478,12 @@ namespace AlveVan
 
             int x = 2;
             bool keepChecking = true;
-            ArrayList stuff = new ArrayList();
+            ArrayList windowNames = new ArrayList();
             foreach (HeatLossEntity child in currentWall.ChildEntities)
             {
                 if (child.Description.Equals("Window"))
                 {
-                    stuff.Add(child.Name);
+                    windowNames.Add(child.Name);
                 }
             }
 
@@ -492,9 +492,9 @@ namespace AlveVan
             while (keepChecking)
             {
                 keepChecking = false;
-                foreach (Object entity in stuff)
+                foreach (string windowName in windowNames)
                 {
-                    if (((string)entity).Equals(name))
+                    if (windowName.Equals(name))
                     {
                         name = "Window " + x++.ToString();
                         keepChecking = true;
