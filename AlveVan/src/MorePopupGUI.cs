@@ -40,8 +40,8 @@ namespace AlveVan
 
 			PopupNameLabel.Text = label;
 			Deactivate += new EventHandler(Popup_Deactivate);
-			PopupNameLabel.MouseDown += new MouseEventHandler(label1_MouseDown);
-			PopupNameLabel.MouseMove += new MouseEventHandler(label1_MouseMove);
+			PopupNameLabel.MouseDown += new MouseEventHandler(PopupNameLabel_MouseDown);
+			PopupNameLabel.MouseMove += new MouseEventHandler(PopupNameLabel_MouseMove);
 			panel1.MouseDown += new MouseEventHandler(panel1_MouseDown);
 			panel1.MouseMove += new MouseEventHandler(panel1_MouseMove);
 			closeLabel.MouseEnter += new EventHandler(closeLabel_MouseEnter);
@@ -204,7 +204,7 @@ namespace AlveVan
 			this.closeLabel.TabIndex = 58;
 			this.closeLabel.Text = "X";
 			this.closeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.closeLabel.Click += new System.EventHandler(this.label1_Click);
+			this.closeLabel.Click += new System.EventHandler(this.closeLabel_Click);
 			// 
 			// MorePopupGUI
 			// 
@@ -254,14 +254,14 @@ namespace AlveVan
 				}
 			}
 		}
-		private void label1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void PopupNameLabel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// The grab offset is stored in client coordinates so the window moves with the cursor
 			// instead of jumping its corner to it.
 			dragPoint = this.PointToClient(Cursor.Position);
 		}
 
-		private void label1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void PopupNameLabel_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -419,7 +419,7 @@ namespace AlveVan
 			}			
 		}
 
-		private void label1_Click(object sender, EventArgs e)
+		private void closeLabel_Click(object sender, EventArgs e)
 		{
 			this.Close();
 		}
