@@ -951,8 +951,8 @@ namespace AlveVan
 			private RadiantWorksObjects.HeatLossEntity targetEntity;
 			private string oldValue;
 			private bool isExpanded;
-			private Image i1;
-			private Image i2;
+			private Image collapsedImage;
+			private Image expandedImage;
 			private static int CONTROL_SPACING = 2;
 			#endregion
 
@@ -1298,20 +1298,20 @@ namespace AlveVan
 				if(isExpanded)
 				{
 					CollapseRValue();
-					btnExpand.BackgroundImage = i1;
+					btnExpand.BackgroundImage = collapsedImage;
 				}
 				else
 				{	
 					ExpandRValue();
-					btnExpand.BackgroundImage = i2;
+					btnExpand.BackgroundImage = expandedImage;
 				}
 			}
 
-			public void SetTCImage(Image i1, Image i2)
+			public void SetTCImage(Image collapsed, Image expanded)
 			{
-				btnExpand.BackgroundImage = i1;
-				this.i1 = i1;
-				this.i2 = i2;
+				btnExpand.BackgroundImage = collapsed;
+				this.collapsedImage = collapsed;
+				this.expandedImage = expanded;
 			}
 
 			private void btnExpand_MouseEnter(object sender, System.EventArgs e)
@@ -1319,13 +1319,13 @@ namespace AlveVan
 				// Hover swaps the image only while collapsed. When expanded, the button keeps the
 				// expanded image.
 				if (!isExpanded)
-					btnExpand.BackgroundImage = i2;
+					btnExpand.BackgroundImage = expandedImage;
 			}
 
 			private void btnExpand_MouseLeave(object sender, System.EventArgs e)
 			{
 				if (!isExpanded)
-					btnExpand.BackgroundImage = i1;
+					btnExpand.BackgroundImage = collapsedImage;
 			}
 
 			private void btnRValue_Click(object sender, EventArgs e)

@@ -25,8 +25,8 @@ namespace AlveVan
 		private CheckBox chkOption;
 		private bool hasOption;
 		private bool isExpanded;
-		private Image i1;
-		private Image i2;
+		private Image collapsedImage;
+		private Image expandedImage;
 
 		public MorePopupControl(MorePopupGUI owner, string type, Project project, Zone zone, Room room)
 		{
@@ -119,9 +119,9 @@ namespace AlveVan
 
 		public void SetTCImages(Image collapsed, Image expanded)
 		{
-			i1 = collapsed;
-			i2 = expanded;
-			btnExpand.BackgroundImage = isExpanded ? i2 : i1;
+			collapsedImage = collapsed;
+			expandedImage = expanded;
+			btnExpand.BackgroundImage = isExpanded ? expandedImage : collapsedImage;
 		}
 
 		private bool IsCrawlSpace()
@@ -132,7 +132,7 @@ namespace AlveVan
 		private void btnExpand_MouseUp(object sender, MouseEventArgs e)
 		{
 			isExpanded = !isExpanded;
-			SetTCImages(i1, i2);
+			SetTCImages(collapsedImage, expandedImage);
 			SpaceControls();
 			owner.ResizePopup();
 		}
