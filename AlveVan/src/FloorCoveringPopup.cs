@@ -1338,7 +1338,7 @@ namespace AlveVan
 				double returnValue = -1;
 				// This control sits in grpCoveringInformation inside panel1, so the third parent
 				// is the popup form.
-				returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)(object)this.Parent.Parent.Parent, TypicalsForm.TypicalsType.FLOORCOVERING_RVALUE);
+				returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)this.Parent.Parent.Parent, TypicalsForm.TypicalsType.FLOORCOVERING_RVALUE);
 				if (returnValue < 0)
 					return;  // Cancelled . . .
 
@@ -1354,7 +1354,7 @@ namespace AlveVan
 			void ShowTypicalThickness()
 			{
 				double returnValue = -1;
-				returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)(object)this.Parent.Parent.Parent, TypicalsForm.TypicalsType.FLOORCOVERING_THICKNESS);
+				returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)this.Parent.Parent.Parent, TypicalsForm.TypicalsType.FLOORCOVERING_THICKNESS);
 				if (returnValue < 0)
 					return;  // Cancelled . . .
 
@@ -1370,7 +1370,7 @@ namespace AlveVan
 			void ShowTypicalConductivity()
 			{
 				double returnValue = -1;
-				returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)(object)this.Parent.Parent.Parent, TypicalsForm.TypicalsType.FLOORCOVERING_CONDUCTIVITY );
+				returnValue = Globals.AdditionalInformationWindow.ShowContextWindow((Form)this.Parent.Parent.Parent, TypicalsForm.TypicalsType.FLOORCOVERING_CONDUCTIVITY );
 				if (returnValue < 0)
 					return;  // Cancelled . . .
 				txtConductivity.Text = returnValue.ToString();
