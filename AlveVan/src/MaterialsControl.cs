@@ -99,7 +99,7 @@ namespace AlveVan
         /// Back therefore always moves one level up the tree and stops at Main, whose parent is
         /// Main.
         /// </summary>
-        private MaterialsControl.PageType oldPage;
+        private MaterialsControl.PageType parentPage;
         private System.Windows.Forms.TextBox txtSearch;
         private System.Windows.Forms.Label lblResults;
         private System.Windows.Forms.Label label2;
@@ -194,7 +194,7 @@ namespace AlveVan
             // SetPageType or a search fills it.
             this.CurrentCatalogItems = new ArrayList();
             // Before any page is chosen, Back leads to Main.
-            this.oldPage = MaterialsControl.PageType.Main;
+            this.parentPage = MaterialsControl.PageType.Main;
 
             // Builds every page list, and with it every item control, up front on the thread
             // running the constructor. Later page changes only lay out controls that already
@@ -2095,236 +2095,236 @@ namespace AlveVan
 			{
                 case MaterialsControl.PageType.Main:
                     // Main is its own parent, so Back at the top level only redraws Main.
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = MainItems;
                     break;
 
                 case MaterialsControl.PageType.Onix:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = OnixItems;
                     break;
 
                 case MaterialsControl.PageType.OnixTubing:
-                    this.oldPage = MaterialsControl.PageType.Onix;
+                    this.parentPage = MaterialsControl.PageType.Onix;
                     CurrentCatalogItems = OnixTubingItems;
                     break;
 
                 case MaterialsControl.PageType.OnixClamps:
-                    this.oldPage = MaterialsControl.PageType.Onix;
+                    this.parentPage = MaterialsControl.PageType.Onix;
                     CurrentCatalogItems = OnixClampsItems;
                     break;
 
                 case MaterialsControl.PageType.OnixFittings:
-                    this.oldPage = MaterialsControl.PageType.Onix;
+                    this.parentPage = MaterialsControl.PageType.Onix;
                     CurrentCatalogItems = OnixFittingsItems;
                     break;
 
                 case MaterialsControl.PageType.PEX:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = PEXItems;
                     break;
 
                 case MaterialsControl.PageType.PEXTubing:
-                    this.oldPage = MaterialsControl.PageType.PEX;
+                    this.parentPage = MaterialsControl.PageType.PEX;
                     CurrentCatalogItems = PEXTubingItems;
                     break;
 
                 case MaterialsControl.PageType.PEXRings:
-                    this.oldPage = MaterialsControl.PageType.PEX;
+                    this.parentPage = MaterialsControl.PageType.PEX;
                     CurrentCatalogItems = PEXRingItems;
                     break;
 
                 case MaterialsControl.PageType.PEXFittings:
-                    this.oldPage = MaterialsControl.PageType.PEX;
+                    this.parentPage = MaterialsControl.PageType.PEX;
                     CurrentCatalogItems = PEXFittingsItems;
                     break;
 
                 case MaterialsControl.PageType.PEXAL:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = PEXALItems;
                     break;
 
                 case MaterialsControl.PageType.PEXALTubing:
-                    this.oldPage = MaterialsControl.PageType.PEXAL;
+                    this.parentPage = MaterialsControl.PageType.PEXAL;
                     CurrentCatalogItems = PEXALTubingItems;
                     break;
 
                 case MaterialsControl.PageType.PEXALFittings:
-                    this.oldPage = MaterialsControl.PageType.PEXAL;
+                    this.parentPage = MaterialsControl.PageType.PEXAL;
                     CurrentCatalogItems = PEXALFittingsItems;
                     break;
                 
                 case MaterialsControl.PageType.Controls:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = ControlsItems;
                     break;
 
                 case MaterialsControl.PageType.SmartTrac:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = SmartTracItems;
                     break;
 
                 case MaterialsControl.PageType.Fasteners:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = FastenersItems;
                     break;
 
                 case MaterialsControl.PageType.HydronicAccessories:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = HydronicAccessoriesItems;
                     break;
 
                 // Back from this page goes to Main.
                 case MaterialsControl.PageType.HeatWeave:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = HeatWeaveItems;
                     break;
 
                 case MaterialsControl.PageType.HeatMatrix:
-                    this.oldPage = MaterialsControl.PageType.HeatWeave;
+                    this.parentPage = MaterialsControl.PageType.HeatWeave;
                     CurrentCatalogItems = HeatMatrixItems;
                     break;
 
                 case MaterialsControl.PageType.UnderFloor:
-                    this.oldPage = MaterialsControl.PageType.HeatWeave;
+                    this.parentPage = MaterialsControl.PageType.HeatWeave;
                     CurrentCatalogItems = UnderFloorItems;
                     break;
 
                 case MaterialsControl.PageType.HeatWeaveMat:
-                    this.oldPage = MaterialsControl.PageType.HeatWeave;
+                    this.parentPage = MaterialsControl.PageType.HeatWeave;
                     CurrentCatalogItems = HeatWeaveMatItems;
                     break;
 
                 case MaterialsControl.PageType.HeatWeaveWarmWire:
-                    this.oldPage = MaterialsControl.PageType.HeatWeave;
+                    this.parentPage = MaterialsControl.PageType.HeatWeave;
                     CurrentCatalogItems = HeatWeaveWarmWireItems;
                     break;
 
                 case MaterialsControl.PageType.HeatWeaveControls:
-                    this.oldPage = MaterialsControl.PageType.HeatWeave;
+                    this.parentPage = MaterialsControl.PageType.HeatWeave;
                     CurrentCatalogItems = HeatWeaveControlsItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEX:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = WaterPEXItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEXTubing:
-                    this.oldPage = MaterialsControl.PageType.WaterPEX;
+                    this.parentPage = MaterialsControl.PageType.WaterPEX;
                     CurrentCatalogItems = WaterPEXTubingItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEXATubing:
-                    this.oldPage = MaterialsControl.PageType.WaterPEX;
+                    this.parentPage = MaterialsControl.PageType.WaterPEX;
                     CurrentCatalogItems = WaterPEXATubingItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEXFittings:
-                    this.oldPage = MaterialsControl.PageType.WaterPEX;
+                    this.parentPage = MaterialsControl.PageType.WaterPEX;
                     CurrentCatalogItems = WaterPEXFittingsItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEXAFittings:
-                    this.oldPage = MaterialsControl.PageType.WaterPEX;
+                    this.parentPage = MaterialsControl.PageType.WaterPEX;
                     CurrentCatalogItems = WaterPEXAFittingsItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEXManifolds:
-                    this.oldPage = MaterialsControl.PageType.WaterPEX;
+                    this.parentPage = MaterialsControl.PageType.WaterPEX;
                     CurrentCatalogItems = WaterPEXManifoldsItems;
                     break;
 
                 case MaterialsControl.PageType.WaterPEXAccessories:
-                    this.oldPage = MaterialsControl.PageType.WaterPEX;
+                    this.parentPage = MaterialsControl.PageType.WaterPEX;
                     CurrentCatalogItems = WaterPEXAccessoriesItems;
                     break;
 
                 case MaterialsControl.PageType.Manifolds:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = Manifolds;
                     break;
 
                 // ManifoldItems is both a PageType member and the name of the list field assigned
                 // here.
                 case MaterialsControl.PageType.ManifoldItems:
-                    this.oldPage = MaterialsControl.PageType.Manifolds;
+                    this.parentPage = MaterialsControl.PageType.Manifolds;
                     CurrentCatalogItems = ManifoldItems;
                     break;
 
                 case MaterialsControl.PageType.StainlessSteelManifolds:
-                    this.oldPage = MaterialsControl.PageType.Manifolds;
+                    this.parentPage = MaterialsControl.PageType.Manifolds;
                     CurrentCatalogItems = StainlessSteelManifolds;
                     break;
 
                 case MaterialsControl.PageType.CopperManifolds:
-                    this.oldPage = MaterialsControl.PageType.Manifolds;
+                    this.parentPage = MaterialsControl.PageType.Manifolds;
                     CurrentCatalogItems = CopperManifolds;
                     break;
 
                 case MaterialsControl.PageType.Hydronex:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = HydronexItems;
                     break;
 
                 case MaterialsControl.PageType.HydronexPSeries:
-                    this.oldPage = MaterialsControl.PageType.Hydronex;
+                    this.parentPage = MaterialsControl.PageType.Hydronex;
                     CurrentCatalogItems = HydronexPSeriesItems;
                     break;
 
                 case MaterialsControl.PageType.HydronexDSeries:
-                    this.oldPage = MaterialsControl.PageType.Hydronex;
+                    this.parentPage = MaterialsControl.PageType.Hydronex;
                     CurrentCatalogItems = HydronexDSeriesItems;
                     break;
 
                 case MaterialsControl.PageType.HydronexZSeries:
-                    this.oldPage = MaterialsControl.PageType.Hydronex;
+                    this.parentPage = MaterialsControl.PageType.Hydronex;
                     CurrentCatalogItems = HydronexZSeriesItems;
                     break;
 
                 // This case and the next one show the empty lists created in SetupPages.
                 case MaterialsControl.PageType.HydronexVIPSeries:
-                    this.oldPage = MaterialsControl.PageType.Hydronex;
+                    this.parentPage = MaterialsControl.PageType.Hydronex;
                     CurrentCatalogItems = HydronexVIPSeriesItems;
                     break;
 
                 case MaterialsControl.PageType.HydronexSSeries:
-                    this.oldPage = MaterialsControl.PageType.Hydronex;
+                    this.parentPage = MaterialsControl.PageType.Hydronex;
                     CurrentCatalogItems = HydronexSSeriesItems;
                     break;
 
                 case MaterialsControl.PageType.ProMelt:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = ProMeltItems;
                     break;
 
                 case MaterialsControl.PageType.ProMeltCable:
-                    this.oldPage = MaterialsControl.PageType.ProMelt;
+                    this.parentPage = MaterialsControl.PageType.ProMelt;
                     CurrentCatalogItems = ProMeltCableItems;
                     break;
 
                 case MaterialsControl.PageType.ProMeltMat:
-                    this.oldPage = MaterialsControl.PageType.ProMelt;
+                    this.parentPage = MaterialsControl.PageType.ProMelt;
                     CurrentCatalogItems = ProMeltMatItems;
                     break;
 
                 case MaterialsControl.PageType.ProMeltControls:
-                    this.oldPage = MaterialsControl.PageType.ProMelt;
+                    this.parentPage = MaterialsControl.PageType.ProMelt;
                     CurrentCatalogItems = ProMeltControlsItems;
                     break;
 
                 case MaterialsControl.PageType.RFlex:
-                    this.oldPage = MaterialsControl.PageType.Main;
+                    this.parentPage = MaterialsControl.PageType.Main;
                     CurrentCatalogItems = RFlexItems;
                     break;
 
                 case MaterialsControl.PageType.RFlexPipe:
-                    this.oldPage = MaterialsControl.PageType.RFlex;
+                    this.parentPage = MaterialsControl.PageType.RFlex;
                     CurrentCatalogItems = RFlexPipeItems;
                     break;
 
                 case MaterialsControl.PageType.RFlexAccessories:
-                    this.oldPage = MaterialsControl.PageType.RFlex;
+                    this.parentPage = MaterialsControl.PageType.RFlex;
                     CurrentCatalogItems = RFlexAccessoriesItems;
                     break;
             }
@@ -2453,7 +2453,7 @@ namespace AlveVan
 		/// </summary>
 		public void BackPage()
 		{
-			SetPageType(oldPage);
+			SetPageType(parentPage);
 		}
 
         /// <summary>
