@@ -2391,7 +2391,9 @@ namespace AlveVan
             int itemCount = 0;
             foreach(CatalogItemControl newItem in CurrentCatalogItems)
             {
-                int qty = newItem.GetQuantity();
+                // Shows the project's current quantity in the item's box; the value returned is not
+                // needed here.
+                newItem.GetQuantity();
                 // Leaf pages stack items 2 pixels apart. Category pages, and every page not listed
                 // here, use 20 pixels. The unlisted pages include Controls, Fasteners,
                 // HydronicAccessories, SmartTrac and the two empty Hydronex series. Because search
