@@ -58,19 +58,19 @@ namespace AlveVan
         /// </summary>
         private void imgCalculator_Click(object sender, EventArgs e)
         {
-            if (calculateACHCFM == true)
+            if (achCfmLocked == true)
             {
-                calculateACHCFM = false;                
+                achCfmLocked = false;                
             }
             else
             {
-                calculateACHCFM = true;                
+                achCfmLocked = true;                
             }
 
             // Update all selected rooms with the new mode
             foreach (Room room in Globals.CurrentSelectedRooms)
             {
-                room.ACHCFMLocked = calculateACHCFM;
+                room.ACHCFMLocked = achCfmLocked;
             }
 
             UpdateACHCFMValues();
@@ -83,7 +83,7 @@ namespace AlveVan
         /// </summary>
         private void UpdateACHCFMValues()
         {
-            if (calculateACHCFM == true)
+            if (achCfmLocked == true)
             {
                 imgCalculator.Image = imageList1.Images[1];
                 txtACH.Enabled = true;

@@ -19,7 +19,7 @@ namespace AlveVan
         // The wall selected in lstWalls, whose windows and doors are listed.
         private HeatLossEntity currentWall;
         // True while ACH and CFM are typed rather than worked out (Room.ACHCFMLocked).
-        private bool calculateACHCFM;
+        private bool achCfmLocked;
         // The text a box held on Enter, put back when its new text is refused.
         private string oldValue;
 
@@ -106,7 +106,7 @@ namespace AlveVan
             txtCFM.Text = ((Room)Globals.CurrentSelectedRooms[0]).CFM.ToString();
             // The lock flag is set before UpdateACHCFMValues runs, so that method already sees the
             // room's saved locking state.
-            calculateACHCFM = ((Room)Globals.CurrentSelectedRooms[0]).ACHCFMLocked;
+            achCfmLocked = ((Room)Globals.CurrentSelectedRooms[0]).ACHCFMLocked;
             UpdateACHCFMValues();
 
             cmbWindowQuantity.Items.Clear();
