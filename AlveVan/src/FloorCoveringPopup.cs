@@ -731,12 +731,12 @@ namespace AlveVan
 			// expected to be unique.
 			System.Collections.SortedList sorted = new System.Collections.SortedList();
 			HeatLossEntity entity = GetEntity(floorCoveringListBox.SelectedItem.ToString());
-			int group = 1;
+			int key = 1;
 			sorted.Add(0,entity);
 
 			foreach(System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
 				if(!((HeatLossEntity)de.Value).Name.Equals(entity.Name))
-					sorted.Add(group++,de.Value);
+					sorted.Add(key++,de.Value);
 
 			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings = (System.Collections.SortedList)sorted.Clone();
@@ -780,13 +780,13 @@ namespace AlveVan
 				}
 			}
 
-			int x = 0;
+			int key = 0;
 			// Renumber from 0 so the keys stay contiguous. For keys 0, 1, 2 with 1 removed, the
 			// list holds 0, 2 and then becomes 0, 1. Without this the next Add would use key 2 and
 			// throw.
 			System.Collections.SortedList sorted = new System.Collections.SortedList();
 			foreach(System.Collections.DictionaryEntry de in ((RadiantWorksObjects.Room)targetRooms[0]).FloorCoverings)
-				sorted.Add(x++, de.Value);
+				sorted.Add(key++, de.Value);
 
 			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings = (System.Collections.SortedList)sorted.Clone();
