@@ -2350,10 +2350,10 @@ namespace AlveVan
         /// Appends to whatever list is current. While a catalog page is shown, the item joins that
         /// page's own list and stays there for later visits. The panel is not refreshed here.
         /// </summary>
-        public void AddCatalogItem(string description)
+        public void AddCatalogItem(string itemType)
         {
 
-            CatalogItemControl newCatalogItem = new CatalogItemControl(description, this);
+            CatalogItemControl newCatalogItem = new CatalogItemControl(itemType, this);
             // Items whose name is exactly "No Item Name" (ordinal, case-sensitive comparison) are
             // discarded. A null name throws NullReferenceException here.
             if (newCatalogItem.GetItemName().Equals("No Item Name"))
@@ -2368,9 +2368,9 @@ namespace AlveVan
         /// already exists. Nothing checks for duplicates, so repeating a code repeats the entry on
         /// the page.
         /// </summary>
-        public void AddCatalogItem(string description, ArrayList list)
+        public void AddCatalogItem(string itemType, ArrayList list)
         {
-            CatalogItemControl newCatalogItem = new CatalogItemControl(description, this);
+            CatalogItemControl newCatalogItem = new CatalogItemControl(itemType, this);
             // Same skip rule as the overload above. The rejected control is never added to any
             // list or panel.
             if (newCatalogItem.GetItemName().Equals("No Item Name"))
