@@ -2389,11 +2389,11 @@ namespace AlveVan
             pnlCatalog.Controls.Clear();
             // Index of the item being placed. Its vertical position is derived from this index.
             int itemCount = 0;
-            foreach(CatalogItemControl newItem in CurrentCatalogItems)
+            foreach(CatalogItemControl item in CurrentCatalogItems)
             {
                 // Shows the project's current quantity in the item's box; the value returned is not
                 // needed here.
-                newItem.GetQuantity();
+                item.GetQuantity();
                 // Leaf pages stack items 2 pixels apart. Category pages, and every page not listed
                 // here, use 20 pixels. The unlisted pages include Controls, Fasteners,
                 // HydronicAccessories, SmartTrac and the two empty Hydronex series. Because search
@@ -2435,15 +2435,15 @@ namespace AlveVan
                         // sits at y = 126. Each item's own Height is used, so the layout assumes
                         // every item on a page has the same height; mixed heights would overlap or
                         // leave gaps.
-                        newItem.Location = new Point(0, itemCount * (newItem.Height + 2));
+                        item.Location = new Point(0, itemCount * (item.Height + 2));
                         break;
                     default:
                         // Same formula with a 20-pixel gap. With 40-pixel items, index 3 sits at y
                         // = 180.
-                        newItem.Location = new Point(0, itemCount * (newItem.Height + 20));
+                        item.Location = new Point(0, itemCount * (item.Height + 20));
                         break;
                 }
-                pnlCatalog.Controls.Add(newItem);
+                pnlCatalog.Controls.Add(item);
                 itemCount++;
             }
         }
