@@ -70,12 +70,12 @@ namespace AlveVan
             {
                 case "Construction":
                     typeDropList.Items.Clear();
-                    foreach (string x in Globals.AvailableConstructions)
+                    foreach (string construction in Globals.AvailableConstructions)
                     {
                         // Only options valid for the zone's current application are listed, so a
                         // selection can never produce an invalid combination.
-                        if (Globals.IsConstructionValidForApplication(Globals.GetConstructionType(x), targetZone.ApplicationType))
-                            typeDropList.Items.Add(x);
+                        if (Globals.IsConstructionValidForApplication(Globals.GetConstructionType(construction), targetZone.ApplicationType))
+                            typeDropList.Items.Add(construction);
                     }
                     // The current value is shown even when it falls outside the filtered list,
                     // because it is looked up in the full list by its enum index.
@@ -83,22 +83,22 @@ namespace AlveVan
                     break;
                 case "SpaceBelow":
                     typeDropList.Items.Clear();
-                    foreach (string x in Globals.AvailableSpaceBelow)
+                    foreach (string spaceBelow in Globals.AvailableSpaceBelow)
                     {
                         // Space-below options depend on the room's stem wall and heated-space
                         // flags as well as the zone's construction, so changing the construction
                         // can narrow this list.
-                        if (Globals.IsSpaceBelowValidForConstruction(Globals.GetSpaceBelowType(x,targetRoom.StemWallInsulatedPerimeter,targetRoom.HeatedIndoorSpace), targetZone.ConstructionType))
-                            typeDropList.Items.Add(x);
+                        if (Globals.IsSpaceBelowValidForConstruction(Globals.GetSpaceBelowType(spaceBelow,targetRoom.StemWallInsulatedPerimeter,targetRoom.HeatedIndoorSpace), targetZone.ConstructionType))
+                            typeDropList.Items.Add(spaceBelow);
                     }
                     typeDropList.Text = Globals.GetSpaceBelowDescription(targetRoom.SpaceBelow);
                     break;
                 case "ProductGUI":
                     typeDropList.Items.Clear();
-                    foreach (string x in Globals.AvailableProducts)
+                    foreach (string product in Globals.AvailableProducts)
                     {
-                        if (Globals.IsProductValidForApplication(Globals.GetProductType(x), targetZone.ApplicationType))
-                            typeDropList.Items.Add(x);
+                        if (Globals.IsProductValidForApplication(Globals.GetProductType(product), targetZone.ApplicationType))
+                            typeDropList.Items.Add(product);
                     }
                     typeDropList.Text = Globals.GetProductDescription(targetZone.ProductType);
                     break;
