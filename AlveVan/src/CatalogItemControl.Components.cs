@@ -310,10 +310,10 @@ namespace AlveVan
                 // a whole number is typed. Empty, non-numeric and out-of-range text (for example
                 // "3000000000", above Int32.MaxValue) all throw, and the catch records 0. Negative
                 // numbers pass through unchanged.
-                var val = Convert.ToInt32(txtQuantity.Text);
+                var quantity = Convert.ToInt32(txtQuantity.Text);
                 // The value is recorded under itemType, the same key the picture's category switch
                 // uses.
-                UpdateQuantity(itemType, val);
+                UpdateQuantity(itemType, quantity);
             } catch {
                 UpdateQuantity(itemType, 0);
             }
