@@ -639,7 +639,7 @@ namespace AlveVan
 			else
 				entity.Conductivity = ASHRAE.CalculateConductivity(entity.RValue,Conversions.Inch_to_Feet(entity.Thickness));
 			// Emittance comes from the shared emittance box, rounded to 3 places.
-			entity.Emittance = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtEmittance.Text)),3);
+			entity.Emittance = Math.Round(ValidateString.GetTextInput(txtEmittance.Text),3);
 
 			foreach (RadiantWorksObjects.Room r in targetRooms)
 				r.FloorCoverings.Add(r.FloorCoverings.Count, entity);
@@ -820,7 +820,7 @@ namespace AlveVan
 			{
 				foreach (HeatLossEntity fc in r.FloorCoverings.Values)
 				{
-					fc.Emittance = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtEmittance.Text)),3);
+					fc.Emittance = Math.Round(ValidateString.GetTextInput(txtEmittance.Text),3);
 					txtEmittance.Text = fc.Emittance.ToString();
 				}
 			}
@@ -1166,9 +1166,9 @@ namespace AlveVan
 					// R-value and thickness keep 2 decimals, conductivity 4. Fields are written
 					// one at a time, so a parse failure can leave the earlier ones updated while
 					// false is returned.
-					targetEntity.RValue = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtRValue.Text)),2);					
-					targetEntity.Thickness = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtThickness.Text)),2);
-					targetEntity.Conductivity = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtConductivity.Text)),4);
+					targetEntity.RValue = Math.Round(ValidateString.GetTextInput(txtRValue.Text),2);					
+					targetEntity.Thickness = Math.Round(ValidateString.GetTextInput(txtThickness.Text),2);
+					targetEntity.Conductivity = Math.Round(ValidateString.GetTextInput(txtConductivity.Text),4);
 					return true;
 				}
 				catch
@@ -1207,7 +1207,7 @@ namespace AlveVan
 
 			private void	txtRValue_Validated(object sender, EventArgs e)
 			{	
-				txtRValue.Text = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtRValue.Text)),2).ToString();
+				txtRValue.Text = Math.Round(ValidateString.GetTextInput(txtRValue.Text),2).ToString();
 							
 				// Editing R keeps the thickness and recomputes conductivity. Thickness is
 				// converted from centimetres to metres in SI projects and from inches to feet
@@ -1243,7 +1243,7 @@ namespace AlveVan
 
 			private void	txtThickness_Validated(object sender, EventArgs e)
 			{
-				txtThickness.Text = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtThickness.Text)),2).ToString();
+				txtThickness.Text = Math.Round(ValidateString.GetTextInput(txtThickness.Text),2).ToString();
 
 				// Editing thickness keeps conductivity and recomputes R, with the same unit
 				// conversion.
@@ -1277,7 +1277,7 @@ namespace AlveVan
 
 			private void	txtConductivity_Validated(object sender, EventArgs e)
 			{
-				txtConductivity.Text = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtConductivity.Text)),4).ToString();
+				txtConductivity.Text = Math.Round(ValidateString.GetTextInput(txtConductivity.Text),4).ToString();
 
 				// Editing conductivity keeps thickness and recomputes R.
 				if(targetProject.ProjectUnits == ASHRAE.Units.SI)

@@ -14,7 +14,7 @@ namespace AlveVan
         {
             // Only the first selected room is updated here, as in the other leak-source boxes.
             Room selectedRoom = (Room)Globals.CurrentSelectedRooms[0];
-            double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtRecessedLightInfiltration.Text)), 3);
+            double infiltration = Math.Round(ValidateString.GetTextInput(txtRecessedLightInfiltration.Text), 3);
 
             // Negative results are clamped to zero. For example, "-2.5" is stored as 0, and
             // 1.23456 rounds to 1.235 on the line above.
@@ -86,7 +86,7 @@ namespace AlveVan
 			{
 				// The text is written back from the stored value so that the box shows what the
 				// room holds. With several rooms selected, it shows the last room's value.
-				selectedRoom.NumStories = (int)Math.Round(Convert.ToDouble(ValidateString.GetTextInput(txtStories.Text)), 0);
+				selectedRoom.NumStories = (int)Math.Round(ValidateString.GetTextInput(txtStories.Text), 0);
 
 				txtStories.Text = selectedRoom.NumStories.ToString();
 			}
@@ -125,7 +125,7 @@ namespace AlveVan
 			{
 				// Conversion happens only after Validating has accepted the text. Every selected
 				// room gets the same height.
-				selectedRoom.AverageCeilingHeight = Convert.ToDouble(ValidateString.GetTextInput(txtCeilingHeight.Text));
+				selectedRoom.AverageCeilingHeight = ValidateString.GetTextInput(txtCeilingHeight.Text);
 
 				txtCeilingHeight.Text = selectedRoom.AverageCeilingHeight.ToString();
 			}

@@ -161,7 +161,7 @@ namespace AlveVan
         /// </summary>
         private void txtACH_Validated(object sender, EventArgs e)
         {
-            double fltValue = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtACH.Text)), 3);
+            double fltValue = Math.Round(ValidateString.GetTextInput(this.txtACH.Text), 3);
             
             foreach (Room room in Globals.CurrentSelectedRooms)
             {
@@ -215,7 +215,7 @@ namespace AlveVan
         /// </summary>
         private void txtCFM_Validated(object sender, EventArgs e)
         {
-            double fltValue = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtCFM.Text)), 2);
+            double fltValue = Math.Round(ValidateString.GetTextInput(this.txtCFM.Text), 2);
 
             foreach (Room room in Globals.CurrentSelectedRooms)
             {
@@ -263,7 +263,7 @@ namespace AlveVan
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
 			// Fractions round to a whole count and negatives clamp to 0, and the cleaned value is
 			// written back to the box.
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtBoilers.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtBoilers.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtBoilers.Text = qty.ToString();
 
@@ -340,7 +340,7 @@ namespace AlveVan
         private void txtBoilerInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtBoilerInfiltration.Text)), 3);
+			double infiltration = Math.Round(ValidateString.GetTextInput(this.txtBoilerInfiltration.Text), 3);
 			infiltration = Math.Max(0, infiltration);
 			this.txtBoilerInfiltration.Text = infiltration.ToString();
 
@@ -387,7 +387,7 @@ namespace AlveVan
         private void txtAccessDoors_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtAccessDoors.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtAccessDoors.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtAccessDoors.Text = qty.ToString();
 
@@ -454,7 +454,7 @@ namespace AlveVan
         private void txtAccessDoorInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtAccessDoorInfiltration.Text)), 3);
+			double infiltration = Math.Round(ValidateString.GetTextInput(this.txtAccessDoorInfiltration.Text), 3);
 			infiltration = Math.Max(0, infiltration);
 			this.txtAccessDoorInfiltration.Text = infiltration.ToString();
 
@@ -499,7 +499,7 @@ namespace AlveVan
         private void txtFireplaces_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtFireplaces.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtFireplaces.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtFireplaces.Text = qty.ToString();
 
@@ -565,7 +565,7 @@ namespace AlveVan
         private void txtFireplaceInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtFireplaceInfiltration.Text)), 3);
+			double infiltration = Math.Round(ValidateString.GetTextInput(this.txtFireplaceInfiltration.Text), 3);
 			infiltration = Math.Max(0, infiltration);
 			this.txtFireplaceInfiltration.Text = infiltration.ToString();
 
@@ -610,7 +610,7 @@ namespace AlveVan
         private void txtClothesDryers_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtClothesDryers.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtClothesDryers.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtClothesDryers.Text = qty.ToString();
 
@@ -676,7 +676,7 @@ namespace AlveVan
         private void txtClothesDryerInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtClothesDryerInfiltration.Text)), 3);
+			double infiltration = Math.Round(ValidateString.GetTextInput(this.txtClothesDryerInfiltration.Text), 3);
 			infiltration = Math.Max(0, infiltration);
 			this.txtClothesDryerInfiltration.Text = infiltration.ToString();
 
@@ -721,7 +721,7 @@ namespace AlveVan
         private void txtExhaustFans_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtExhaustFans.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtExhaustFans.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtExhaustFans.Text = qty.ToString();
 
@@ -787,7 +787,7 @@ namespace AlveVan
         private void txtExhaustFanInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtExhaustFanInfiltration.Text)), 3);
+			double infiltration = Math.Round(ValidateString.GetTextInput(this.txtExhaustFanInfiltration.Text), 3);
 			infiltration = Math.Max(0, infiltration);
 			this.txtExhaustFanInfiltration.Text = infiltration.ToString();
 
@@ -832,7 +832,7 @@ namespace AlveVan
         private void txtPipe_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtPipe.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtPipe.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtPipe.Text = qty.ToString();
 
@@ -898,7 +898,7 @@ namespace AlveVan
         private void txtPipeInfiltration_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			double infiltration = Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtPipeInfiltration.Text)), 3);
+			double infiltration = Math.Round(ValidateString.GetTextInput(this.txtPipeInfiltration.Text), 3);
 			infiltration = Math.Max(0, infiltration);
 			this.txtPipeInfiltration.Text = infiltration.ToString();
 
@@ -943,7 +943,7 @@ namespace AlveVan
         private void txtRecessedLights_Validated(object sender, EventArgs e)
         {
 			Room selectedRoom = (Room)(Globals.CurrentSelectedRooms[0]);
-			int qty = (int)(Math.Round(Convert.ToDouble(ValidateString.GetTextInput(this.txtRecessedLights.Text)), 0));
+			int qty = (int)(Math.Round(ValidateString.GetTextInput(this.txtRecessedLights.Text), 0));
 			qty = Math.Max(0, qty);
 			this.txtRecessedLights.Text = qty.ToString();
 

@@ -967,7 +967,7 @@ namespace AlveVan
         /// </summary>
         private double GetBoxValue(TextBox textBox)
         {
-            double value = Math.Max(0, Math.Round(Convert.ToDouble(ValidateString.GetTextInput(textBox.Text)), 3));
+            double value = Math.Max(0, Math.Round(ValidateString.GetTextInput(textBox.Text), 3));
             textBox.Text = value.ToString();
             oldValue = "";
             return value;
