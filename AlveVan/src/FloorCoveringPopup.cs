@@ -402,7 +402,7 @@ namespace AlveVan
 			label1.MouseMove += new MouseEventHandler(label1_MouseMove);
 			panel1.MouseDown += new MouseEventHandler(panel1_MouseDown);
 			panel1.MouseMove += new MouseEventHandler(panel1_MouseMove);
-			this.Activated +=new EventHandler(MorePopup_Activated);
+			this.Activated +=new EventHandler(FloorCoveringPopup_Activated);
 
 			floorCoveringListBox.MouseUp += new MouseEventHandler(floorCoveringListBox_MouseUp);
 			floorCoveringListBox.DoubleClick += new EventHandler(floorCoveringListBox_DoubleClick);
@@ -550,7 +550,7 @@ namespace AlveVan
         }
 		#endregion
 
-		private void MorePopup_Activated(object sender, EventArgs e)
+		private void FloorCoveringPopup_Activated(object sender, EventArgs e)
 		{
             // JUST_CREATED is true only from the end of the constructor until the first
             // activation.
