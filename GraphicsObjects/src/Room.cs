@@ -106,14 +106,14 @@ namespace GraphicsObjects
 		private bool drawRoomOutlines;
 
 		// Threading stuff:
-		private ThreadStart tStart1;
-		private ThreadStart tStart2;
-		private ThreadStart tStart3;
-		private ThreadStart tStart4;
-		private Thread thread1;
-		private Thread thread2;
-		private Thread thread3;
-		private Thread thread4;
+		private ThreadStart runRightStart;
+		private ThreadStart runLeftStart;
+		private ThreadStart runAltRightStart;
+		private ThreadStart runAltLeftStart;
+		private Thread runRightThread;
+		private Thread runLeftThread;
+		private Thread runAltRightThread;
+		private Thread runAltLeftThread;
 
 		/// <summary>
 		/// Creates a new Room object
@@ -155,10 +155,10 @@ namespace GraphicsObjects
 			this.WaysToTry[1] = true;
 			this.WaysToTry[2] = true;
 			this.WaysToTry[3] = true;
-			this.tStart1 = new ThreadStart(RunRight);
-			this.tStart2 = new ThreadStart(RunLeft);
-			this.tStart3 = new ThreadStart(RunAlternatingStartRight);
-			this.tStart4 = new ThreadStart(RunAlternatingStartLeft);
+			this.runRightStart = new ThreadStart(RunRight);
+			this.runLeftStart = new ThreadStart(RunLeft);
+			this.runAltRightStart = new ThreadStart(RunAlternatingStartRight);
+			this.runAltLeftStart = new ThreadStart(RunAlternatingStartLeft);
 			this.thinkingAlert = new RunningTubeAlert();
 			this.algorithmsTried = new bool[4];
 			this.algorithmsTried[0] = false;
@@ -660,15 +660,15 @@ namespace GraphicsObjects
 			this.AltRightCircuitList = null;
 			this.AltLeftCircuitList = null;
 
-			this.thread1 = new Thread(tStart1);
-			this.thread2 = new Thread(tStart2);
-			this.thread3 = new Thread(tStart3);
-			this.thread4 = new Thread(tStart4);
+			this.runRightThread = new Thread(runRightStart);
+			this.runLeftThread = new Thread(runLeftStart);
+			this.runAltRightThread = new Thread(runAltRightStart);
+			this.runAltLeftThread = new Thread(runAltLeftStart);
 
-			this.thread1.Priority = ThreadPriority.BelowNormal;
-			this.thread2.Priority = ThreadPriority.BelowNormal;
-			this.thread3.Priority = ThreadPriority.BelowNormal;
-			this.thread4.Priority = ThreadPriority.BelowNormal;
+			this.runRightThread.Priority = ThreadPriority.BelowNormal;
+			this.runLeftThread.Priority = ThreadPriority.BelowNormal;
+			this.runAltRightThread.Priority = ThreadPriority.BelowNormal;
+			this.runAltLeftThread.Priority = ThreadPriority.BelowNormal;
 
 			this.algorithmsTried[0] = false;
 			this.algorithmsTried[1] = false;
