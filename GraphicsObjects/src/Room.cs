@@ -3337,40 +3337,40 @@ namespace GraphicsObjects
             // the opposite corner, which stays fixed while scaling.
             this.Grips.ClearList();
             RectangleF boundingBox = this.BoundingBox();
-            Grip tempGrip;
+            Grip upperLeftGrip;
 
             //Create upperLeft Grip
-            tempGrip = new Grip();
+            upperLeftGrip = new Grip();
             // Each grip starts with an empty points list.
-            tempGrip.pointsList = new LinkedList.LinkedList();
-            tempGrip.location = boundingBox.Location;
-            tempGrip.scalePoint = new PointF(boundingBox.X + boundingBox.Width,
+            upperLeftGrip.pointsList = new LinkedList.LinkedList();
+            upperLeftGrip.location = boundingBox.Location;
+            upperLeftGrip.scalePoint = new PointF(boundingBox.X + boundingBox.Width,
                 boundingBox.Y + boundingBox.Height); //lower right corner
 
             //Create lowerLeft grip
-            Grip tempGrip2 = new Grip();
-            tempGrip2.pointsList = new LinkedList.LinkedList();
-            tempGrip2.location = new PointF(boundingBox.X, boundingBox.Y + boundingBox.Height);
-            tempGrip2.scalePoint = new PointF(boundingBox.X + boundingBox.Width, boundingBox.Y);  //upper right corner
+            Grip lowerLeftGrip = new Grip();
+            lowerLeftGrip.pointsList = new LinkedList.LinkedList();
+            lowerLeftGrip.location = new PointF(boundingBox.X, boundingBox.Y + boundingBox.Height);
+            lowerLeftGrip.scalePoint = new PointF(boundingBox.X + boundingBox.Width, boundingBox.Y);  //upper right corner
 
             //Create lowerRight grip
-            Grip tempGrip3 = new Grip();
-            tempGrip3.pointsList = new LinkedList.LinkedList();
-            tempGrip3.location = new PointF(boundingBox.X + boundingBox.Width,
+            Grip lowerRightGrip = new Grip();
+            lowerRightGrip.pointsList = new LinkedList.LinkedList();
+            lowerRightGrip.location = new PointF(boundingBox.X + boundingBox.Width,
                 boundingBox.Y + boundingBox.Height);
-            tempGrip3.scalePoint = boundingBox.Location; //tlc
+            lowerRightGrip.scalePoint = boundingBox.Location; //tlc
 
             //Create upperRight Grip
-            Grip tempGrip4 = new Grip();
-            tempGrip4.pointsList = new LinkedList.LinkedList();
-            tempGrip4.location = new PointF(boundingBox.X + boundingBox.Width, boundingBox.Y);
-            tempGrip4.scalePoint = new PointF(boundingBox.X,
+            Grip upperRightGrip = new Grip();
+            upperRightGrip.pointsList = new LinkedList.LinkedList();
+            upperRightGrip.location = new PointF(boundingBox.X + boundingBox.Width, boundingBox.Y);
+            upperRightGrip.scalePoint = new PointF(boundingBox.X,
                 boundingBox.Y + boundingBox.Height); //lower left corner
 
-            Grips.AddNode(tempGrip);
-            Grips.AddNode(tempGrip2);
-            Grips.AddNode(tempGrip3);
-            Grips.AddNode(tempGrip4);
+            Grips.AddNode(upperLeftGrip);
+            Grips.AddNode(lowerLeftGrip);
+            Grips.AddNode(lowerRightGrip);
+            Grips.AddNode(upperRightGrip);
         }
 
 		/// <summary>
