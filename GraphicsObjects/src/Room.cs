@@ -3407,41 +3407,38 @@ namespace GraphicsObjects
             {
                 Node CN = Points.ParentNode;
                 GraphicsPath wallPath = new GraphicsPath();
-                Region wallRegion = new Region();
-                PointF tempPoint;
-                Node tempNode;
-                Node tempNode2;
-                // The local pen only sets the hit width; it shadows the wallPen field and is
-                // disposed in the finally block.
-                Pen wallPen = new Pen(Brushes.Black, this.wallThickness);
+                PointF endPoint;
+                Node startNode;
+                Node endNode;
+                // The local pen only sets the hit width; it is disposed in the finally block.
+                Pen widenPen = new Pen(Brushes.Black, this.wallThickness);
 
 
                 try
                 {
                     while (CN != null)
                     {
-                        tempNode = CN;
-                        tempPoint = (PointF)CN.Value;
+                        startNode = CN;
                         // The last corner pairs with the first, so the closing wall can be hit
                         // even for an outline that is not closed yet.
                         if (CN.Next == null)
                         {
-                            tempNode2 =  this.Points.ParentNode;
-                            tempPoint = (PointF)Points.ParentNode.Value;
+                            endNode =  this.Points.ParentNode;
+                            endPoint = (PointF)Points.ParentNode.Value;
                         }
                         else
                         {
-                            tempNode2 = CN.Next;
-                            tempPoint = (PointF)CN.Next.Value;
+                            endNode = CN.Next;
+                            endPoint = (PointF)CN.Next.Value;
                         }
                         wallPath.AddLine(((PointF)CN.Value).X, ((PointF)CN.Value).Y,
-                            tempPoint.X, tempPoint.Y);
+                            endPoint.X, endPoint.Y);
                         // Widening turns the edge into a band wallThickness wide, so a click near
                         // the line counts as a hit.
-                        wallPath.Widen(wallPen);
+                        wallPath.Widen(widenPen);
                         if (wallPath.IsVisible(point))
                         {
-                            Wall returnWall = new Wall(tempNode, tempNode2);
+                            Wall returnWall = new Wall(startNode, endNode);
                             returnWall.selectedRoom = this;
                             return returnWall;
                         }
@@ -3452,8 +3449,8 @@ namespace GraphicsObjects
                 }
                 finally
                 {
-                    if (wallPen != null)
-                        wallPen.Dispose();
+                    if (widenPen != null)
+                        widenPen.Dispose();
                 }
             }
 
