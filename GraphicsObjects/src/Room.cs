@@ -276,8 +276,8 @@ namespace GraphicsObjects
         {
             // This is a linear scan with exact float comparison, so points that differ by any
             // fraction count as distinct.
-            for (Node On = Points.ParentNode; On != null; On = On.Next)  
-                if (((PointF)On.Value).X == p.X && ((PointF)On.Value).Y == p.Y)
+            for (Node Cn = Points.ParentNode; Cn != null; Cn = Cn.Next)  
+                if (((PointF)Cn.Value).X == p.X && ((PointF)Cn.Value).Y == p.Y)
                     return true;
 
             return false;
@@ -1500,8 +1500,6 @@ namespace GraphicsObjects
                                                 Brushes.Cyan};
             int circuit = 0;
             int i = 0;
-            int j = 0;
-            PointF p = new PointF(0, 0);
             int[] lastPoint = null;
             int[] thisPoint = new int[2];
             int[] nextPoint = null;
@@ -1524,10 +1522,8 @@ namespace GraphicsObjects
                 {
                     // thisPoint is reused for every section because each DrawX method overwrites
                     // it with screen coordinates.
-                    j = ((int[])tubingArrayList[i])[0];
-                    thisPoint[0] = j;
-                    j = ((int[])tubingArrayList[i])[1];
-                    thisPoint[1] = j;
+                    thisPoint[0] = ((int[])tubingArrayList[i])[0];
+                    thisPoint[1] = ((int[])tubingArrayList[i])[1];
 
                     // Set up the other points
                     if (i == 0)
