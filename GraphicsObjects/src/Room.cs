@@ -1211,25 +1211,25 @@ namespace GraphicsObjects
 		{
 			// Twice the upper bound plus one covers fine indices up to 2*ub. Coarse cell ub maps
 			// to 2*ub+1, so this relies on SetAreaGrid always leaving the outer ring at -1.
-			int[,] newMat = new int[(this.areaGrid.GetUpperBound(0)*2)+1, (this.areaGrid.GetUpperBound(1)*2)+1];
+			int[,] fineGrid = new int[(this.areaGrid.GetUpperBound(0)*2)+1, (this.areaGrid.GetUpperBound(1)*2)+1];
 			ArrayList singleCircuitList = new ArrayList();
-			ArrayList s = null;
+			ArrayList singleCircuit = null;
 			int[] startPoint = new int[2];
 			int[] initPoint = new int[2];
-			DFS.Action a = DFS.Action.TurnRight;
+			DFS.Action action = DFS.Action.TurnRight;
 			// Circuit counter, starting at 1 for the first circuit; the alternating styles pick
 			// the side from its parity.
-			int j = 0;
+			int circuitNumber = 0;
 			foreach(ArrayList initArrList in doubleCircuitList)
 			{
-				j++;
+				circuitNumber++;
 				// Clear the matrix to fresh
 				// Create the new matrix to run the algorith through
-				for(int x = 0; x <= newMat.GetUpperBound(0); x++)
+				for(int x = 0; x <= fineGrid.GetUpperBound(0); x++)
 				{
-					for(int y = 0; y <= newMat.GetUpperBound(1); y++)
+					for(int y = 0; y <= fineGrid.GetUpperBound(1); y++)
 					{
-						newMat[x,y] = -1;
+						fineGrid[x,y] = -1;
 					}
 				}
 
@@ -1237,10 +1237,10 @@ namespace GraphicsObjects
 				foreach(int[] point in initArrList)
 				{
 					// Coarse (x,y) opens fine cells (2x,2y), (2x,2y+1), (2x+1,2y) and (2x+1,2y+1).
-					newMat[point[0]*2, point[1]*2] = 0;
-					newMat[point[0]*2, point[1]*2+1] = 0;
-					newMat[point[0]*2+1, point[1]*2] = 0;
-					newMat[point[0]*2+1, point[1]*2+1] = 0;
+					fineGrid[point[0]*2, point[1]*2] = 0;
+					fineGrid[point[0]*2, point[1]*2+1] = 0;
+					fineGrid[point[0]*2+1, point[1]*2] = 0;
+					fineGrid[point[0]*2+1, point[1]*2+1] = 0;
 				}
 
 				// Set the start and directions
@@ -1280,7 +1280,7 @@ namespace GraphicsObjects
 						}
 						// A coarse run that turned right is traced with left turns in the fine
 						// grid, so the loop follows the block's outer edge.
-						a = DFS.Action.TurnLeft;
+						action = DFS.Action.TurnLeft;
 						break;
 					case DFS.TubingRunStyle.RunLeftWayTubing:
 						switch (direction)
@@ -1310,7 +1310,7 @@ namespace GraphicsObjects
 								initPoint[1] = startPoint[1]+1; 
 								break;
 						}
-						a = DFS.Action.TurnRight;
+						action = DFS.Action.TurnRight;
 						break;
 
 						// This mehod is to help clip the new layout when doing an alternating start
@@ -1319,16 +1319,16 @@ namespace GraphicsObjects
 						switch (direction)
 						{
 							case DFS.Direction.North:
-								// j is 1-based here, so even j is the second, fourth and later
+								// circuitNumber is 1-based here, so an even one is the second, fourth and later
 								// circuits, which are the odd 0-based indices in the alternating
 								// start methods.
-								if(j%2 == 0)
+								if(circuitNumber%2 == 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2+1;
 									startPoint[1] = ((int[])initArrList[0])[1]*2;
 									initPoint[0] = startPoint[0]; 
 									initPoint[1] = startPoint[1]+1; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1336,17 +1336,17 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									startPoint[0] = initPoint[0]; 
 									startPoint[1] = initPoint[1]-1; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 							case DFS.Direction.East:
-								if(j%2 == 0)
+								if(circuitNumber%2 == 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2+1;
 									startPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									initPoint[0] = startPoint[0]-1; 
 									initPoint[1] = startPoint[1]; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1354,17 +1354,17 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2;
 									startPoint[0] = initPoint[0]+1; 
 									startPoint[1] = initPoint[1]; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 							case DFS.Direction.South:
-								if(j%2 == 0)
+								if(circuitNumber%2 == 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2;
 									startPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									initPoint[0] = startPoint[0]; 
 									initPoint[1] = startPoint[1]-1; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1372,17 +1372,17 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2;
 									startPoint[0] = initPoint[0]; 
 									startPoint[1] = initPoint[1]+1; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 							case DFS.Direction.West:
-								if(j%2 == 0)
+								if(circuitNumber%2 == 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2;
 									startPoint[1] = ((int[])initArrList[0])[1]*2;
 									initPoint[0] = startPoint[0]+1; 
 									initPoint[1] = startPoint[1]; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1390,7 +1390,7 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									startPoint[0] = initPoint[0]-1; 
 									startPoint[1] = initPoint[1]; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 						}
@@ -1404,13 +1404,13 @@ namespace GraphicsObjects
 							case DFS.Direction.North:
 								// This is the reverse parity of RunRightWayAlt, to match the
 								// swapped sides of RunAlternatingStartLeft.
-								if(j%2 != 0)
+								if(circuitNumber%2 != 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2+1;
 									startPoint[1] = ((int[])initArrList[0])[1]*2;
 									initPoint[0] = startPoint[0]; 
 									initPoint[1] = startPoint[1]+1; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1418,17 +1418,17 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									startPoint[0] = initPoint[0]; 
 									startPoint[1] = initPoint[1]-1; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 							case DFS.Direction.East:
-								if(j%2 != 0)
+								if(circuitNumber%2 != 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2+1;
 									startPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									initPoint[0] = startPoint[0]-1; 
 									initPoint[1] = startPoint[1]; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1436,17 +1436,17 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2;
 									startPoint[0] = initPoint[0]+1; 
 									startPoint[1] = initPoint[1]; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 							case DFS.Direction.South:
-								if(j%2 != 0)
+								if(circuitNumber%2 != 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2;
 									startPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									initPoint[0] = startPoint[0]; 
 									initPoint[1] = startPoint[1]-1; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1454,17 +1454,17 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2;
 									startPoint[0] = initPoint[0]; 
 									startPoint[1] = initPoint[1]+1; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 							case DFS.Direction.West:
-								if(j%2 != 0)
+								if(circuitNumber%2 != 0)
 								{
 									startPoint[0] = ((int[])initArrList[0])[0]*2;
 									startPoint[1] = ((int[])initArrList[0])[1]*2;
 									initPoint[0] = startPoint[0]+1; 
 									initPoint[1] = startPoint[1]; 
-									a = DFS.Action.TurnRight;
+									action = DFS.Action.TurnRight;
 								}
 								else
 								{
@@ -1472,7 +1472,7 @@ namespace GraphicsObjects
 									initPoint[1] = ((int[])initArrList[0])[1]*2+1;
 									startPoint[0] = initPoint[0]-1; 
 									startPoint[1] = initPoint[1]; 
-									a = DFS.Action.TurnLeft;
+									action = DFS.Action.TurnLeft;
 								}
 								break;
 						}
@@ -1480,10 +1480,10 @@ namespace GraphicsObjects
 				}
 
 				// Create the new arraylist to hold this ones path
-				s = DFS.SearchWithStackClosedArea(newMat, startPoint, initPoint, circuitLength, direction, a, j);
-				if(s == null)
+				singleCircuit = DFS.SearchWithStackClosedArea(fineGrid, startPoint, initPoint, circuitLength, direction, action, circuitNumber);
+				if(singleCircuit == null)
 					return singleCircuitList;
-				singleCircuitList.Add(s);
+				singleCircuitList.Add(singleCircuit);
 			}
 			return singleCircuitList;
 		}
@@ -1559,7 +1559,7 @@ namespace GraphicsObjects
 		/// <param name="lastPoint">The last point in the list</param>
 		/// <param name="thisPoint">The "Source" point in the list</param>
 		/// <param name="nextPoint">Next point in the list</param>
-		private void DrawTubingSection(Graphics g, int[] lastPoint, int[] thisPoint, int[] nextPoint, int num, Brush brush)
+		private void DrawTubingSection(Graphics g, int[] lastPoint, int[] thisPoint, int[] nextPoint, int circuit, Brush brush)
 		{
 			// Setup the logic
 			DFS.Direction lastDirection = DFS.GetDirection((((int)this.manifoldDirection)+2)%4);
@@ -1573,14 +1573,14 @@ namespace GraphicsObjects
 					lastDirection = DFS.TurnRight(this.manifoldDirection);
 				if(this.TubingCircuits == this.AltRightCircuitList)
 				{
-					if(num%2 == 0)
+					if(circuit%2 == 0)
 						lastDirection = DFS.TurnLeft(this.manifoldDirection);
 					else
 						lastDirection = DFS.TurnRight(this.manifoldDirection);
 				}
 				if(this.TubingCircuits == this.AltLeftCircuitList)
 				{
-					if(num%2 == 0)
+					if(circuit%2 == 0)
 						lastDirection = DFS.TurnRight(this.manifoldDirection);
 					else
 						lastDirection = DFS.TurnLeft(this.manifoldDirection);
@@ -1614,14 +1614,14 @@ namespace GraphicsObjects
 						nextDirection = DFS.TurnRight(this.manifoldDirection);
 					if(this.TubingCircuits == this.AltRightCircuitList)
 					{
-						if(num%2 == 0)
+						if(circuit%2 == 0)
 							nextDirection = DFS.TurnLeft(this.manifoldDirection);
 						else
 							nextDirection = DFS.TurnRight(this.manifoldDirection);
 					}
 					if(this.TubingCircuits == this.AltLeftCircuitList)
 					{
-						if(num%2 == 0)
+						if(circuit%2 == 0)
 							nextDirection = DFS.TurnRight(this.manifoldDirection);
 						else
 							nextDirection = DFS.TurnLeft(this.manifoldDirection);
@@ -2489,7 +2489,7 @@ namespace GraphicsObjects
 		/// Finds the shape of a tubing section and exports it to the DXF string
 		/// </summary>
 		/// <returns>The next entity handle</returns>
-		private int CreateSectionString(int[] lastPoint, int[] thisPoint, int[] nextPoint, int entityCount, int num)
+		private int CreateSectionString(int[] lastPoint, int[] thisPoint, int[] nextPoint, int entityCount, int circuit)
 		{
 			// This decision matches DrawTubingSection line for line, so a change made in one must
 			// be made in the other or the export will differ from the screen.
@@ -2504,14 +2504,14 @@ namespace GraphicsObjects
 					lastDirection = DFS.TurnRight(this.manifoldDirection);
 				if(this.TubingCircuits == this.AltRightCircuitList)
 				{
-					if(num%2 == 0)
+					if(circuit%2 == 0)
 						lastDirection = DFS.TurnLeft(this.manifoldDirection);
 					else
 						lastDirection = DFS.TurnRight(this.manifoldDirection);
 				}
 				if(this.TubingCircuits == this.AltLeftCircuitList)
 				{
-					if(num%2 == 0)
+					if(circuit%2 == 0)
 						lastDirection = DFS.TurnRight(this.manifoldDirection);
 					else
 						lastDirection = DFS.TurnLeft(this.manifoldDirection);
@@ -2543,14 +2543,14 @@ namespace GraphicsObjects
 						nextDirection = DFS.TurnRight(this.manifoldDirection);
 					if(this.TubingCircuits == this.AltRightCircuitList)
 					{
-						if(num%2 == 0)
+						if(circuit%2 == 0)
 							nextDirection = DFS.TurnLeft(this.manifoldDirection);
 						else
 							nextDirection = DFS.TurnRight(this.manifoldDirection);
 					}
 					if(this.TubingCircuits == this.AltLeftCircuitList)
 					{
-						if(num%2 == 0)
+						if(circuit%2 == 0)
 							nextDirection = DFS.TurnRight(this.manifoldDirection);
 						else
 							nextDirection = DFS.TurnLeft(this.manifoldDirection);
