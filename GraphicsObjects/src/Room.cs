@@ -2301,14 +2301,14 @@ namespace GraphicsObjects
 		{
 			int[] location = new int[2];
 			PointF cornerOne, cornerTwo, cornerThree;
-			int ex = 0;
+			int leadCount = 0;
 			if(style == DFS.TubingRunStyle.RunRightWayAlt)
-				ex = (int)Math.Ceiling((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Ceiling((double)this.numOfCircuits / 2);
 			else
-				ex = (int)Math.Floor((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Floor((double)this.numOfCircuits / 2);
 			location[0] = (int)(areaGridLocation.X + (manifoldLocation[0]+0.5)*tubeSpacing);
 			location[1] = (int)(areaGridLocation.Y + (manifoldLocation[1]+1)*tubeSpacing);
-			for(int i = 0; i < ex; i++)
+			for(int i = 0; i < leadCount; i++)
 			{
 				switch (this.manifoldDirection)
 				{
@@ -2366,14 +2366,14 @@ namespace GraphicsObjects
 		{
 			int[] location = new int[2];
 			PointF cornerOne, cornerTwo, cornerThree;
-			int ex = 0;
+			int leadCount = 0;
 			if(style == DFS.TubingRunStyle.RunLeftWayAlt)
-				ex = (int)Math.Ceiling((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Ceiling((double)this.numOfCircuits / 2);
 			else
-				ex = (int)Math.Floor((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Floor((double)this.numOfCircuits / 2);
 			location[0] = (int)(areaGridLocation.X + (manifoldLocation[0]+0.5)*tubeSpacing);
 			location[1] = (int)(areaGridLocation.Y + (manifoldLocation[1]+1)*tubeSpacing);
-			for(int i = 0; i < ex; i++)
+			for(int i = 0; i < leadCount; i++)
 			{
 				switch (this.manifoldDirection)
 				{
@@ -3086,14 +3086,14 @@ namespace GraphicsObjects
 		{
 			int[] location = new int[2];
 			PointF cornerOne, cornerTwo, cornerThree;
-			int ex = 0;
+			int leadCount = 0;
 			if(style == DFS.TubingRunStyle.RunRightWayAlt)
-				ex = (int)Math.Ceiling((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Ceiling((double)this.numOfCircuits / 2);
 			else
-				ex = (int)Math.Floor((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Floor((double)this.numOfCircuits / 2);
 			location[0] = (int)(areaGridLocation.X + (manifoldLocation[0]+0.5)*tubeSpacing);
 			location[1] = (int)(areaGridLocation.Y + (manifoldLocation[1]+1)*tubeSpacing);
-			for(int i = 0; i < ex; i++)
+			for(int i = 0; i < leadCount; i++)
 			{
 				switch (this.manifoldDirection)
 				{
@@ -3146,14 +3146,14 @@ namespace GraphicsObjects
 		{
 			int[] location = new int[2];
 			PointF cornerOne, cornerTwo, cornerThree;
-			int ex = 0;
+			int leadCount = 0;
 			if(style == DFS.TubingRunStyle.RunLeftWayAlt)
-				ex = (int)Math.Ceiling((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Ceiling((double)this.numOfCircuits / 2);
 			else
-				ex = (int)Math.Floor((double)this.numOfCircuits / (double)2);
+				leadCount = (int)Math.Floor((double)this.numOfCircuits / 2);
 			location[0] = (int)(areaGridLocation.X + (manifoldLocation[0]+0.5)*tubeSpacing);
 			location[1] = (int)(areaGridLocation.Y + (manifoldLocation[1]+1)*tubeSpacing);
-			for(int i = 0; i < ex; i++)
+			for(int i = 0; i < leadCount; i++)
 			{
 				switch (this.manifoldDirection)
 				{
