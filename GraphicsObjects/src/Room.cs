@@ -1763,7 +1763,7 @@ namespace GraphicsObjects
 		}
 
 		/// <summary>
-		/// Draws a left to end section of tubing
+		/// Draws a right to end section of tubing
 		/// </summary>
 		/// <param name="g">The Graphics drawing object</param>
 		/// <param name="thisPoint">The 2 element int point</param>
@@ -1779,7 +1779,7 @@ namespace GraphicsObjects
 			RectangleF arcRectangle = new RectangleF(arcLocation, arcSize);
 			g.DrawArc(new Pen(brush, 1), arcRectangle, 90, 180);
 
-			// Draw left stretch of tubing
+			// Draw right stretch of tubing
 			PointF lineStartOne = new PointF(thisPoint[0]+tubeSpacing, (thisPoint[1]+tubeSpacing/4f));
 			PointF lineEndOne = new PointF((thisPoint[0]+tubeSpacing/2f), (thisPoint[1]+tubeSpacing/4f));
 			PointF lineStartTwo = new PointF(thisPoint[0]+tubeSpacing, (thisPoint[1]+3*tubeSpacing/4f));
@@ -1789,7 +1789,7 @@ namespace GraphicsObjects
 		}
 		
 		/// <summary>
-		/// Draws a left to end section of tubing
+		/// Draws an up to end section of tubing
 		/// </summary>
 		/// <param name="g">The Graphics drawing object</param>
 		/// <param name="thisPoint">The 2 element int point</param>
@@ -1805,7 +1805,7 @@ namespace GraphicsObjects
 			RectangleF arcRectangle = new RectangleF(arcLocation, arcSize);
 			g.DrawArc(new Pen(brush, 1), arcRectangle, 0, 180);
 
-			// Draw left stretch of tubing
+			// Draw upper stretch of tubing
 			PointF lineStartOne = new PointF((thisPoint[0]+tubeSpacing/4f), thisPoint[1]);
 			PointF lineEndOne = new PointF((thisPoint[0]+tubeSpacing/4f), (thisPoint[1]+tubeSpacing/2f));
 			PointF lineStartTwo = new PointF((thisPoint[0]+3*tubeSpacing/4f), thisPoint[1]);
@@ -1815,7 +1815,7 @@ namespace GraphicsObjects
 		}
 
 		/// <summary>
-		/// Draws a left to end section of tubing
+		/// Draws a down to end section of tubing
 		/// </summary>
 		/// <param name="g">The Graphics drawing object</param>
 		/// <param name="thisPoint">The 2 element int point</param>
@@ -1831,7 +1831,7 @@ namespace GraphicsObjects
 			RectangleF arcRectangle = new RectangleF(arcLocation, arcSize);
 			g.DrawArc(new Pen(brush, 1), arcRectangle, 180, 180);
 
-			// Draw left stretch of tubing
+			// Draw lower stretch of tubing
 			PointF lineStartOne = new PointF((thisPoint[0]+tubeSpacing/4f), (thisPoint[1]+tubeSpacing));
 			PointF lineEndOne = new PointF((thisPoint[0]+tubeSpacing/4f), (thisPoint[1]+tubeSpacing/2f));
 			PointF lineStartTwo = new PointF((thisPoint[0]+3*tubeSpacing/4f), (thisPoint[1]+tubeSpacing));
@@ -1887,7 +1887,7 @@ namespace GraphicsObjects
 		}
 
 		/// <summary>
-		/// Draws a left to up section of tubing
+		/// Draws a right to up section of tubing
 		/// </summary>
 		/// <param name="g">The Graphics drawing object</param>
 		/// <param name="thisPoint">The 2 element int point</param>
@@ -1909,7 +1909,7 @@ namespace GraphicsObjects
 		}
 
 		/// <summary>
-		/// Draws a left to down section of tubing
+		/// Draws a right to down section of tubing
 		/// </summary>
 		/// <param name="g">The Graphics drawing object</param>
 		/// <param name="thisPoint">The 2 element int point</param>
@@ -2032,11 +2032,11 @@ namespace GraphicsObjects
 			thisPoint[0] = (int)this.areaGridLocation.X + thisPoint[0]*tubeSpacing;
 			thisPoint[1] = (int)this.areaGridLocation.Y + thisPoint[1]*tubeSpacing;
 			PointF topLeft = new PointF(thisPoint[0] + tubeSpacing/4f, thisPoint[1]);
-			PointF topRight = new PointF(thisPoint[0] + tubeSpacing/4f, thisPoint[1]+tubeSpacing);
-			PointF botLeft = new PointF(thisPoint[0] + 3*tubeSpacing/4f, thisPoint[1]);
+			PointF botLeft = new PointF(thisPoint[0] + tubeSpacing/4f, thisPoint[1]+tubeSpacing);
+			PointF topRight = new PointF(thisPoint[0] + 3*tubeSpacing/4f, thisPoint[1]);
 			PointF botRight = new PointF(thisPoint[0] + 3*tubeSpacing/4f, thisPoint[1]+tubeSpacing);
-			g.DrawLine(new Pen(brush, 1), topLeft, topRight);
-			g.DrawLine(new Pen(brush, 1), botLeft, botRight);
+			g.DrawLine(new Pen(brush, 1), topLeft, botLeft);
+			g.DrawLine(new Pen(brush, 1), topRight, botRight);
 		}
 
 		/// <summary>
