@@ -460,7 +460,6 @@ namespace GraphicsObjects
 		{
 			// Needs at least one corner, because BoundingBox reads the first node.
 			RectangleF boundBox = this.BoundingBox();
-			PointF origPoint = boundBox.Location;
 			// Shifting the origin one cell up and to the left leaves room for the -1 border ring
 			// around the outline.
 			this.areaGridLocation = new PointF(boundBox.Location.X - tubeSpacing,
@@ -737,10 +736,10 @@ namespace GraphicsObjects
         /// <summary>
         /// Used by the PipeDreamer class for shwoing the tubing runs
         /// </summary>
-        /// <param name="i"></param>
-        public void ShowResultNumber(int i)
+        /// <param name="resultNumber"></param>
+        public void ShowResultNumber(int resultNumber)
         {
-            switch (i)
+            switch (resultNumber)
             {
                 case 1:
                     if (this.RightCircuitList != null)
@@ -3316,12 +3315,12 @@ namespace GraphicsObjects
 		/// <summary>
 		/// Used to set the tubing spacing in inches
 		/// </summary>
-		/// <param name="i">The tubing spacing in inches</param>
-		public void SetTubeSpacing(int i)
+		/// <param name="inches">The tubing spacing in inches</param>
+		public void SetTubeSpacing(int inches)
 		{
 			// Inches are stored doubled: 12 inches becomes 24 screen units per cell. The
 			// TubeSpacing property skips this doubling.
-			tubeSpacing = i * 2;
+			tubeSpacing = inches * 2;
 		}
 
         /// <summary>
