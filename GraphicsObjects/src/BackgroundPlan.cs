@@ -27,14 +27,14 @@ namespace GraphicsObjects
 				g.DrawLine(drawingPen,(PointF)l.Vertecies[0],(PointF)l.Vertecies[1]);
 			foreach(PolyLine pl in PolyLines)
 			{
-				PointF[] plarr = new PointF[pl.Vertecies.Count];
+				PointF[] linePoints = new PointF[pl.Vertecies.Count];
 				for(int i = 0; i < pl.Vertecies.Count; i++)
 				{
-					plarr[i] = (PointF)pl.Vertecies[i];
+					linePoints[i] = (PointF)pl.Vertecies[i];
 				}
 				// DrawLines needs at least two points, so a polyline with fewer vertices fails
 				// here.
-				g.DrawLines(drawingPen, plarr);
+				g.DrawLines(drawingPen, linePoints);
 			}
 			
 		}
@@ -67,8 +67,7 @@ namespace GraphicsObjects
 			public void AddVertex(float[] point)
 			{
 				// Field-space x and y are taken as drawing coordinates with no scaling.
-				PointF nvertex = new PointF(point[0],point[1]);
-				Vertecies.Add(nvertex);
+				Vertecies.Add(new PointF(point[0],point[1]));
 			}
 			
 		}
