@@ -3434,7 +3434,7 @@ namespace GraphicsObjects
                         if (wallPath.IsVisible(point))
                         {
                             Wall returnWall = new Wall(startNode, endNode);
-                            returnWall.selectedRoom = this;
+                            returnWall.room = this;
                             return returnWall;
                         }
                         else

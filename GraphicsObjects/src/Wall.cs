@@ -10,7 +10,7 @@ namespace GraphicsLib
 		public Node startNode;
 		public Node endNode;
 		// The room the wall belongs to
-		public GraphicsObjects.Room selectedRoom;
+		public GraphicsObjects.Room room;
 
 		public Wall(Node start, Node end)
 		{
