@@ -49,22 +49,22 @@ namespace LayoutWorks
 			FileStream file = null;
 			try
 			{
-				string s = "";
-				string t = "";
+				string code = "";
+				string value = "";
 				bool inHeader = false;
 				file = System.IO.File.OpenRead(fileName);
 				StreamReader reader = new StreamReader(file);
-				while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+				while ((code = reader.ReadLine()) != null && (value = reader.ReadLine()) != null)
 				{
-					s = s.Trim();
-					t = t.Trim();
+					code = code.Trim();
+					value = value.Trim();
 					// Ends the scan at EOF; inHeader is never set, so the ENDSEC check below never
 					// fires.
-					if (s.Equals("0") && t.Equals("EOF"))
+					if (code.Equals("0") && value.Equals("EOF"))
 						break;
-					if (s.Equals("0") && t.Equals("ENDSEC") && inHeader)
+					if (code.Equals("0") && value.Equals("ENDSEC") && inHeader)
 						break;
-					if (s.Equals("2") && t.Equals("ENTITIES"))
+					if (code.Equals("2") && value.Equals("ENTITIES"))
 					{
 						// Parsing goes on from the current reader position, so the stream must
 						// stay open until the entities are read.
@@ -91,39 +91,39 @@ namespace LayoutWorks
 		/// </summary>
 		private static BackgroundPlan ParseDXFEntities(StreamReader reader)
 		{
-			string s = "";
-			string t = "";
+			string code = "";
+			string value = "";
 			float[] p = new float[2];
 			ArrayList pts = new ArrayList();
 			BackgroundPlan bg = new BackgroundPlan();
-			while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+			while ((code = reader.ReadLine()) != null && (value = reader.ReadLine()) != null)
 			{
-				s = s.Trim();
-				t = t.Trim();
-				if (s == "0" && t == "ENDSEC")
+				code = code.Trim();
+				value = value.Trim();
+				if (code == "0" && value == "ENDSEC")
 					break;
-				if (s == "0")
+				if (code == "0")
 				{
-					switch (t)
+					switch (value)
 					{
 						case "LINE":
 							pts.Clear();
-							while ((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+							while ((code = reader.ReadLine()) != null && (value = reader.ReadLine()) != null)
 							{
-								s = s.Trim(); t = t.Trim();
-								switch (s)
+								code = code.Trim(); value = value.Trim();
+								switch (code)
 								{
 									// Start and end X share one slot; each point is added only
 									// once its Y arrives.
 									case "10":
 									case "11":
-										p[0] = (float) Convert.ToDouble(t, CultureInfo.InvariantCulture);
+										p[0] = (float) Convert.ToDouble(value, CultureInfo.InvariantCulture);
 										break;
 									case "20":
 									case "21":
 										// Y is negated to flip the CAD Y-up axis to screen Y-down,
 										// so (2, 3) becomes (2, -3).
-										p[1] = -1 * (float) Convert.ToDouble(t, CultureInfo.InvariantCulture);
+										p[1] = -1 * (float) Convert.ToDouble(value, CultureInfo.InvariantCulture);
 										// Cloned because p is reused for every point; adding p
 										// itself would make all entries one array.
 										pts.Add(p.Clone());
@@ -131,7 +131,7 @@ namespace LayoutWorks
 								}
 								// Code 21 is the end point's Y, the last coordinate needed, so the
 								// line is complete here.
-								if (s.Equals("21")) //Dirty break :)
+								if (code.Equals("21")) //Dirty break :)
 									break;
 							}
 							bg.AddLine(pts);
@@ -139,27 +139,27 @@ namespace LayoutWorks
 						case "POLYLINE":
 							pts.Clear();
 							bool foundVertex = false;
-							while((s = reader.ReadLine()) != null && (t = reader.ReadLine()) != null)
+							while((code = reader.ReadLine()) != null && (value = reader.ReadLine()) != null)
 							{
-								s = s.Trim(); t = t.Trim();
+								code = code.Trim(); value = value.Trim();
 								// Group codes before the first VERTEX belong to the polyline
 								// header and are ignored.
-								if(t.Equals("VERTEX"))
+								if(value.Equals("VERTEX"))
 									foundVertex = true;
 								if(foundVertex)
 								{
-									switch (s)
+									switch (code)
 									{
 										case "10":
-											p[0] = (float)Convert.ToDouble(t, CultureInfo.InvariantCulture);
+											p[0] = (float)Convert.ToDouble(value, CultureInfo.InvariantCulture);
 											break;
 										case "20":
-											p[1] = -1 * (float) Convert.ToDouble(t, CultureInfo.InvariantCulture);
+											p[1] = -1 * (float) Convert.ToDouble(value, CultureInfo.InvariantCulture);
 											pts.Add(p.Clone());
 											break;
 									}
 								}
-								if(t.Equals("SEQEND")) //End of polyline
+								if(value.Equals("SEQEND")) //End of polyline
 									break;
 							}
 							bg.AddPolyLine(pts);
