@@ -175,7 +175,7 @@ namespace AlveVan
 
 		private void SetMovieLabels ()
 		{
-            this.axShockwaveFlash1.SetVariable("NomographNameLabel", "Brightfield Nomograph " + UnicodeCharacters.CopywriteSign +" for " + this.targetRoom.RoomName);
+            this.axShockwaveFlash1.SetVariable("NomographNameLabel", "Brightfield Nomograph " + UnicodeCharacters.CopyrightSign +" for " + this.targetRoom.RoomName);
             this.axShockwaveFlash1.SetVariable("ApplicationLabel", "Construction: " + Globals.GetConstructionDescription(this.targetRoom.ParentZone.ConstructionType));
             this.axShockwaveFlash1.SetVariable("ProductLabel", "Product: " + Globals.GetProductDescription(this.targetRoom.ParentZone.ProductType));
             this.axShockwaveFlash1.SetVariable("IndoorDesignTempLabel", "Indoor Design Temp: " + this.targetRoom.IndoorDesignTemp + Globals.GetLabel(Globals.CurrentProject.ProjectUnits, ASHRAE.TargetMeasureLabelTypes.IndoorDesignTemp));

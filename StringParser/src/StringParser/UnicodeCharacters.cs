@@ -11,6 +11,6 @@ namespace StringParser
 		public static string MiddleDot	  = "·";
 		public static string PercentSign  = "%";
 		public static string ApproxEquals = "≈";
-		public static string CopywriteSign= "©";
+		public static string CopyrightSign= "©";
 	}
 }
