@@ -598,7 +598,7 @@ namespace AlveVan
 
                 if (combo[1] >= 0)
                 {
-                    lblSuggestedSecondary.Text = Hydronex.GetSecondaryDistributionDescription((Hydronex.SecondaryDistributionType)(combo[1])).ToString();
+                    lblSuggestedSecondary.Text = Hydronex.GetSecondaryDistributionDescription((Hydronex.SecondaryDistributionType)(combo[1]));
                     // Images 0 and 1 are primary pictures, and secondary pictures start at 2. For
                     // example, a secondary type of 1 uses image 3.
                     pctSecondary.Image = imgListHydronex.Images[combo[1] + 2];
